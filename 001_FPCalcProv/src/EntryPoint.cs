@@ -14,7 +14,7 @@ namespace FPCalcProv
 			RadarWinApp winApp = new RadarWinApp();
 			winApp.Titulo = "Cálculo de Provisões";
 			winApp.Nome = "Cálculo de Provisões";
-			RadarInstance.Modulo = Modulo.ModuloFolha;
+			RadarInstance.Modulo = Modulo.Folha;
 			winApp.Run(typeof(MainForm));
 		}
 	}

@@ -1,0 +1,165 @@
+// Stand-in for the framework's record editor: the life cycle (include, edit, show, recover, save) the forms rely on.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
+using WK.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>O tipo dos registros de um editor.</summary>
+	[AttributeUsage(AttributeTargets.Class)]
+	public class RegistroTypeAttribute : Attribute
+	{
+		public RegistroTypeAttribute(Type tipo) { Tipo = tipo; }
+		public Type Tipo { get; private set; }
+	}
+
+	/// <summary>Um registro em edição: o objeto da lista (Inicial) e a cópia que o formulário altera (Editado).</summary>
+	public class Registro
+	{
+		public Registro(object inicial, object editado)
+		{
+			Inicial = inicial;
+			Editado = editado;
+		}
+
+		public object Inicial { get; private set; }
+		public object Editado { get; private set; }
+	}
+
+	public class RegistroCollection : List<Registro>
+	{
+		public object[] GetEditados() { return this.Select(r => r.Editado).ToArray(); }
+		public object[] GetIniciais() { return this.Select(r => r.Inicial).ToArray(); }
+	}
+
+	public class RegistroEventArgs : EventArgs
+	{
+		public RegistroEventArgs(RegistroCollection registros, object tag)
+		{
+			Registros = registros;
+			Tag = tag;
+		}
+
+		public RegistroCollection Registros { get; private set; }
+		public object Tag { get; private set; }
+	}
+
+	public delegate void RegistroEventHandler(object sender, RegistroEventArgs e);
+
+	public class RegistroExceptionEventArgs : RegistroEventArgs
+	{
+		public RegistroExceptionEventArgs(RegistroCollection registros, object tag, Exception exception) : base(registros, tag)
+		{
+			Exception = exception;
+		}
+
+		public Exception Exception { get; private set; }
+	}
+
+	public delegate void RegistroExceptionEventHandler(object sender, RegistroExceptionEventArgs e);
+}
+
+namespace WK.Radar.Windows
+{
+	public class RadarRegistroEditor : Component
+	{
+		private RegistroCollection registros = new RegistroCollection();
+
+		public event RegistroEventHandler MostraRegistros;
+		public event RegistroEventHandler RecuperaRegistros;
+		public event RegistroEventHandler GravaRegistros;
+		public event RegistroEventHandler RegistrosGravados;
+		public event RegistroExceptionEventHandler ErroNaGravacao;
+
+		/// <summary>O formulário em cuja thread correm os eventos que o tocam.</summary>
+		public RadarDataForm RadarDataForm { get; set; }
+		public WKGrid Grid { get; set; }
+		public bool EmInclusao { get; private set; }
+		public RegistroCollection Registros { get { return registros; } }
+
+		public virtual object DataSource { get { return null; } }
+
+		/// <summary>Começa a inclusão de um novo objeto do tipo de [RegistroType].</summary>
+		public void OnInclusao()
+		{
+			Type tipo = ((RegistroTypeAttribute)Attribute.GetCustomAttribute(GetType(), typeof(RegistroTypeAttribute))).Tipo;
+			object novo = Activator.CreateInstance(tipo);
+			EmInclusao = true;
+			Edita(new[] { novo });
+		}
+
+		public void EditaRegistros(object[] objetos)
+		{
+			EmInclusao = false;
+			Edita(objetos);
+		}
+
+		private void Edita(object[] objetos)
+		{
+			registros = new RegistroCollection();
+			registros.AddRange(objetos.Select(o => new Registro(o, Copia(o))));
+			NaThreadDoForm(delegate { Dispara(MostraRegistros, new RegistroEventArgs(registros, null)); });
+		}
+
+		/// <summary>Pede ao formulário que passe os valores dos campos para os objetos editados.</summary>
+		public void Recupera()
+		{
+			NaThreadDoForm(delegate { Dispara(RecuperaRegistros, new RegistroEventArgs(registros, null)); });
+		}
+
+		/// <summary>
+		/// Grava os registros em edição: GravaRegistros, depois RegistrosGravados, com os mesmos
+		/// registros e tag. Um erro vai a ErroNaGravacao, ou segue ao chamador se ninguém o assina.
+		/// </summary>
+		public void Grava(object tag)
+		{
+			RegistroEventArgs e = new RegistroEventArgs(registros, tag);
+			try
+			{
+				Dispara(GravaRegistros, e);
+			}
+			catch (Exception ex)
+			{
+				if (ErroNaGravacao == null)
+					throw;
+				NaThreadDoForm(delegate { ErroNaGravacao(this, new RegistroExceptionEventArgs(registros, tag, ex)); });
+				return;
+			}
+			NaThreadDoForm(delegate
+			{
+				Dispara(RegistrosGravados, e);
+				if (Grid != null)
+					Grid.Reload();
+			});
+		}
+
+		private void Dispara(RegistroEventHandler handler, RegistroEventArgs e)
+		{
+			if (handler != null)
+				handler(this, e);
+		}
+
+		private void NaThreadDoForm(Action acao)
+		{
+			if (RadarDataForm != null && RadarDataForm.InvokeRequired)
+				RadarDataForm.Invoke(acao);
+			else
+				acao();
+		}
+
+		private static object Copia(object o)
+		{
+			XmlSerializer serializer = new XmlSerializer(o.GetType());
+			using (MemoryStream ms = new MemoryStream())
+			{
+				serializer.Serialize(ms, o);
+				ms.Position = 0;
+				return serializer.Deserialize(ms);
+			}
+		}
+	}
+}
