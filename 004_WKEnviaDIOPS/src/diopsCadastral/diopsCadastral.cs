@@ -981,4 +981,275 @@ namespace WKEnviaDIOPS.diopsCadastral {
             }
         }
     }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
+    public delegate void diopsCadastral_OperationCompletedEventHandler(object sender, diopsCadastral_OperationCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class diopsCadastral_OperationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal diopsCadastral_OperationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public ct_reciboRecebimento Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((ct_reciboRecebimento)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ans.gov.br/padroes/diops/schemas", IncludeInSchema=false)]
+    public enum ItemChoiceType1 {
+        
+        /// <remarks/>
+        administradora,
+        
+        /// <remarks/>
+        autogMultiPatrocinada,
+        
+        /// <remarks/>
+        autogNaoPatrocinada,
+        
+        /// <remarks/>
+        autogPatrocinadaSing,
+        
+        /// <remarks/>
+        coopMedica,
+        
+        /// <remarks/>
+        coopOdontologica,
+        
+        /// <remarks/>
+        filantropia,
+        
+        /// <remarks/>
+        medicinaGrupo,
+        
+        /// <remarks/>
+        odontologiaGrupo,
+        
+        /// <remarks/>
+        seguradora,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ans.gov.br/padroes/diops/schemas")]
+    public enum st_transacao {
+        
+        /// <remarks/>
+        ENVIO_DIOPS_CADASTRAL,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ans.gov.br/padroes/diops/schemas")]
+    public enum st_UF {
+        
+        /// <remarks/>
+        AC,
+        
+        /// <remarks/>
+        AL,
+        
+        /// <remarks/>
+        AP,
+        
+        /// <remarks/>
+        AM,
+        
+        /// <remarks/>
+        BA,
+        
+        /// <remarks/>
+        CE,
+        
+        /// <remarks/>
+        DF,
+        
+        /// <remarks/>
+        ES,
+        
+        /// <remarks/>
+        GO,
+        
+        /// <remarks/>
+        MA,
+        
+        /// <remarks/>
+        MT,
+        
+        /// <remarks/>
+        MS,
+        
+        /// <remarks/>
+        MG,
+        
+        /// <remarks/>
+        PA,
+        
+        /// <remarks/>
+        PB,
+        
+        /// <remarks/>
+        PR,
+        
+        /// <remarks/>
+        PE,
+        
+        /// <remarks/>
+        PI,
+        
+        /// <remarks/>
+        RJ,
+        
+        /// <remarks/>
+        RN,
+        
+        /// <remarks/>
+        RS,
+        
+        /// <remarks/>
+        RO,
+        
+        /// <remarks/>
+        RR,
+        
+        /// <remarks/>
+        SC,
+        
+        /// <remarks/>
+        SP,
+        
+        /// <remarks/>
+        SE,
+        
+        /// <remarks/>
+        TO,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ans.gov.br/padroes/diops/schemas")]
+    public enum st_segmentacaoAutoMultSing {
+        
+        /// <remarks/>
+        SPP,
+        
+        /// <remarks/>
+        SPS,
+        
+        /// <remarks/>
+        SSP,
+        
+        /// <remarks/>
+        SSS,
+        
+        /// <remarks/>
+        ST,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ans.gov.br/padroes/diops/schemas")]
+    public enum st_cargoFuncao {
+        
+        /// <remarks/>
+        Presidente,
+        
+        /// <remarks/>
+        Diretor,
+        
+        /// <remarks/>
+        Conselheiro,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ans.gov.br/padroes/diops/schemas")]
+    public class ct_diopsCadastralAdmin {
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ans.gov.br/padroes/diops/schemas")]
+    public class ct_diopsCadastralNaoPatr {
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ans.gov.br/padroes/diops/schemas")]
+    public class ct_diopsCadastralCoop {
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ans.gov.br/padroes/diops/schemas")]
+    public class ct_diopsCadastralOdontMedGru {
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ans.gov.br/padroes/diops/schemas")]
+    public class ct_diopsCadastralSegur {
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ans.gov.br/padroes/diops/schemas")]
+    public class ct_represRN117 {
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ans.gov.br/padroes/diops/schemas")]
+    public class ct_empresaContrColig {
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3053")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ans.gov.br/padroes/diops/schemas")]
+    public class ct_empresaDependente {
+    }
 }
