@@ -294,7 +294,7 @@ namespace WK.Radar.Windows
 
 		private void Confirma()
 		{
-			if (IdFuncionario == idAnterior)
+			if (IdFuncionario == idAnterior || RadarInstance.EmpresaAtual == null)
 				return;
 			idAnterior = IdFuncionario;
 			FuncionarioSimplificado funcionario = new FuncionarioBiz(RadarInstance.EmpresaAtual).LeSimplificado(IdFuncionario);
