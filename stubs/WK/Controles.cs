@@ -46,8 +46,6 @@ namespace WK.Windows.Forms
 
 		public WKGridColumnCollection Columns { get { return columns; } }
 		public object DataSource { get; set; }
-		/// <summary>As linhas mostradas, na ordem da grid.</summary>
-		public DataGridViewRowCollection Rows { get { return grid.Rows; } }
 
 		public RadarRegistroEditor Editor
 		{
@@ -79,13 +77,6 @@ namespace WK.Windows.Forms
 			recarregando = false;
 		}
 
-		/// <summary>Seleciona a linha, como o usuário faria.</summary>
-		public void Seleciona(int linha)
-		{
-			grid.ClearSelection();
-			grid.Rows[linha].Selected = true;
-		}
-
 		private static object Valor(object item, string mappingName)
 		{
 			object valor = item.GetType().GetProperty(mappingName).GetValue(item, null);
@@ -105,7 +96,6 @@ namespace WK.Windows.Forms
 		public Command() { }
 		public Command(IContainer container) { container.Add(this); }
 
-		public string Description { get; set; }
 		public event EventHandler CommandExecute;
 
 		public void Executa()
@@ -201,8 +191,8 @@ namespace WK.Radar.Windows
 	public class RadarCommandList : Component
 	{
 		private readonly List<Command> commands = new List<Command>();
-		private readonly Command incluirCommand = new Command { Description = "Incluir" };
-		private readonly Command fechaEmpresaCommand = new Command { Description = "Fechar empresa" };
+		private readonly Command incluirCommand = new Command();
+		private readonly Command fechaEmpresaCommand = new Command();
 
 		public RadarCommandList(IContainer container)
 		{

@@ -6,7 +6,7 @@ using WK.Remoting;
 
 namespace WK.Radar
 {
-	/// <summary>Mês e ano; o valor zerado (0/0) tem DataInicial igual a DateTime.MinValue.</summary>
+	/// <summary>Mês e ano, comparáveis em ordem de calendário.</summary>
 	[Serializable]
 	public struct MesAno : IComparable
 	{
@@ -18,16 +18,6 @@ namespace WK.Radar
 
 		public int Mes { get; set; }
 		public int Ano { get; set; }
-
-		public DateTime DataInicial
-		{
-			get { return Ano == 0 ? DateTime.MinValue : new DateTime(Ano, Mes, 1); }
-		}
-
-		public DateTime DataFinal
-		{
-			get { return Ano == 0 ? DateTime.MinValue : DataInicial.AddMonths(1).AddDays(-1); }
-		}
 
 		private int Valor { get { return Ano * 12 + Mes; } }
 

@@ -13,8 +13,6 @@ namespace WK.Radar
 
 	public class EmpresaEventArgs : EventArgs
 	{
-		public EmpresaEventArgs(AbreEmpresaResult empresa) { Empresa = empresa; }
-		public AbreEmpresaResult Empresa { get; private set; }
 	}
 
 	public delegate void EmpresaEventHandler(object sender, EmpresaEventArgs e);
@@ -42,15 +40,14 @@ namespace WK.Radar
 		public static void InicializaEmpresa()
 		{
 			if (InicializouEmpresa != null)
-				InicializouEmpresa(null, new EmpresaEventArgs(EmpresaAtual));
+				InicializouEmpresa(null, new EmpresaEventArgs());
 		}
 
 		public static void FechaEmpresa()
 		{
-			AbreEmpresaResult empresa = EmpresaAtual;
 			EmpresaAtual = null;
 			if (FinalizouEmpresa != null)
-				FinalizouEmpresa(null, new EmpresaEventArgs(empresa));
+				FinalizouEmpresa(null, new EmpresaEventArgs());
 		}
 	}
 }
