@@ -16,6 +16,8 @@ namespace Enterprise.Tests
 {
     public class DiopsTests
     {
+        private const string CoopMedica = "<coopMedica><cadastro><nomeFantasia>Cooperativa Exemplo</nomeFantasia></cadastro></coopMedica>";
+
         // D2: the document goes through the proxy to the stand-in, by both calls, and each receipt takes the next number.
         [Fact]
         public void EnviaPeloProxySincronoEAssincrono()
@@ -25,7 +27,7 @@ namespace Enterprise.Tests
                 diopsCadastral proxy = new diopsCadastral();
                 proxy.Url = servico.Url;
 
-                ct_reciboRecebimento recibo = proxy.diopsCadastral_Operation(Le(Documento("12345678000195")));
+                ct_reciboRecebimento recibo = proxy.diopsCadastral_Operation(Le(Documento("12345678000195", CoopMedica)));
                 Assert.Null(recibo.erro);
                 Assert.Equal("1", recibo.identificacaoTransacao.sequencialTransacao);
                 Assert.Equal(DateTime.Today, recibo.identificacaoTransacao.dataRegistroTransacao);
@@ -33,18 +35,21 @@ namespace Enterprise.Tests
                 diopsCadastral_OperationCompletedEventArgs fim = null;
                 ManualResetEvent pronto = new ManualResetEvent(false);
                 proxy.diopsCadastral_OperationCompleted += (s, e) => { fim = e; pronto.Set(); };
-                proxy.diopsCadastral_OperationAsync(Le(Documento("12345678000195")));
+                proxy.diopsCadastral_OperationAsync(Le(Documento("12345678000195", CoopMedica)));
                 Assert.True(pronto.WaitOne(10000));
                 Assert.Equal("2", fim.Result.identificacaoTransacao.sequencialTransacao);
             }
         }
 
-        // The service's error answer reaches the dialog, which shows it.
-        [Fact]
-        public void DialogoMostraErroDoServico()
+        // The service's error answer reaches the dialog, which shows it: a missing identification field, an empty or missing operator section.
+        [Theory]
+        [InlineData(null, CoopMedica, "CNPJ ausente")]
+        [InlineData("12345678000195", "<coopMedica/>", "Seção da operadora ausente ou vazia")]
+        [InlineData("12345678000195", "", "Seção da operadora ausente ou vazia")]
+        public void DialogoMostraErroDoServico(string cnpj, string secao, string erro)
         {
             string arquivo = Path.GetTempFileName();
-            File.WriteAllText(arquivo, Documento(null));
+            File.WriteAllText(arquivo, Documento(cnpj, secao));
             using (ServicoLocal servico = new ServicoLocal())
             using (WKEnviaDiopsDlg dlg = new WKEnviaDiopsDlg())
             {
@@ -58,7 +63,7 @@ namespace Enterprise.Tests
                     Application.DoEvents();
                     Thread.Sleep(10);
                 }
-                Assert.Contains("CNPJ ausente", dlg.resultadoTextBox.Text);
+                Assert.Contains(erro, dlg.resultadoTextBox.Text);
             }
             File.Delete(arquivo);
         }
@@ -91,13 +96,13 @@ namespace Enterprise.Tests
             }
         }
 
-        private static string Documento(string cnpj)
+        private static string Documento(string cnpj, string secao)
         {
             return "<diopsCadastral xmlns='http://www.ans.gov.br/padroes/diops/schemas'><identificador>"
                 + "<registroANS>123456</registroANS><razaoSocial>Operadora Exemplo</razaoSocial>"
                 + (cnpj == null ? "" : "<CNPJ>" + cnpj + "</CNPJ>")
                 + "<periodo>2026-09-30</periodo><transacao>ENVIO_DIOPS_CADASTRAL</transacao></identificador>"
-                + "<medicinaGrupo/></diopsCadastral>";
+                + secao + "</diopsCadastral>";
         }
 
         private static ct_diopsCadastral Le(string xml)

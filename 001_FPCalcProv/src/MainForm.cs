@@ -135,7 +135,7 @@ namespace FPCalcProv
 
 		private void OnErroNaGravacao(object sender, RegistroExceptionEventArgs e)
 		{
-			MessageBox.Show(this, e.Exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			MessageBox(e.Exception.Message, Text, MessageBoxIcon.Error, MessageBoxButtons.OK);
 		}
 
 		private void okButton_Click(object sender, EventArgs e)
@@ -146,7 +146,7 @@ namespace FPCalcProv
 			}
 			catch (WK.WKException ex)
 			{
-				MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox(ex.Message, Text, MessageBoxIcon.Warning, MessageBoxButtons.OK);
 				return;
 			}
 			Grava();

@@ -113,7 +113,7 @@ namespace FPProv
 
 		private void OnErroNaGravacao(object sender, RegistroExceptionEventArgs e)
 		{
-			MessageBox.Show(this, e.Exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			MessageBox(e.Exception.Message, Text, MessageBoxIcon.Error, MessageBoxButtons.OK);
 		}
 
 		private void okButton_Click(object sender, EventArgs e)
@@ -124,7 +124,7 @@ namespace FPProv
 			}
 			catch (FormatException)
 			{
-				MessageBox.Show(this, "Valor inválido.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox("Valor inválido.", Text, MessageBoxIcon.Warning, MessageBoxButtons.OK);
 				return;
 			}
 			Editor.Grava(null);

@@ -87,14 +87,14 @@ namespace FPTransf
                 funcionario = FuncBiz.Le(funcTransferido.IdFuncionarioOrigem);
 
                 TestaFilialNaData(funcionario, transferencia.DataTransferencia, transferencia.IdOrigem);
-                if(transferencia.TipoTransferencia == TipoTransferencia.Normal)
+                if(transferencia.TipoTransferencia == TipoTransferencia.Filial)
                 {
                     // Internal moves look up the destination employee record on its own. It must
                     // belong to the destination branch on the same transfer date.
                     funcionario = FuncBiz.Le(funcTransferido.IdFuncionarioDestino);
                     TestaFilialNaData(funcionario, transferencia.DataTransferencia, transferencia.IdDestino);
                 }
-                else if(transferencia.TipoTransferencia == TipoTransferencia.ParaTerceiro)
+                else if(transferencia.TipoTransferencia == TipoTransferencia.ClientePrestador)
                 {
                     // Third-party transfers check only the source branch for each employee. The
                     // destination must exist and be of type OutrasEmpresas.

@@ -2,21 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Data;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Folha.Business;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Business;
-using ELDETEC.Windows.Forms.Validators;
-using ELDETEC.Data;
-
-using SHIP.Utils;
-using ELDETEC.Utils.Linq;
-using ELDETEC.Radar.Arquitetura;
-using FPTransf.Presentation.Windows.FormConfigurarLista;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Data;
+using WK.Radar.Windows;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Objetos;
+using WK.Windows.Forms.Validators;
 
 namespace FPTransf
 {
@@ -31,24 +23,24 @@ namespace FPTransf
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
-            this.transferenciasGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.codigoWkGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.filialOrigemGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.filialDestinoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.dataTransferenciaWkGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.tipoTransferenciawkGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.geracaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.transfExcluidaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.horzSplitter = new WK.Windows.Forms.WKSplitter();
+            this.transferenciasGrid = new WK.Windows.Forms.WKGrid();
+            this.codigoWkGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.filialOrigemGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.filialDestinoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.dataTransferenciaWkGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.tipoTransferenciawkGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.geracaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.transfExcluidaGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.exibirConfigurarListaMenuItem = new System.Windows.Forms.MenuItem();
             this.exibirConfigurarListaPlaceHolderMenuItem = new System.Windows.Forms.MenuItem();
-            this.vertSplitter = new ELDETEC.Windows.Forms.WKSplitter();
-            this.radarToolBar = new ELDETEC.Radar.Windows.RadarToolBar();
-            this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-            this.importacaoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.gerarPendenciaeSocialCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
+            this.vertSplitter = new WK.Windows.Forms.WKSplitter();
+            this.radarToolBar = new WK.Radar.Windows.RadarToolBar();
+            this.radarCommandList = new WK.Radar.Windows.RadarCommandList(this.components);
+            this.importacaoCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoCommand = new WK.Windows.Forms.Command(this.components);
+            this.gerarPendenciaeSocialCommand = new WK.Windows.Forms.Command(this.components);
+            this.radarStatusBar = new WK.Radar.Windows.RadarStatusBar();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelarButton = new System.Windows.Forms.Button();
             this.acaoLabel = new System.Windows.Forms.Label();
@@ -79,90 +71,90 @@ namespace FPTransf
             this.separator5MenuItem = new System.Windows.Forms.MenuItem();
             this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
             this.codigoLabel = new System.Windows.Forms.Label();
-            this.codigoTextBox = new ELDETEC.Radar.Windows.MascaraTextBox();
-            this.treeView = new ELDETEC.Radar.Windows.RadarDataTreeView();
+            this.codigoTextBox = new WK.Radar.Windows.MascaraTextBox();
+            this.treeView = new WK.Radar.Windows.RadarDataTreeView();
             this.tabControl = new System.Windows.Forms.TabControl();
             this.principalTabPage = new System.Windows.Forms.TabPage();
             this.label5 = new System.Windows.Forms.Label();
-            this.tipoTransferenciaeSocialComboBox = new ELDETEC.Radar.Windows.TipoTransferenciaeSocialComboBox();
+            this.tipoTransferenciaeSocialComboBox = new WK.Radar.Windows.TipoTransferenciaeSocialComboBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.empresasComboBox = new ELDETEC.Radar.Windows.EmpresaComboBox();
-            this.tipoTransferenciaComboBox = new ELDETEC.Radar.Folha.Windows.TipoTransferenciaComboBox();
+            this.empresasComboBox = new WK.Radar.Windows.EmpresaComboBox();
+            this.tipoTransferenciaComboBox = new WK.Radar.Folha.Windows.TipoTransferenciaComboBox();
             this.tipoTransferencialabel = new System.Windows.Forms.Label();
             this.filialDestinoLabel = new System.Windows.Forms.Label();
             this.filialOrigemLabel = new System.Windows.Forms.Label();
             this.alocacaoGroupBox = new System.Windows.Forms.GroupBox();
-            this.mudancaCPFPanel = new ELDETEC.Windows.Forms.WKPanel();
-            this.empregadoDescricaoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.novoCPFTextBox = new ELDETEC.Radar.Windows.MascaraTextBox();
+            this.mudancaCPFPanel = new WK.Windows.Forms.WKPanel();
+            this.empregadoDescricaoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.novoCPFTextBox = new WK.Radar.Windows.MascaraTextBox();
             this.novoCPFLabel = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.funcionarioCPFTextBox = new ELDETEC.Radar.Windows.FuncionarioTextBox();
-            this.idFilialOrigemTextBox = new ELDETEC.Radar.Windows.FilialTextBox();
-            this.funcionarioTextBox = new ELDETEC.Radar.Windows.FuncionarioTextBoxSelecaoMultipla();
-            this.empregadoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.funcionarioCPFTextBox = new WK.Radar.Windows.FuncionarioTextBox();
+            this.idFilialOrigemTextBox = new WK.Radar.Windows.FilialTextBox();
+            this.funcionarioTextBox = new WK.Radar.Windows.FuncionarioTextBoxSelecaoMultipla();
+            this.empregadoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.alteracoesGroupBox = new System.Windows.Forms.GroupBox();
-            this.novaFichawkTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.departamentoTextBox = new ELDETEC.Radar.Windows.DepartamentoTextBox();
-            this.departamentoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.cargoTextBox = new ELDETEC.Radar.Windows.CargoTextBox();
-            this.cargoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.novaFichawkTextBox = new WK.Windows.Forms.WKTextBox();
+            this.departamentoTextBox = new WK.Radar.Windows.DepartamentoTextBox();
+            this.departamentoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.cargoTextBox = new WK.Radar.Windows.CargoTextBox();
+            this.cargoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.novaFichaLabel = new System.Windows.Forms.Label();
             this.CCLabel = new System.Windows.Forms.Label();
             this.escalaLabel = new System.Windows.Forms.Label();
-            this.labelEscala = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.CCDescLabelResult = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.escalaTextBox = new ELDETEC.Radar.Windows.EscalaTextBox();
-            this.centroCustoTextBox = new ELDETEC.Radar.Windows.CentroCustoTextBox();
+            this.labelEscala = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.CCDescLabelResult = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.escalaTextBox = new WK.Radar.Windows.EscalaTextBox();
+            this.centroCustoTextBox = new WK.Radar.Windows.CentroCustoTextBox();
             this.sindicatoLabel = new System.Windows.Forms.Label();
-            this.sindicatoDescricaoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.sindicatoTextBox = new ELDETEC.Radar.Windows.SindicatoTextBox();
-            this.alocacaoGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.empregadoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.nroFichaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.cargoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.departamentoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.CCGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.escalaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.sindicatoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.novoCPFGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.excluidoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.adicionarButton = new ELDETEC.Windows.Forms.WKButton();
-            this.alterarButton = new ELDETEC.Windows.Forms.WKButton();
-            this.removerButton = new ELDETEC.Windows.Forms.WKButton();
+            this.sindicatoDescricaoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.sindicatoTextBox = new WK.Radar.Windows.SindicatoTextBox();
+            this.alocacaoGrid = new WK.Windows.Forms.WKGrid();
+            this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.empregadoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.nroFichaGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.cargoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.departamentoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.CCGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.escalaGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.sindicatoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.novoCPFGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.excluidoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.adicionarButton = new WK.Windows.Forms.WKButton();
+            this.alterarButton = new WK.Windows.Forms.WKButton();
+            this.removerButton = new WK.Windows.Forms.WKButton();
             this.label1 = new System.Windows.Forms.Label();
-            this.idFilialOrigemLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.idFilialDestinoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.idFilialOrigemLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.idFilialDestinoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.dataTransferenciaLabel = new System.Windows.Forms.Label();
-            this.dataTransferenciaDataTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.idCentroCustoDestinoTextBox = new ELDETEC.Radar.Windows.CentroCustoTextBox();
-            this.idFilialDestinoTextBox = new ELDETEC.Radar.Windows.FilialTextBox();
-            this.idCentroCustoOrigemTextBox = new ELDETEC.Radar.Windows.CentroCustoTextBox();
-            this.terceiroTextBox = new ELDETEC.Radar.Windows.TerceiroTextBox();
-            this.centroCustoDestinoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.filialOrigemCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.filialDestinoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.dataTransferenciaRequiredField = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.funcionariosSelecionadosCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.dataTransferenciaDataTextBox = new WK.Windows.Forms.DataTextBox();
+            this.idCentroCustoDestinoTextBox = new WK.Radar.Windows.CentroCustoTextBox();
+            this.idFilialDestinoTextBox = new WK.Radar.Windows.FilialTextBox();
+            this.idCentroCustoOrigemTextBox = new WK.Radar.Windows.CentroCustoTextBox();
+            this.terceiroTextBox = new WK.Radar.Windows.TerceiroTextBox();
+            this.centroCustoDestinoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.filialOrigemCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.filialDestinoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.dataTransferenciaRequiredField = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.funcionariosSelecionadosCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.dataPanel = new System.Windows.Forms.Panel();
             this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-            this.transferenciaDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.transferenciaFormValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.tipoTransferenciaCompareValidator = new ELDETEC.Windows.Forms.Validators.CompareValidator();
-            this.empresaDestinoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.outraEmpresaCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.dataTransferenciaCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.situacoesEmpresaDestinoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.tipoTransferenciaeSocialCompareValidator = new ELDETEC.Windows.Forms.Validators.CompareValidator();
-            this.alocacaoFormValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.funcionarioRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.alocacaoDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.adicionarformValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.funcionarioCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.mudancaCPFCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.transferenciaDataBinder = new WK.Windows.Forms.FormDataBinder();
+            this.transferenciaFormValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.tipoTransferenciaCompareValidator = new WK.Windows.Forms.Validators.CompareValidator();
+            this.empresaDestinoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.outraEmpresaCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.dataTransferenciaCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.situacoesEmpresaDestinoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.tipoTransferenciaeSocialCompareValidator = new WK.Windows.Forms.Validators.CompareValidator();
+            this.alocacaoFormValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.funcionarioRequiredFieldValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.alocacaoDataBinder = new WK.Windows.Forms.FormDataBinder();
+            this.adicionarformValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.funcionarioCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.mudancaCPFCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             ((System.ComponentModel.ISupportInitialize)(this.transferenciasGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
             this.tabControl.SuspendLayout();
@@ -198,7 +190,7 @@ namespace FPTransf
             this.alocacaoDataBinder.SetBindFormat(this.transferenciasGrid, DataBindFormat.None);
             this.alocacaoDataBinder.SetBindProperty(this.transferenciasGrid, null);
             this.transferenciaDataBinder.SetBindProperty(this.transferenciasGrid, null);
-            this.transferenciasGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.transferenciasGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoWkGridColumn,
             this.filialOrigemGridColumn,
             this.filialDestinoGridColumn,
@@ -213,7 +205,7 @@ namespace FPTransf
             this.transferenciasGrid.Size = new System.Drawing.Size(814, 81);
             this.transferenciasGrid.TabIndex = 2;
             this.transferenciasGrid.TabStop = false;
-            this.transferenciasGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.transferenciaGrid_LoadCellStyle);
+            this.transferenciasGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.transferenciaGrid_LoadCellStyle);
             // 
             // codigoWkGridColumn
             // 
@@ -311,7 +303,7 @@ namespace FPTransf
             // 
             // radarCommandList
             // 
-            this.radarCommandList.Commands.AddRange(new ELDETEC.Windows.Forms.Command[] {
+            this.radarCommandList.Commands.AddRange(new WK.Windows.Forms.Command[] {
             this.importacaoCommand,
             this.exportacaoCommand,
             this.gerarPendenciaeSocialCommand});
@@ -336,7 +328,7 @@ namespace FPTransf
             this.gerarPendenciaeSocialCommand.Description = null;
             this.gerarPendenciaeSocialCommand.UpdateOnly = false;
             this.gerarPendenciaeSocialCommand.CommandExecute += new System.EventHandler(this.gerarPendenciaeSocialCommand_CommandExecute);
-            this.gerarPendenciaeSocialCommand.CommandUpdate += new ELDETEC.Windows.Forms.CommandUpdateEventHandler(this.gerarPendenciaeSocialCommand_CommandUpdate);
+            this.gerarPendenciaeSocialCommand.CommandUpdate += new WK.Windows.Forms.CommandUpdateEventHandler(this.gerarPendenciaeSocialCommand_CommandUpdate);
             // 
             // radarStatusBar
             // 
@@ -648,9 +640,9 @@ namespace FPTransf
             this.treeView.RootName = "Datas";
             this.treeView.Size = new System.Drawing.Size(121, 611);
             this.treeView.TabIndex = 1;
-            this.treeView.SelecionouAno += new ELDETEC.Windows.Forms.DataTreeViewAnoEventHandler(this.dataTreeView_SelecionouAno);
-            this.treeView.SelecionouMesAno += new ELDETEC.Windows.Forms.DataTreeViewMesAnoEventHandler(this.dataTreeView_SelecionouMesAno);
-            this.treeView.SelecionouData += new ELDETEC.Windows.Forms.DataTreeViewDataEventHandler(this.dataTreeView_SelecionouData);
+            this.treeView.SelecionouAno += new WK.Windows.Forms.DataTreeViewAnoEventHandler(this.dataTreeView_SelecionouAno);
+            this.treeView.SelecionouMesAno += new WK.Windows.Forms.DataTreeViewMesAnoEventHandler(this.dataTreeView_SelecionouMesAno);
+            this.treeView.SelecionouData += new WK.Windows.Forms.DataTreeViewDataEventHandler(this.dataTreeView_SelecionouData);
             this.treeView.SelecionouElementoRaiz += new System.Windows.Forms.TreeViewEventHandler(this.dataTreeView_SelecionouElementoRaiz);
             // 
             // tabControl
@@ -916,7 +908,7 @@ namespace FPTransf
             this.radarCommandList.SetCommand(this.novoCPFTextBox, null);
             this.novoCPFTextBox.Location = new System.Drawing.Point(533, 6);
             this.novoCPFTextBox.Mascara = "###.###.###/##";
-            this.novoCPFTextBox.MascaraPadrao = ELDETEC.Radar.Windows.TipoMascaraPadrao.CPF;
+            this.novoCPFTextBox.MascaraPadrao = WK.Radar.Windows.TipoMascaraPadrao.CPF;
             this.novoCPFTextBox.MensagemErro = "CPF inválido";
             this.novoCPFTextBox.MostrarMascaraSempre = false;
             this.novoCPFTextBox.Name = "novoCPFTextBox";
@@ -924,7 +916,7 @@ namespace FPTransf
             this.novoCPFTextBox.TabIndex = 1;
             this.novoCPFTextBox.Text = "000.000.000/00";
             this.novoCPFTextBox.TextoNaoFormatado = "00000000000";
-            this.novoCPFTextBox.TipoDigito = ELDETEC.Radar.Windows.TipoDigito.CPF;
+            this.novoCPFTextBox.TipoDigito = WK.Radar.Windows.TipoDigito.CPF;
             this.novoCPFTextBox.ValidaZero = true;
             // 
             // novoCPFLabel
@@ -1357,7 +1349,7 @@ namespace FPTransf
             this.alocacaoDataBinder.SetBindFormat(this.alocacaoGrid, DataBindFormat.None);
             this.alocacaoDataBinder.SetBindProperty(this.alocacaoGrid, null);
             this.transferenciaDataBinder.SetBindProperty(this.alocacaoGrid, null);
-            this.alocacaoGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.alocacaoGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.empregadoGridColumn,
             this.nroFichaGridColumn,
@@ -1374,7 +1366,7 @@ namespace FPTransf
             this.alocacaoGrid.Size = new System.Drawing.Size(759, 51);
             this.alocacaoGrid.TabIndex = 0;
             this.alocacaoGrid.TabStop = false;
-            this.alocacaoGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.alocacaoGrid_LoadCellStyle);
+            this.alocacaoGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.alocacaoGrid_LoadCellStyle);
             // 
             // codigoGridColumn
             // 
@@ -1641,7 +1633,7 @@ namespace FPTransf
             this.centroCustoDestinoCustomValidator.CustomMessage = false;
             this.centroCustoDestinoCustomValidator.Enabled = true;
             this.centroCustoDestinoCustomValidator.ErrorMessage = "Campo \"C.Custo Destino\" deve ser informado.";
-            this.centroCustoDestinoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.centroCustoDestinoCustomValidator_CustomValidation);
+            this.centroCustoDestinoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.centroCustoDestinoCustomValidator_CustomValidation);
             // 
             // filialOrigemCustomValidator
             // 
@@ -1649,7 +1641,7 @@ namespace FPTransf
             this.filialOrigemCustomValidator.CustomMessage = false;
             this.filialOrigemCustomValidator.Enabled = true;
             this.filialOrigemCustomValidator.ErrorMessage = "Campo \"Filial Origem\" deve ser informado.";
-            this.filialOrigemCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.filialOrigemCustomValidator_CustomValidation);
+            this.filialOrigemCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.filialOrigemCustomValidator_CustomValidation);
             // 
             // filialDestinoCustomValidator
             // 
@@ -1657,7 +1649,7 @@ namespace FPTransf
             this.filialDestinoCustomValidator.CustomMessage = false;
             this.filialDestinoCustomValidator.Enabled = true;
             this.filialDestinoCustomValidator.ErrorMessage = "Campo \"Filial Destino\" dever ser informado.";
-            this.filialDestinoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.filialDestinoCustomValidator_CustomValidation);
+            this.filialDestinoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.filialDestinoCustomValidator_CustomValidation);
             // 
             // dataTransferenciaRequiredField
             // 
@@ -1672,7 +1664,7 @@ namespace FPTransf
             this.funcionariosSelecionadosCustomValidator.CustomMessage = false;
             this.funcionariosSelecionadosCustomValidator.Enabled = true;
             this.funcionariosSelecionadosCustomValidator.ErrorMessage = "Nenhum empregado foi selecionado.";
-            this.funcionariosSelecionadosCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionariosSelecionadosCustomValidator_CustomValidation);
+            this.funcionariosSelecionadosCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionariosSelecionadosCustomValidator_CustomValidation);
             // 
             // dataPanel
             // 
@@ -1701,7 +1693,7 @@ namespace FPTransf
             // 
             // transferenciaFormValidator
             // 
-            this.transferenciaFormValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.transferenciaFormValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.tipoTransferenciaCompareValidator,
             this.centroCustoDestinoCustomValidator,
             this.filialOrigemCustomValidator,
@@ -1728,7 +1720,7 @@ namespace FPTransf
             this.empresaDestinoCustomValidator.CustomMessage = false;
             this.empresaDestinoCustomValidator.Enabled = true;
             this.empresaDestinoCustomValidator.ErrorMessage = "Campo \"Empresa Destino\" deve ser informado.";
-            this.empresaDestinoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.empresaDestinoCustomValidator_CustomValidation);
+            this.empresaDestinoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.empresaDestinoCustomValidator_CustomValidation);
             // 
             // outraEmpresaCustomValidator
             // 
@@ -1736,7 +1728,7 @@ namespace FPTransf
             this.outraEmpresaCustomValidator.CustomMessage = false;
             this.outraEmpresaCustomValidator.Enabled = true;
             this.outraEmpresaCustomValidator.ErrorMessage = "Campo \"Outra Empresa\" deve ser informado.";
-            this.outraEmpresaCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.outraEmpresaCustomValidator_CustomValidation);
+            this.outraEmpresaCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.outraEmpresaCustomValidator_CustomValidation);
             // 
             // dataTransferenciaCustomValidator
             // 
@@ -1744,7 +1736,7 @@ namespace FPTransf
             this.dataTransferenciaCustomValidator.CustomMessage = false;
             this.dataTransferenciaCustomValidator.Enabled = true;
             this.dataTransferenciaCustomValidator.ErrorMessage = null;
-            this.dataTransferenciaCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.dataTransferenciaCustomValidator_CustomValidation_1);
+            this.dataTransferenciaCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.dataTransferenciaCustomValidator_CustomValidation_1);
             // 
             // situacoesEmpresaDestinoCustomValidator
             // 
@@ -1752,7 +1744,7 @@ namespace FPTransf
             this.situacoesEmpresaDestinoCustomValidator.CustomMessage = false;
             this.situacoesEmpresaDestinoCustomValidator.Enabled = true;
             this.situacoesEmpresaDestinoCustomValidator.ErrorMessage = null;
-            this.situacoesEmpresaDestinoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.situacoesEmpresaDestinoCustomValidator_CustomValidation);
+            this.situacoesEmpresaDestinoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.situacoesEmpresaDestinoCustomValidator_CustomValidation);
             // 
             // tipoTransferenciaeSocialCompareValidator
             // 
@@ -1764,7 +1756,7 @@ namespace FPTransf
             // 
             // alocacaoFormValidator
             // 
-            this.alocacaoFormValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.alocacaoFormValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.funcionarioRequiredFieldValidator});
             // 
             // funcionarioRequiredFieldValidator
@@ -1773,11 +1765,11 @@ namespace FPTransf
             this.funcionarioRequiredFieldValidator.CustomMessage = false;
             this.funcionarioRequiredFieldValidator.Enabled = true;
             this.funcionarioRequiredFieldValidator.ErrorMessage = "Nenhum empregado selecionado";
-            this.funcionarioRequiredFieldValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionarioRequiredFieldValidator_CustomValidation);
+            this.funcionarioRequiredFieldValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionarioRequiredFieldValidator_CustomValidation);
             // 
             // adicionarformValidator
             // 
-            this.adicionarformValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.adicionarformValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.funcionarioCustomValidator,
             this.mudancaCPFCustomValidator});
             // 
@@ -1787,7 +1779,7 @@ namespace FPTransf
             this.funcionarioCustomValidator.CustomMessage = false;
             this.funcionarioCustomValidator.Enabled = true;
             this.funcionarioCustomValidator.ErrorMessage = null;
-            this.funcionarioCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionarioCustomValidator_CustomValidation);
+            this.funcionarioCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionarioCustomValidator_CustomValidation);
             // 
             // mudancaCPFCustomValidator
             // 
@@ -1795,7 +1787,7 @@ namespace FPTransf
             this.mudancaCPFCustomValidator.CustomMessage = false;
             this.mudancaCPFCustomValidator.Enabled = true;
             this.mudancaCPFCustomValidator.ErrorMessage = null;
-            this.mudancaCPFCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.mudancaCPFCustomValidator_CustomValidation);
+            this.mudancaCPFCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.mudancaCPFCustomValidator_CustomValidation);
             // 
             // MainForm
             // 

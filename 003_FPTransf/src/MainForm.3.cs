@@ -2,17 +2,17 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Objetos.Helpers;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Objetos.Helpers;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Windows;
+using WK.Windows;
+using WK.Windows.Forms;
 
 namespace FPTransf
 {
@@ -109,7 +109,7 @@ namespace FPTransf
                         gridTransferencia.NomeDestino = terceiroDestino?.Nome ?? string.Empty;
                     }
                     break;
-                case TipoTransferencia.EmpresaCorrelata:
+                case TipoTransferencia.Empresa:
                     transferenciaSemOnus.IdOrigem = this.idFilialOrigemTextBox.IdFilial;
                     transferenciaSemOnus.IdDestino = this.idFilialDestinoTextBox.IdFilial;
                     gridTransferencia.CodigoOrigem = idFilialOrigemTextBox.FilialSelecionada?.Codigo.ToString() ?? string.Empty;
@@ -147,7 +147,7 @@ namespace FPTransf
 		{
 			switch (tipoTransf)
 			{
-				case TipoTransferencia.EmpresaCorrelata:
+				case TipoTransferencia.Empresa:
 				case TipoTransferencia.MudancaCPF:
 				case TipoTransferencia.Filial:
 					this.alocacaoDataBinder.SetBindProperty(this.escalaTextBox, "IdEscala");
@@ -174,7 +174,7 @@ namespace FPTransf
             // employee.
             this.funcionarioRequiredFieldValidator.Enabled = tipoTransf != TipoTransferencia.MudancaCPF;
             this.tipoTransferenciaeSocialComboBox.Enabled = tipoTransf == TipoTransferencia.Filial
-                || tipoTransf == TipoTransferencia.EmpresaCorrelata
+                || tipoTransf == TipoTransferencia.Empresa
                 || tipoTransf == TipoTransferencia.ClientePrestador;
 		}
 
@@ -259,7 +259,7 @@ namespace FPTransf
                         this.terceiroTextBox.IdTerceiro = transferenciaSemOnus.IdDestino;
                         this.idFilialOrigemTextBox.IdFilial = transferenciaSemOnus.IdOrigem;
                         break;
-					case TipoTransferencia.EmpresaCorrelata:
+					case TipoTransferencia.Empresa:
 						this.empresasComboBox.NomeEmpresaSelecionada = transferenciaSemOnus.EmpresaDestino;
 						AlteraEmpresaF4s();
 						this.idFilialOrigemTextBox.IdFilial = transferenciaSemOnus.IdOrigem;
@@ -325,7 +325,7 @@ namespace FPTransf
 			// branch, related company and client site transfers, even on a read-only record.
 			this.tipoTransferenciaeSocialComboBox.Enabled =
 				(transferenciaSemOnus.TipoTransferencia == TipoTransferencia.Filial ||
-				transferenciaSemOnus.TipoTransferencia == TipoTransferencia.EmpresaCorrelata) ||
+				transferenciaSemOnus.TipoTransferencia == TipoTransferencia.Empresa) ||
 				transferenciaSemOnus.TipoTransferencia == TipoTransferencia.ClientePrestador;
 
 			this.alocacaoItensEditor.OnInclusao();

@@ -164,7 +164,7 @@ namespace FPTransf
 
             // Only Centro transfers compare each employee's current cost centre; other types pass
             // once the list is non-empty.
-            if (this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.Centro)
+            if (this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.CentroCusto)
             {
                 Funcionario funcionario = null;
 
@@ -267,7 +267,7 @@ namespace FPTransf
             // MudancaCPF and Terceiro also require an origin branch, though only Filial and
             // Empresa require a destination one.
             if ((this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.Filial
-                || this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.Terceiro
+                || this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.ClientePrestador
                 || this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.Empresa
                 || this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.MudancaCPF) && this.idFilialOrigemTextBox.IdFilial == 0)
             {
@@ -310,7 +310,7 @@ namespace FPTransf
 
         private void centroCustoDestinoCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e)
         {
-            if (this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.Centro && this.idCentroCustoDestinoTextBox.IdCentro == 0)
+            if (this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.CentroCusto && this.idCentroCustoDestinoTextBox.IdCentro == 0)
             {
                 e.ErrorMessage = "Campo \"C. Custo Destino\" deve ser informado.";
                 e.IsValid = false;
@@ -327,7 +327,7 @@ namespace FPTransf
 
         private void outraEmpresaCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e)
         {
-            if (this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.Terceiro
+            if (this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.ClientePrestador
                 && this.terceiroTextBox.IdTerceiro == 0)
                 e.IsValid = false;
         }
@@ -367,10 +367,10 @@ namespace FPTransf
                     case TipoTransferencia.Filial:
                         e.Style.Text = "Filial";
                         break;
-                    case TipoTransferencia.Centro:
+                    case TipoTransferencia.CentroCusto:
                         e.Style.Text = "Centro de Custo";
                         break;
-                    case TipoTransferencia.Terceiro:
+                    case TipoTransferencia.ClientePrestador:
                         e.Style.Text = "Outra Empresa";
                         break;
                     case TipoTransferencia.Empresa:

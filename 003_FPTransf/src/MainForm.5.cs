@@ -4,14 +4,13 @@ namespace FPTransf
     using System.Linq;
     using System.Windows.Forms;
 
-    using ELDETEC;
-    using ELDETEC.Radar;
-    using ELDETEC.Radar.Forms;
-    using ELDETEC.Radar.Windows;
-    using ELDETEC.Resources;
-    using ELDETEC.Windows;
-    using ELDETEC.Windows.Forms;
-    using ELDETEC.Windows.Forms.Validators;
+    using WK;
+    using WK.Radar;
+    using WK.Radar.Forms;
+    using WK.Radar.Windows;
+    using WK.Windows;
+    using WK.Windows.Forms;
+    using WK.Windows.Forms.Validators;
 
     // Main form
     internal sealed partial class MainForm : RadarMainForm
@@ -22,7 +21,7 @@ namespace FPTransf
         /// reset to 0 so that a value typed for an earlier kind is not carried into a kind where
         /// that field is hidden or read-only.
         /// </summary>
-        private void MudaEdit(ELDETEC.Radar.Folha.Objetos.TipoTransferencia tipoTransferencia)
+        private void MudaEdit(WK.Radar.Folha.Objetos.TipoTransferencia tipoTransferencia)
         {
             // The employee filter is dropped on every change of kind, before any branch runs.
             funcionarioTextBox.Filtro = null;
@@ -31,7 +30,7 @@ namespace FPTransf
             {
                 // This kind is a tax ID change. Only the origin branch and the new record number
                 // stay editable, and the employee box is hidden in favour of the tax ID panel.
-                case ELDETEC.Radar.Folha.Objetos.TipoTransferencia.FilialCentroCustoFilialCentroCusto:
+                case WK.Radar.Folha.Objetos.TipoTransferencia.MudancaCPF:
                     this.idFilialOrigemLabel.Text = "Filial Origem:";
                     this.idFilialDestinoLabel.Text = "Filial Destino:";
 
@@ -88,11 +87,11 @@ namespace FPTransf
 
                     // The eSocial transfer type is fixed to the tax ID change, so it stays in step
                     // with this kind.
-                    this.tipoTransferenciaeSocialComboBox.TipoTransferenciaSelecionada = ELDETEC.TipoTransferenciaeSocial.MudancaCPF;
+                    this.tipoTransferenciaeSocialComboBox.TipoTransferenciaSelecionada = WK.TipoTransferenciaeSocial.MudancaCPF;
 
-                    LigaComponentes(ELDETEC.Radar.Folha.Objetos.TipoTransferencia.FilialCentroCustoFilialCentroCusto);
+                    LigaComponentes(WK.Radar.Folha.Objetos.TipoTransferencia.MudancaCPF);
                     break;
-                case ELDETEC.Radar.Folha.Objetos.TipoTransferencia.FilialFilial:
+                case WK.Radar.Folha.Objetos.TipoTransferencia.Filial:
                     this.idFilialOrigemLabel.Text = "Filial Origem:";
                     this.idFilialDestinoLabel.Text = "Filial Destino:";
 
@@ -141,11 +140,11 @@ namespace FPTransf
                     this.sindicatoTextBox.Enabled = true;
                     this.sindicatoTextBox.IdSindicato = 0;
 
-                    LigaComponentes(ELDETEC.Radar.Folha.Objetos.TipoTransferencia.FilialFilial);
+                    LigaComponentes(WK.Radar.Folha.Objetos.TipoTransferencia.Filial);
                     break;
                 // For a move between cost centres, the branch labels are reused for the
                 // cost-centre boxes and both branch ids are cleared.
-                case ELDETEC.Radar.Folha.Objetos.TipoTransferencia.CentroCustoCentroCusto:
+                case WK.Radar.Folha.Objetos.TipoTransferencia.CentroCusto:
                     this.idFilialOrigemLabel.Text = "C.Custo Origem:";
                     this.idFilialDestinoLabel.Text = "C.Custo Destino:";
 
@@ -192,12 +191,12 @@ namespace FPTransf
                     this.sindicatoTextBox.Enabled = false;
                     this.sindicatoTextBox.IdSindicato = 0;
 
-                    LigaComponentes(ELDETEC.Radar.Folha.Objetos.TipoTransferencia.CentroCustoCentroCusto);
+                    LigaComponentes(WK.Radar.Folha.Objetos.TipoTransferencia.CentroCusto);
                     break;
                 // For a transfer coming in from another company, the destination label names the
                 // other company, and the third-party box takes the place of the destination
                 // branch. AutoSize lets the longer label text fit.
-                case ELDETEC.Radar.Folha.Objetos.TipoTransferencia.Entrada:
+                case WK.Radar.Folha.Objetos.TipoTransferencia.ClientePrestador:
                     this.idFilialOrigemLabel.Text = "Filial Origem:";
                     this.idFilialOrigemLabel.AutoSize = true;
                     this.idFilialDestinoLabel.Text = "Outra Empresa:";
@@ -251,9 +250,9 @@ namespace FPTransf
 
                     this.funcionarioTextBox.Enabled = true;
 
-                    LigaComponentes(ELDETEC.Radar.Folha.Objetos.TipoTransferencia.Entrada);
+                    LigaComponentes(WK.Radar.Folha.Objetos.TipoTransferencia.ClientePrestador);
                     break;
-                case ELDETEC.Radar.Folha.Objetos.TipoTransferencia.ReajustePosicaoEscala:
+                case WK.Radar.Folha.Objetos.TipoTransferencia.Empresa:
                     this.idFilialOrigemLabel.Text = "Filial Origem:";
                     this.idFilialDestinoLabel.Text = "Filial Destino:";
 
@@ -303,7 +302,7 @@ namespace FPTransf
                     this.sindicatoTextBox.Enabled = true;
                     this.sindicatoTextBox.IdSindicato = 0;
 
-                    LigaComponentes(ELDETEC.Radar.Folha.Objetos.TipoTransferencia.ReajustePosicaoEscala);
+                    LigaComponentes(WK.Radar.Folha.Objetos.TipoTransferencia.Empresa);
                     break;
                 // Any other kind shows the employee box and hides the tax ID panel. The components
                 // are always linked as InternaOriginal, whatever value was passed in.
@@ -314,7 +313,7 @@ namespace FPTransf
                     this.mudancaCPFPanel.Visible = false;
                     this.funcionarioTextBox.Visible = true;
 
-                    LigaComponentes(ELDETEC.Radar.Folha.Objetos.TipoTransferencia.InternaOriginal);
+                    LigaComponentes(WK.Radar.Folha.Objetos.TipoTransferencia.Nenhum);
 
                     break;
             }
@@ -338,7 +337,7 @@ namespace FPTransf
 
                 var bloqueio = Editor.TransferenciaSemOnusBiz.LePeriodoMovimentacaoBloqueio();
 
-                var filtro = new ELDETEC.Radar.Folha.Objetos.TransferenciaSemOnusFiltro
+                var filtro = new WK.Radar.Folha.Objetos.TransferenciaSemOnusFiltro
                 {
                     DataTransferenciaInicial = bloqueio.InicioVisualizacao.DataInicial,
                     DataTransferenciaFinal = bloqueio.TerminoVisualizacao.DataFinal,
@@ -349,7 +348,7 @@ namespace FPTransf
 
                 // Only TransferenciaSemOnus items are passed to the filter helper. Any other item
                 // in the data source is skipped.
-                var ts = (this.Editor.DataSource as System.Collections.IEnumerable).OfType<ELDETEC.Radar.Folha.Objetos.TransferenciaSemOnus>();
+                var ts = (this.Editor.DataSource as System.Collections.IEnumerable).OfType<WK.Radar.Folha.Objetos.TransferenciaSemOnus>();
                 this.filtroHelper.SetDataSource(ts);
                 this.filtroHelper.FiltrarCampos();
                 this.transferenciasGrid.Reload();
@@ -373,7 +372,7 @@ namespace FPTransf
 
                 var bloqueio = Editor.TransferenciaSemOnusBiz.LePeriodoMovimentacaoBloqueio();
 
-                var filtro = new ELDETEC.Radar.Folha.Objetos.TransferenciaSemOnusFiltro
+                var filtro = new WK.Radar.Folha.Objetos.TransferenciaSemOnusFiltro
                 {
                     DataTransferenciaInicial = new System.DateTime(e.Ano, 1, 1),
                     DataTransferenciaFinal = new System.DateTime(e.Ano, 12, 31),
@@ -399,7 +398,7 @@ namespace FPTransf
 
                 this.Editor.FiltraLista(filtro);
 
-                var ts = (this.Editor.DataSource as System.Collections.IEnumerable).OfType<ELDETEC.Radar.Folha.Objetos.TransferenciaSemOnus>();
+                var ts = (this.Editor.DataSource as System.Collections.IEnumerable).OfType<WK.Radar.Folha.Objetos.TransferenciaSemOnus>();
                 this.filtroHelper.SetDataSource(ts);
                 this.filtroHelper.FiltrarCampos();
                 this.transferenciasGrid.Reload();
@@ -422,7 +421,7 @@ namespace FPTransf
             {
                 this.transferenciasGrid.GridControl.BeginUpdate();
 
-                var filtro = new ELDETEC.Radar.Folha.Objetos.TransferenciaSemOnusFiltro
+                var filtro = new WK.Radar.Folha.Objetos.TransferenciaSemOnusFiltro
                 {
                     DataTransferenciaInicial = new System.DateTime(e.MesAno.Ano, e.MesAno.Mes, 1),
                     DataTransferenciaFinal = new System.DateTime(e.MesAno.Ano,
@@ -434,7 +433,7 @@ namespace FPTransf
 
                 this.Editor.FiltraLista(filtro);
 
-                var ts = (this.Editor.DataSource as System.Collections.IEnumerable).OfType<ELDETEC.Radar.Folha.Objetos.TransferenciaSemOnus>();
+                var ts = (this.Editor.DataSource as System.Collections.IEnumerable).OfType<WK.Radar.Folha.Objetos.TransferenciaSemOnus>();
                 this.filtroHelper.SetDataSource(ts);
                 this.filtroHelper.FiltrarCampos();
                 this.transferenciasGrid.Reload();
@@ -457,7 +456,7 @@ namespace FPTransf
             {
                 this.transferenciasGrid.GridControl.BeginUpdate();
 
-                var filtro = new ELDETEC.Radar.Folha.Objetos.TransferenciaSemOnusFiltro
+                var filtro = new WK.Radar.Folha.Objetos.TransferenciaSemOnusFiltro
                 {
                     DataTransferenciaInicial = e.Data,
                     DataTransferenciaFinal = e.Data,
@@ -466,7 +465,7 @@ namespace FPTransf
 
                 this.Editor.FiltraLista(filtro);
 
-                var ts = (this.Editor.DataSource as System.Collections.IEnumerable).OfType<ELDETEC.Radar.Folha.Objetos.TransferenciaSemOnus>();
+                var ts = (this.Editor.DataSource as System.Collections.IEnumerable).OfType<WK.Radar.Folha.Objetos.TransferenciaSemOnus>();
                 this.filtroHelper.SetDataSource(ts);
                 this.filtroHelper.FiltrarCampos();
                 this.transferenciasGrid.Reload();
@@ -536,9 +535,9 @@ namespace FPTransf
             {
                 WKGridColumnCollection ocorrenciasColumns
                     = new WKGridColumnCollection(new[] {
-                                new ELDETEC.Windows.Forms.WKGridColumn("Empresa", 100, "Empresa"),
-                                new ELDETEC.Windows.Forms.WKGridColumn("Descrição", 180, "Message"),
-                                new ELDETEC.Windows.Forms.WKGridColumn("Detalhe", 350, "DetalheMessage") });
+                                new WK.Windows.Forms.WKGridColumn("Empresa", 100, "Empresa"),
+                                new WK.Windows.Forms.WKGridColumn("Descrição", 180, "Message"),
+                                new WK.Windows.Forms.WKGridColumn("Detalhe", 350, "DetalheMessage") });
                 OcorrenciaForm.MostraOcorrencias(Editor.OcorrenciaCollection, ocorrenciasColumns, this, "");
             }
         }
@@ -555,18 +554,18 @@ namespace FPTransf
         /// </summary>
         private void AlteraEmpresaF4s()
         {
-            if ((string)this.empresasComboBox.SelectedItem == ELDETEC.Radar.Windows.RadarComboBox.NENHUM)
+            if ((string)this.empresasComboBox.SelectedItem == WK.Radar.Windows.RadarComboBox.NENHUM)
             {
                 // With no company open, "none" leaves the lookup boxes as they are.
-                if (ELDETEC.Radar.RadarInstance.TemEmpresaAberta &&
-                    this.idFilialDestinoTextBox.Empresa.Empresa != ELDETEC.Radar.RadarInstance.EmpresaAtual.Empresa)
+                if (WK.Radar.RadarInstance.TemEmpresaAberta &&
+                    this.idFilialDestinoTextBox.Empresa.Empresa != WK.Radar.RadarInstance.EmpresaAtual.Empresa)
                 {
-                    this.idFilialDestinoTextBox.Empresa = ELDETEC.Radar.RadarInstance.EmpresaAtual;
-                    this.departamentoTextBox.Empresa = ELDETEC.Radar.RadarInstance.EmpresaAtual;
-                    this.cargoTextBox.Empresa = ELDETEC.Radar.RadarInstance.EmpresaAtual;
-                    this.centroCustoTextBox.Empresa = ELDETEC.Radar.RadarInstance.EmpresaAtual;
-                    this.escalaTextBox.Empresa = ELDETEC.Radar.RadarInstance.EmpresaAtual;
-                    this.sindicatoTextBox.Empresa = ELDETEC.Radar.RadarInstance.EmpresaAtual;
+                    this.idFilialDestinoTextBox.Empresa = WK.Radar.RadarInstance.EmpresaAtual;
+                    this.departamentoTextBox.Empresa = WK.Radar.RadarInstance.EmpresaAtual;
+                    this.cargoTextBox.Empresa = WK.Radar.RadarInstance.EmpresaAtual;
+                    this.centroCustoTextBox.Empresa = WK.Radar.RadarInstance.EmpresaAtual;
+                    this.escalaTextBox.Empresa = WK.Radar.RadarInstance.EmpresaAtual;
+                    this.sindicatoTextBox.Empresa = WK.Radar.RadarInstance.EmpresaAtual;
                 }
             }
             else

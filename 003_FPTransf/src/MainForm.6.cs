@@ -28,7 +28,7 @@ namespace FPTransf
 		{
 			// Runs only for an external transfer that is still being included; any other case
 			// falls through and returns true, so saving is never blocked here.
-			if (this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.Externa && this.Editor.EmInclusao)
+			if (this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.Empresa && this.Editor.EmInclusao)
 			{
 				using (DeParaForm deParaForm = new DeParaForm())
 				{
@@ -342,7 +342,7 @@ namespace FPTransf
 						ItemDePara[] its = new ItemDePara[idsDepartamento.Count];
 
 						for (int i = 0; i < idsDepartamento.Count; i++)
-							its[i] = new ItemDePara(idsDepartamento[i], TipoItemDePara.Departamento);
+							its[i] = new ItemDePara(idsDepartamento[i], TipoItemDePara.Depto);
 
 						deParaForm.ItensDepartamentoDePara = its;
 					}
@@ -372,7 +372,7 @@ namespace FPTransf
 						ItemDePara[] its = new ItemDePara[idsGruposEventos.Count];
 
 						for (int i = 0; i < idsGruposEventos.Count; i++)
-							its[i] = new ItemDePara(idsGruposEventos[i], TipoItemDePara.GrupoEvento);
+							its[i] = new ItemDePara(idsGruposEventos[i], TipoItemDePara.GrupoRubrica);
 
 						deParaForm.ItensGrupoDePara = its;
 					}
@@ -432,7 +432,7 @@ namespace FPTransf
 						ItemDePara[] its = new ItemDePara[idsConselhos.Count];
 
 						for (int i = 0; i < idsConselhos.Count; i++)
-							its[i] = new ItemDePara(idsConselhos[i], TipoItemDePara.Conselho);
+							its[i] = new ItemDePara(idsConselhos[i], TipoItemDePara.ConselhoProfissional);
 
 						deParaForm.ItensConselhoDePara = its;
 					}
@@ -470,11 +470,11 @@ namespace FPTransf
 							TransferenciaSemOnus transferencia = this.Editor.Selecionados[0].Editado as TransferenciaSemOnus;
 
 							transferencia.AdicionaItensDePara(TipoItemDePara.Cargo, deParaForm.ItensCargoDePara);
-							transferencia.AdicionaItensDePara(TipoItemDePara.Conselho, deParaForm.ItensConselhoDePara);
-							transferencia.AdicionaItensDePara(TipoItemDePara.Departamento, deParaForm.ItensDepartamentoDePara);
+							transferencia.AdicionaItensDePara(TipoItemDePara.ConselhoProfissional, deParaForm.ItensConselhoDePara);
+							transferencia.AdicionaItensDePara(TipoItemDePara.Depto, deParaForm.ItensDepartamentoDePara);
 							transferencia.AdicionaItensDePara(TipoItemDePara.Escala, deParaForm.ItensEscalaDePara);
 							transferencia.AdicionaItensDePara(TipoItemDePara.Evento, deParaForm.ItensEventoDePara);
-							transferencia.AdicionaItensDePara(TipoItemDePara.GrupoEvento, deParaForm.ItensGrupoDePara);
+							transferencia.AdicionaItensDePara(TipoItemDePara.GrupoRubrica, deParaForm.ItensGrupoDePara);
 							transferencia.AdicionaItensDePara(TipoItemDePara.FormaPagamento, deParaForm.ItensFormaPagamentoDePara);
 							transferencia.AdicionaItensDePara(TipoItemDePara.Historico, deParaForm.ItensHistoricoDePara);
 							transferencia.AdicionaItensDePara(TipoItemDePara.Municipio, deParaForm.ItensMunicipioDePara);
@@ -534,7 +534,7 @@ namespace FPTransf
 			{
 				form.Modulo = Modulo.Folha;
 				form.Funcao = "TransferenciaImp";
-				form.ImportacaoType = typeof(WK.Radar.Folha.Windows.ImportacaoTransferencia);
+				form.ImportacaoType = typeof(ImportacaoTransferencia);
 				form.Controle = this;
 				form.Text = "Importação de Transferências";
 				// With |= an automated-test configuration can turn remote import on but never
@@ -563,7 +563,7 @@ namespace FPTransf
 		private void situacoesEmpresaDestinoCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
 
-			if (((this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.Externa) &&
+			if (((this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.Empresa) &&
 				 (this.funcionariosTransferidos != null && this.funcionariosTransferidos.Count > 0)))
 			{
 				//Obtem funcionariosTransferidos com todos os Afastamentos

@@ -3,29 +3,26 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
-using Syncfusion.Grid;
-using ELDETEC.Windows.Filtro;
-using ELDETEC.Windows.Filtro.Campos;
-using ELDETEC.Windows.Import;
-using ELDETEC.Windows.Import.Enums;
-using ELDETEC.Windows.Models;
-using ELDETEC.Windows.Filtro.Objetos;
-using ELDETEC.Windows.Filtro.Enums;
+using WK.Radar;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK;
+using WK.Radar.Folha.Windows;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
+using Syncfusion.Windows.Forms.Grid;
+using WK.Windows.Filtro;
+using WK.Windows.Filtro.Campos;
+using WK.Windows.Filtro.Objetos;
+using WK.Windows.Filtro.Enums;
 
 namespace FPTransf
 {
 	internal sealed partial class MainForm : RadarMainForm
 	{
-		private static TipoTransferencia[] TRANSFERENCIAS_QUE_NAO_HABILITAM_NOVO_NUMERO_FICHA = new []{ TipoTransferencia.TransferenciaCentroCusto, TipoTransferencia.EntreEmpresas };
+		private static TipoTransferencia[] TRANSFERENCIAS_QUE_NAO_HABILITAM_NOVO_NUMERO_FICHA = new []{ TipoTransferencia.CentroCusto, TipoTransferencia.ClientePrestador };
 
 		private void CriaFiltro(EmpresaEventArgs e)
 		{
@@ -120,25 +117,25 @@ namespace FPTransf
 			// Origin branch covers three transfer types, while destination branch covers only
 			// branch transfers, because an EntreEmpresas destination is a third party and is
 			// filtered under Outra Empresa.
-			return args.ListaFiltrada.Where(transferencia => ids.Contains(transferencia.IdOrigem) && (transferencia.TipoTransferencia == TipoTransferencia.TransferenciaFilial || transferencia.TipoTransferencia == TipoTransferencia.EntreEmpresas || transferencia.TipoTransferencia == TipoTransferencia.EnquadramentoSubstituicaoAdmissaoPorMorte));
+			return args.ListaFiltrada.Where(transferencia => ids.Contains(transferencia.IdOrigem) && (transferencia.TipoTransferencia == TipoTransferencia.Filial || transferencia.TipoTransferencia == TipoTransferencia.ClientePrestador || transferencia.TipoTransferencia == TipoTransferencia.EnquadramentoSubstituicaoAdmissaoPorMorte));
 		}
 		
 		private static IEnumerable<TransferenciaSemOnus> OnFiltrarDestinoFilial(object sender, OnFiltrarCustomEventArgs<TransferenciaSemOnus> args)
 		{
 			var ids = args.CampoFiltro.Valores.OfType<Filial>().Select(x => x.Id);
-			return args.ListaFiltrada.Where(transferencia => transferencia.TipoTransferencia == TipoTransferencia.TransferenciaFilial && ids.Contains(transferencia.IdDestino));
+			return args.ListaFiltrada.Where(transferencia => transferencia.TipoTransferencia == TipoTransferencia.Filial && ids.Contains(transferencia.IdDestino));
 		}
 		
 		private static IEnumerable<TransferenciaSemOnus> OnFiltrarOrigemCC(object sender, OnFiltrarCustomEventArgs<TransferenciaSemOnus> args)
 		{
 			var ids = args.CampoFiltro.Valores.OfType<CentroCusto>().Select(x => x.Id);
-			return args.ListaFiltrada.Where(transferencia => transferencia.TipoTransferencia == TipoTransferencia.TransferenciaCentroCusto && ids.Contains(transferencia.IdOrigem));
+			return args.ListaFiltrada.Where(transferencia => transferencia.TipoTransferencia == TipoTransferencia.CentroCusto && ids.Contains(transferencia.IdOrigem));
 		}
 		
 		private static IEnumerable<TransferenciaSemOnus> OnFiltrarDestinoCC(object sender, OnFiltrarCustomEventArgs<TransferenciaSemOnus> args)
 		{
 			var ids = args.CampoFiltro.Valores.OfType<CentroCusto>().Select(x => x.Id);
-			return args.ListaFiltrada.Where(transferencia => transferencia.TipoTransferencia == TipoTransferencia.TransferenciaCentroCusto && ids.Contains(transferencia.IdDestino));
+			return args.ListaFiltrada.Where(transferencia => transferencia.TipoTransferencia == TipoTransferencia.CentroCusto && ids.Contains(transferencia.IdDestino));
 		}
 		
 		private static IEnumerable<TransferenciaSemOnus> OnFiltrarDestinoOutraEmpresa(object sender, OnFiltrarCustomEventArgs<TransferenciaSemOnus> args)
@@ -146,7 +143,7 @@ namespace FPTransf
 			var ids = args.CampoFiltro.Valores.OfType<TerceiroBase>().Select(x => x.Id);
 			// The destination of a transfer between companies is compared with the ids of the
 			// selected third parties.
-			return args.ListaFiltrada.Where(transferencia => transferencia.TipoTransferencia == TipoTransferencia.EntreEmpresas && ids.Contains(transferencia.IdDestino));
+			return args.ListaFiltrada.Where(transferencia => transferencia.TipoTransferencia == TipoTransferencia.ClientePrestador && ids.Contains(transferencia.IdDestino));
 		}
 		
 		private void filtroHelper_OnFiltrar(object sender, OnFiltrarEventArgs<TransferenciaSemOnus> args)
@@ -186,7 +183,7 @@ namespace FPTransf
 				{
 					return false;
 				}
-				return transferencia.TipoTransferencia == TipoTransferencia.TransferenciaFilial || transferencia.TipoTransferencia == TipoTransferencia.Promocao || transferencia.TipoTransferencia == TipoTransferencia.EntreEmpresas || transferencia.TipoTransferencia == TipoTransferencia.EnquadramentoSubstituicaoAdmissaoPorMorte;
+				return transferencia.TipoTransferencia == TipoTransferencia.Filial || transferencia.TipoTransferencia == TipoTransferencia.Promocao || transferencia.TipoTransferencia == TipoTransferencia.ClientePrestador || transferencia.TipoTransferencia == TipoTransferencia.EnquadramentoSubstituicaoAdmissaoPorMorte;
 			}
 			return false;
 		}

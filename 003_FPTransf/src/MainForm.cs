@@ -5,22 +5,18 @@ using System.Windows.Forms;
 #region Systems.
 using Syncfusion.Windows.Forms.Grid;
 #endregion
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Util;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Util;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Core.Objetos;
-using ELDETEC.Windows.Filtro;
-using ELDETEC.Windows.Forms.Docker;
-using PermissaoAcesso = ELDETEC.Radar.PermissaoAcesso;
+using WK.Windows;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
+using WK.Radar;
+using WK.Radar.Folha;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows.Filtro;
+using PermissaoAcesso = WK.Radar.PermissaoAcesso;
 
 namespace FPTransf {
   /// <summary>
@@ -223,7 +219,7 @@ namespace FPTransf {
       // TransferenciaSemOnusRegistroEditor.
       WKInitializeForm();
       // Restricts the third-party lookup to entries of type OutraEmpresa.
-      this.terceiroTextBox.Filtro.TipoTerceiro = TipoTerceiro.OutraEmpresa;
+      this.terceiroTextBox.Filtro.TipoTerceiro = TipoTerceiro.OutrasEmpresas;
       // Forces cell style loading on the transfer list so per-row styles are applied as rows are
       // painted.
       this.transferenciasGrid.GridControl.ForcarLoadCellStyle = true;

@@ -6,21 +6,21 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using ELDETEC;
-using ELDETEC.Remoting;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Folha.Objetos.Helpers;
-using ELDETEC.Windows.Filtro;
+using WK;
+using WK.Remoting;
+using WK.Radar;
+using WK.Radar.Windows;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Objetos;
+using WK.Windows.Forms;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Biz;
+using WK.Radar.Folha.Objetos.Helpers;
+using WK.Windows.Filtro;
 
 namespace FPTransf
 {
-	[RegistroType(typeof(ELDETEC.Radar.Folha.Objetos.TransferenciaSemOnus))]
+	[RegistroType(typeof(WK.Radar.Folha.Objetos.TransferenciaSemOnus))]
 	internal sealed class TransferenciaSemOnusRegistroEditor : RadarRegistroEditor
 	{
 		private ArrayList list = new ArrayList();
@@ -150,7 +150,7 @@ namespace FPTransf
 			// The load covers the whole visible period and includes deleted records, so filtering
 			// later works from memory without another query.
 			var periodoBloqueio = TransferenciaSemOnusBiz.LePeriodoMovimentacaoBloqueio();
-			var filtro = new TransferenciaSemOnusFiltro() { DataTransferenciaInicial = periodoBloqueio.CompetenciaInicioVisualizacao.DataInicial, DataTransferenciaFinal = periodoBloqueio.CompetenciaTerminoVisualizacao.DataFinal, ConsiderarExcluidos = true };
+			var filtro = new TransferenciaSemOnusFiltro() { DataTransferenciaInicial = periodoBloqueio.InicioVisualizacao.DataInicial, DataTransferenciaFinal = periodoBloqueio.TerminoVisualizacao.DataFinal, ConsiderarExcluidos = true };
 			TransferenciaSemOnus[] aux = TransferenciaSemOnusBiz.Busca(filtro);
 			// Sorting relies on TransferenciaSemOnus being comparable; the lists keep this order
 			// until records are added at the end.
@@ -162,7 +162,7 @@ namespace FPTransf
 
 		public override object DataSource { get { return CollectionHelper.GetSynchronizedList(listaFiltro); } }
 
-		public ELDETEC.Windows.Filtro.FiltroHelper<ELDETEC.Radar.Folha.Objetos.TransferenciaSemOnus> FiltroHelper { get; set; }
+		public WK.Windows.Filtro.FiltroHelper<WK.Radar.Folha.Objetos.TransferenciaSemOnus> FiltroHelper { get; set; }
 
 		public void FiltraLista()
 		{
@@ -222,7 +222,7 @@ namespace FPTransf
 				var parametros = new ParametrosTransferencia(remoteEventListener.GetLocalRemoteEventHandler());
 
 				// grava o registro
-				if (inicial.Id != 0 && (editado.TipoTransferencia != TipoTransferencia.TransferenciaCCusto || inicial.DataTransferencia == editado.DataTransferencia))
+				if (inicial.Id != 0 && (editado.TipoTransferencia != TipoTransferencia.CentroCusto || inicial.DataTransferencia == editado.DataTransferencia))
 				{
 					// verifica se removeu algum funcionario
 					var funcionariosRemovidos = inicial.FuncionariosTransferidos.GetValues().ToList();
@@ -237,7 +237,7 @@ namespace FPTransf
 						TransferenciaSemOnusBiz.GravaSimplificado(ref editado);
 					}
 
-					if (editado.TipoTransferencia == TipoTransferencia.TransferenciaFilial || editado.TipoTransferencia == TipoTransferencia.TransferenciaOutraEmpresa || editado.TipoTransferencia == TipoTransferencia.TransferenciaFilialSemOnus)
+					if (editado.TipoTransferencia == TipoTransferencia.Filial || editado.TipoTransferencia == TipoTransferencia.Empresa || editado.TipoTransferencia == TipoTransferencia.TransferenciaFilialSemOnus)
 					{
 						foreach (var funcionario in editado.FuncionariosTransferidos)
 						{
@@ -259,10 +259,10 @@ namespace FPTransf
 										string motivo = string.Empty;
 										switch (editado.TipoTransferencia)
 										{
-											case TipoTransferencia.TransferenciaOutraEmpresa:
+											case TipoTransferencia.Empresa:
 												motivo = "Transferência para Outra Empresa";
 												break;
-											case TipoTransferencia.TransferenciaFilial:
+											case TipoTransferencia.Filial:
 												motivo = EnumHelper.GetDescricao(TipoAdmissao.Transferencia);
 												break;
 											case TipoTransferencia.TransferenciaFilialSemOnus:
@@ -286,7 +286,7 @@ namespace FPTransf
 
 					if (editado.TipoTransferenciaeSocial != TipoTransferenciaeSocial.Nenhum)
 					{
-						if (editado.TipoTransferencia == TipoTransferencia.TransferenciaFilial || editado.TipoTransferencia == TipoTransferencia.TransferenciaFilialSemOnus)
+						if (editado.TipoTransferencia == TipoTransferencia.Filial || editado.TipoTransferencia == TipoTransferencia.TransferenciaFilialSemOnus)
 						{
 							foreach (var trans in editado.FuncionariosTransferidos)
 							{
@@ -297,7 +297,7 @@ namespace FPTransf
 									// employee's first history entry, not the entry for the
 									// transfer date.
 									var fHistorico = f.GetHistorico(f.HistoricoInicial);
-									var fInfoAdic = fHistorico.GetInformacaoAdicional(Modulo.FolhaPagamento) as FuncionarioFolhaInformacaoAdicional;
+									var fInfoAdic = fHistorico.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
 									if(fInfoAdic != null)
 									{
 										fInfoAdic.TipoTransferencia = editado.TipoTransferenciaeSocial;
@@ -308,7 +308,7 @@ namespace FPTransf
 								}
 							}
 						}
-						if (editado.TipoTransferencia == TipoTransferencia.TransferenciaOutraEmpresa)
+						if (editado.TipoTransferencia == TipoTransferencia.Empresa)
 						{
 							// Destination employees of a transfer to another company live in that
 							// company's data. They are read and saved through a FuncionarioBiz
@@ -328,7 +328,7 @@ namespace FPTransf
 										}
 
 										var fHistorico = f.GetHistorico(f.HistoricoInicial);
-										var fInfoAdic = fHistorico.GetInformacaoAdicional(Modulo.FolhaPagamento) as FuncionarioFolhaInformacaoAdicional;
+										var fInfoAdic = fHistorico.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
 										if (fInfoAdic != null)
 										{
 											fInfoAdic.TipoTransferencia = editado.TipoTransferenciaeSocial;
@@ -366,7 +366,7 @@ namespace FPTransf
 		{
 			string transferencia = string.Empty;
 
-			if (alterado.TipoTransferencia == TipoTransferencia.TransferenciaFilial)
+			if (alterado.TipoTransferencia == TipoTransferencia.Filial)
 			{
 				var filialOrigem = FilialFolhaBiz.Le(alterado.IdOrigem);
 				var filialDestino = FilialFolhaBiz.Le(alterado.IdDestino);
@@ -379,21 +379,21 @@ namespace FPTransf
 				if (filialOrigem != null)
 					transferencia = string.Format("Filial origem: '{0} - {1}'.", filialOrigem.Codigo, filialOrigem.Identificacao);
 			}
-			else if (alterado.TipoTransferencia == TipoTransferencia.TransferenciaCCusto)
+			else if (alterado.TipoTransferencia == TipoTransferencia.CentroCusto)
 			{
 				var ccOrigem = CentroCustoBiz.Le(alterado.IdOrigem);
 				var ccDestino = CentroCustoBiz.Le(alterado.IdDestino);
 				if (ccOrigem != null && ccDestino != null)
 					transferencia = string.Format("C.C. origem: '{0} - {1}', C.C. destino: '{2} - {3}'.", ccOrigem.Codigo, ccOrigem.Nome, ccDestino.Codigo, ccDestino.Nome);
 			}
-			else if (alterado.TipoTransferencia == TipoTransferencia.TransferenciaTerceiro)
+			else if (alterado.TipoTransferencia == TipoTransferencia.ClientePrestador)
 			{
 				var filialOrigem = FilialFolhaBiz.Le(alterado.IdOrigem);
 				var terceiroDestino = TerceiroBiz.Le(alterado.IdDestino);
 				if (filialOrigem != null && terceiroDestino != null)
 					transferencia = string.Format("Filial origem: '{0} - {1}', Terceiro destino: '{2} - {3}'.", filialOrigem.Codigo, filialOrigem.Identificacao, terceiroDestino.Codigo, terceiroDestino.Nome);
 			}
-			else if (alterado.TipoTransferencia == TipoTransferencia.TransferenciaOutraEmpresa)
+			else if (alterado.TipoTransferencia == TipoTransferencia.Empresa)
 			{
 				// FilialFolhaBiz is switched to the destination company only to read the
 				// destination branch. It is set back to empOld straight after, so later reads of
@@ -411,7 +411,7 @@ namespace FPTransf
 			StringBuilder sb = new StringBuilder();
 			// For transfers to another company the destination employees belong to that company,
 			// so the per-employee detail is left out of the log.
-			if (alterado.TipoTransferencia != TipoTransferencia.TransferenciaOutraEmpresa)
+			if (alterado.TipoTransferencia != TipoTransferencia.Empresa)
 			{
 				if (alterado.FuncionariosTransferidos.Count > 0)
 				{

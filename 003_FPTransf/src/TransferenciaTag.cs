@@ -1,6 +1,6 @@
-using ELDETEC;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Remoting;
+using WK;
+using WK.Radar.Objetos;
+using WK.Remoting;
 
 
 namespace FPTransf

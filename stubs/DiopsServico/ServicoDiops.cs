@@ -62,7 +62,7 @@ namespace DiopsServico
                         continue;
                     }
                     resposta.ContentType = "text/xml; charset=utf-8";
-                    EscreveRecibo(Confere(pedido.GetElementsByTagName("identificador", Schemas)[0]), resposta.OutputStream);
+                    EscreveRecibo(Confere(pedido.GetElementsByTagName("diopsCadastral", Schemas)[0]), resposta.OutputStream);
                 }
             }
         }
@@ -72,10 +72,11 @@ namespace DiopsServico
             ouvinte.Close();
         }
 
-        /// <summary>One message per identification field that fails its check.</summary>
-        private static List<string> Confere(XmlNode identificador)
+        /// <summary>One message per identification field that fails its check, and one for a missing or empty operator section.</summary>
+        private static List<string> Confere(XmlNode documento)
         {
             List<string> erros = new List<string>();
+            XmlNode identificador = documento == null ? null : documento["identificador", Schemas];
             DateTime periodo;
             if (!Regex.IsMatch(Campo(identificador, "registroANS"), @"^\d{6}$"))
                 erros.Add("registroANS ausente ou inválido: deve ter 6 dígitos.");
@@ -87,6 +88,8 @@ namespace DiopsServico
                 erros.Add("periodo ausente ou inválido.");
             if (Campo(identificador, "transacao") != "ENVIO_DIOPS_CADASTRAL")
                 erros.Add("transacao deve ser ENVIO_DIOPS_CADASTRAL.");
+            if (documento == null || documento.SelectSingleNode("*[local-name() != 'identificador' and local-name() != 'epilogo']/*") == null)
+                erros.Add("Seção da operadora ausente ou vazia.");
             return erros;
         }
 

@@ -20,7 +20,47 @@ namespace WK.Radar.Biz
 		public FuncionarioSimplificado LeSimplificado(uint idFuncionario)
 		{
 			Funcionario f = CarregaDados().Funcionarios.Find(x => x.Id == idFuncionario);
-			return f == null ? null : new FuncionarioSimplificado { Id = f.Id, Nome = f.Nome, IdFilial = f.IdFilial };
+			return f == null ? null : new FuncionarioSimplificado { Id = f.Id, Codigo = f.Codigo, Nome = f.Nome, IdFilial = f.IdFilial };
+		}
+
+		public Funcionario Le(uint idFuncionario) { return Le(idFuncionario, true); }
+
+		/// <summary>O empregado, com os seus históricos ou, sem comHistoricos, só com os campos atuais.</summary>
+		public Funcionario Le(uint idFuncionario, bool comHistoricos)
+		{
+			Funcionario f = CarregaDados().Funcionarios.Find(x => x.Id == idFuncionario);
+			if (f != null && !comHistoricos)
+				f.Historicos.Clear();
+			return f;
+		}
+
+		/// <summary>Os empregados da filial (0: todas), sem os demitidos a não ser com incluirDemitidos.</summary>
+		public FuncionarioSimplificado[] Busca(ushort idFilial, bool incluirDemitidos)
+		{
+			return CarregaDados().Funcionarios.Where(f => (idFilial == 0 || f.IdFilial == idFilial) && (incluirDemitidos || f.DataDemissao == DateTime.MinValue))
+				.Select(f => new FuncionarioSimplificado { Id = f.Id, Codigo = f.Codigo, Nome = f.Nome, IdFilial = f.IdFilial }).ToArray();
+		}
+
+		/// <summary>Grava o empregado; um novo (Id 0) recebe o próximo Id, que é também o seu código.</summary>
+		public void Grava(ref Funcionario funcionario)
+		{
+			DadosEmpresa dados = CarregaDados();
+			GravaFuncionario(dados, funcionario);
+			GravaDados(dados);
+		}
+
+		internal static void GravaFuncionario(DadosEmpresa dados, Funcionario funcionario)
+		{
+			uint id = funcionario.Id;
+			int i = dados.Funcionarios.FindIndex(f => f.Id == id);
+			if (i >= 0)
+			{
+				dados.Funcionarios[i] = funcionario;
+				return;
+			}
+			funcionario.Id = dados.Funcionarios.Count == 0 ? 1 : dados.Funcionarios.Max(f => f.Id) + 1;
+			funcionario.Codigo = funcionario.Id;
+			dados.Funcionarios.Add(funcionario);
 		}
 	}
 }
@@ -35,11 +75,6 @@ namespace WK.Radar.Folha.Biz
 		{
 			return CarregaDados().Calculos.Find(c => c.Id == idCalculo);
 		}
-	}
-
-	public class TransferenciaSemOnusBiz : BizBase
-	{
-		public TransferenciaSemOnusBiz(AbreEmpresaResult empresa) : base(empresa) { }
 	}
 
 	public class ProvisaoBiz : BizBase

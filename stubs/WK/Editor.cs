@@ -2,9 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.IO;
 using System.Linq;
-using System.Xml.Serialization;
 using WK.Windows.Forms;
 
 namespace WK.Windows.Forms
@@ -74,12 +72,18 @@ namespace WK.Radar.Windows
 		public event RegistroEventHandler GravaRegistros;
 		public event RegistroEventHandler RegistrosGravados;
 		public event RegistroExceptionEventHandler ErroNaGravacao;
+		public event RegistroEventHandler RegistrosExcluidos;
 
-		/// <summary>O formulário em cuja thread correm os eventos que o tocam.</summary>
+		/// <summary>O formulário em cuja thread correm os eventos que o tocam; sem ele, o da grade.</summary>
 		public RadarDataForm RadarDataForm { get; set; }
 		public WKGrid Grid { get; set; }
+		public RadarStatusBar StatusBar { get; set; }
+		/// <summary>Com ela, Grava grava numa thread à parte e volta logo.</summary>
+		public bool GravacaoAssincrona { get; set; }
 		public bool EmInclusao { get; private set; }
 		public RegistroCollection Registros { get { return registros; } }
+		/// <summary>Os registros em edição (na inclusão, o novo).</summary>
+		public RegistroCollection Selecionados { get { return registros; } }
 
 		public virtual object DataSource { get { return null; } }
 
@@ -94,14 +98,34 @@ namespace WK.Radar.Windows
 
 		public void EditaRegistros(object[] objetos)
 		{
+			EditaRegistros(objetos, false);
+		}
+
+		/// <summary>Edita os objetos; com selecionarNaGrade, seleciona também as suas linhas na grade.</summary>
+		public void EditaRegistros(object[] objetos, bool selecionarNaGrade)
+		{
 			EmInclusao = false;
 			Edita(objetos);
+			if (selecionarNaGrade && Grid != null)
+				Grid.SetSelectedRows(Enumerable.Range(1, Grid.RowCount).Where(i => objetos.Contains(Grid.GridControl.GetDataSourceFromRow(i))).ToArray());
+		}
+
+		/// <summary>Pede a confirmação da exclusão dos registros selecionados.</summary>
+		public virtual bool Exclui()
+		{
+			return System.Windows.Forms.MessageBox.Show("Confirma a exclusão do registro selecionado?", "Exclusão", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes;
+		}
+
+		/// <summary>Avisa que os registros selecionados foram excluídos.</summary>
+		public void ExcluiRegistros()
+		{
+			NaThreadDoForm(delegate { Dispara(RegistrosExcluidos, new RegistroEventArgs(registros, null)); });
 		}
 
 		private void Edita(object[] objetos)
 		{
 			registros = new RegistroCollection();
-			registros.AddRange(objetos.Select(o => new Registro(o, Copia(o))));
+			registros.AddRange(objetos.Select(o => new Registro(o, XmlCopia.Copia(o))));
 			NaThreadDoForm(delegate { Dispara(MostraRegistros, new RegistroEventArgs(registros, null)); });
 		}
 
@@ -116,6 +140,14 @@ namespace WK.Radar.Windows
 		/// registros e tag. Um erro vai a ErroNaGravacao, ou segue ao chamador se ninguém o assina.
 		/// </summary>
 		public void Grava(object tag)
+		{
+			if (GravacaoAssincrona)
+				System.Threading.ThreadPool.QueueUserWorkItem(delegate { GravaRegistrosEmEdicao(tag); });
+			else
+				GravaRegistrosEmEdicao(tag);
+		}
+
+		private void GravaRegistrosEmEdicao(object tag)
 		{
 			RegistroEventArgs e = new RegistroEventArgs(registros, tag);
 			try
@@ -145,21 +177,11 @@ namespace WK.Radar.Windows
 
 		private void NaThreadDoForm(Action acao)
 		{
-			if (RadarDataForm != null && RadarDataForm.InvokeRequired)
-				RadarDataForm.Invoke(acao);
+			System.Windows.Forms.Control alvo = (System.Windows.Forms.Control)RadarDataForm ?? Grid;
+			if (alvo != null && alvo.InvokeRequired)
+				alvo.Invoke(acao);
 			else
 				acao();
-		}
-
-		private static object Copia(object o)
-		{
-			XmlSerializer serializer = new XmlSerializer(o.GetType());
-			using (MemoryStream ms = new MemoryStream())
-			{
-				serializer.Serialize(ms, o);
-				ms.Position = 0;
-				return serializer.Deserialize(ms);
-			}
 		}
 	}
 }

@@ -21,6 +21,11 @@ namespace WK.Radar
 
 		private int Valor { get { return Ano * 12 + Mes; } }
 
+		/// <summary>O primeiro dia do mês; MinValue no mês zerado.</summary>
+		public DateTime DataInicial { get { return Ano == 0 ? DateTime.MinValue : new DateTime(Ano, Mes, 1); } }
+		/// <summary>O último dia do mês; MinValue no mês zerado.</summary>
+		public DateTime DataFinal { get { return Ano == 0 ? DateTime.MinValue : new DateTime(Ano, Mes, DateTime.DaysInMonth(Ano, Mes)); } }
+
 		public int CompareTo(object obj) { return Valor.CompareTo(((MesAno)obj).Valor); }
 		public override bool Equals(object obj) { return obj is MesAno && ((MesAno)obj).Valor == Valor; }
 		public override int GetHashCode() { return Valor; }
@@ -52,27 +57,108 @@ namespace WK.Radar
 namespace WK.Radar.Objetos
 {
 	[Serializable]
-	public class Filial
+	public class Filial : ICadastro
 	{
 		public ushort Id { get; set; }
-		public string Nome { get; set; }
+		public ushort Codigo { get; set; }
+		public string Identificacao { get; set; }
 		public bool Ativa { get; set; }
 	}
 
+	/// <summary>
+	/// Empregado: os campos atuais e os históricos, cada um valendo da sua data até o seguinte.
+	/// AplicaHistorico copia um histórico para os campos atuais.
+	/// </summary>
 	[Serializable]
 	public class Funcionario
 	{
+		public const string DescricaoTela = "empregado";
+		public const string DescricaoTelaUpper = "Empregado";
+
 		public uint Id { get; set; }
+		public uint Codigo { get; set; }
 		public string Nome { get; set; }
 		public ushort IdFilial { get; set; }
 		public ushort IdCentroCusto { get; set; }
+		public ushort IdCargo { get; set; }
+		public ushort IdDepartamento { get; set; }
+		public ushort IdEscala { get; set; }
+		public ushort IdSindicato { get; set; }
+		public ushort IdTerceiro { get; set; }
+		public uint NumeroFicha { get; set; }
+		public ulong CPF { get; set; }
+		public DateTime DataDemissao { get; set; }
 		public decimal Salario { get; set; }
+		public List<HistoricoFuncionario> Historicos { get; set; } = new List<HistoricoFuncionario>();
+
+		[System.Xml.Serialization.XmlIgnore]
+		public HistoricoIdCollection<HistoricoId> Cargos { get { return new HistoricoIdCollection<HistoricoId>(Historicos.Select(h => h.IdCargo)); } }
+		[System.Xml.Serialization.XmlIgnore]
+		public HistoricoIdCollection<HistoricoId> Departamentos { get { return new HistoricoIdCollection<HistoricoId>(Historicos.Select(h => h.IdDepartamento)); } }
+		[System.Xml.Serialization.XmlIgnore]
+		public HistoricoIdCollection<EscalaFuncionario> Escalas { get { return new HistoricoIdCollection<EscalaFuncionario>(Historicos.Select(h => h.IdEscala)); } }
+		[System.Xml.Serialization.XmlIgnore]
+		public HistoricoIdCollection<HistoricoId> Sindicatos { get { return new HistoricoIdCollection<HistoricoId>(Historicos.Select(h => h.IdSindicato)); } }
+
+		/// <summary>A data do primeiro histórico.</summary>
+		[System.Xml.Serialization.XmlIgnore]
+		public DateTime HistoricoInicial { get { return Historicos.Min(h => h.Data); } }
+
+		public bool TemHistorico(DateTime data) { return Historicos.Any(h => h.Data <= data); }
+
+		/// <summary>O histórico que vale na data: o último com data até ela; nenhum, null.</summary>
+		public HistoricoFuncionario GetHistorico(DateTime data)
+		{
+			return Historicos.Where(h => h.Data <= data).OrderBy(h => h.Data).LastOrDefault();
+		}
+
+		/// <summary>Grava o histórico no lugar do de mesma data, ou o acrescenta.</summary>
+		public void AdicionaHistorico(HistoricoFuncionario historico)
+		{
+			Historicos.RemoveAll(h => h.Data == historico.Data && h != historico);
+			if (!Historicos.Contains(historico))
+				Historicos.Add(historico);
+			Historicos.Sort((a, b) => a.Data.CompareTo(b.Data));
+		}
+
+		public void AplicaHistorico(HistoricoFuncionario historico)
+		{
+			IdFilial = historico.IdFilial;
+			IdCentroCusto = historico.IdCentroCusto;
+			IdCargo = historico.IdCargo;
+			IdDepartamento = historico.IdDepartamento;
+			IdEscala = historico.IdEscala;
+			IdSindicato = historico.IdSindicato;
+			IdTerceiro = historico.IdTerceiro;
+			NumeroFicha = historico.NumeroFicha;
+			CPF = historico.CPF;
+			DataDemissao = historico.DataDemissao;
+		}
+
+		/// <summary>A filial do empregado na data; sem histórico, a atual.</summary>
+		public ushort GetFilial(DateTime data)
+		{
+			HistoricoFuncionario historico = GetHistorico(data);
+			return historico == null ? (Historicos.Count == 0 ? IdFilial : (ushort)0) : historico.IdFilial;
+		}
+
+		public HistoricoFuncionario[] GetHistoricosAtivos()
+		{
+			return Historicos.Where(h => h.DataDemissao == DateTime.MinValue).ToArray();
+		}
+
+		public object GetInformacaoAdicional(Modulo modulo)
+		{
+			HistoricoFuncionario historico = GetHistorico(DateTime.MaxValue);
+			return historico == null ? null : historico.GetInformacaoAdicional(modulo);
+		}
 	}
 
 	[Serializable]
 	public class FuncionarioSimplificado
 	{
 		public uint Id { get; set; }
+		public uint Codigo { get; set; }
 		public string Nome { get; set; }
 		public ushort IdFilial { get; set; }
 	}
@@ -85,6 +171,10 @@ namespace WK.Radar.Folha.Objetos
 	{
 		public MesAno InicioVisualizacao { get; set; }
 		public MesAno TerminoVisualizacao { get; set; }
+		public MesAno InicioMovimentacao { get; set; }
+		public MesAno TerminoMovimentacao { get; set; }
+		/// <summary>Os lançamentos até o fim deste mês estão bloqueados.</summary>
+		public MesAno BloquearAte { get; set; }
 	}
 
 	/// <summary>Cálculo da folha de uma competência, com os empregados calculados.</summary>

@@ -7,12 +7,45 @@ namespace WK.Radar
 {
 	public enum Modulo
 	{
-		Folha,
-		frpProv
+		[System.ComponentModel.Description("Radar Folha")] Folha,
+		frpProv,
+		[System.ComponentModel.Description("Radar Pessoal")] Pessoal,
+		[System.ComponentModel.Description("Radar Classe")] Classe
 	}
 
 	public class EmpresaEventArgs : EventArgs
 	{
+		public EmpresaEventArgs(AbreEmpresaResult empresa) { Empresa = empresa; }
+
+		public AbreEmpresaResult Empresa { get; private set; }
+	}
+
+	/// <summary>Uma permissão de um módulo.</summary>
+	public class PermissaoAcesso
+	{
+		public PermissaoAcesso(Modulo modulo, WK.Radar.Folha.TipoPermissaoFolha permissao)
+		{
+			Modulo = modulo;
+			Permissao = permissao;
+		}
+
+		public Modulo Modulo { get; private set; }
+		public WK.Radar.Folha.TipoPermissaoFolha Permissao { get; private set; }
+	}
+
+	public static class RadarPermissao
+	{
+		/// <summary>Concedida quando os dados da empresa listam a permissão.</summary>
+		public static bool PossuiPermissao(AbreEmpresaResult empresa, PermissaoAcesso permissao)
+		{
+			return DadosEmpresa.Carrega(empresa).Permissoes.Contains(permissao.Permissao.ToString());
+		}
+	}
+
+	public static class RadarInstalacao
+	{
+		/// <summary>A pasta "ajuda" ao lado do executável.</summary>
+		public static string DiretorioAjuda { get { return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ajuda"); } }
 	}
 
 	public delegate void EmpresaEventHandler(object sender, EmpresaEventArgs e);
@@ -21,6 +54,10 @@ namespace WK.Radar
 	{
 		public static Modulo Modulo { get; set; }
 		public static AbreEmpresaResult EmpresaAtual { get; set; }
+		public static bool TemEmpresaAberta { get { return EmpresaAtual != null; } }
+
+		/// <summary>A empresa de código dado, aberta à parte da atual.</summary>
+		public static AbreEmpresaResult GetEmpresa(string empresa) { return new AbreEmpresaResult(empresa); }
 
 		public static event EmpresaEventHandler InicializouEmpresa;
 		public static event EmpresaEventHandler FinalizouEmpresa;
@@ -40,22 +77,49 @@ namespace WK.Radar
 		public static void InicializaEmpresa()
 		{
 			if (InicializouEmpresa != null)
-				InicializouEmpresa(null, new EmpresaEventArgs());
+				InicializouEmpresa(null, new EmpresaEventArgs(EmpresaAtual));
 		}
 
 		public static void FechaEmpresa()
 		{
+			AbreEmpresaResult empresa = EmpresaAtual;
 			EmpresaAtual = null;
 			if (FinalizouEmpresa != null)
-				FinalizouEmpresa(null, new EmpresaEventArgs());
+				FinalizouEmpresa(null, new EmpresaEventArgs(empresa));
 		}
+	}
+}
+
+namespace WK.Radar.Folha
+{
+	public enum TipoPermissaoFolha
+	{
+		MudancaLotacaoCargo
+	}
+}
+
+namespace WK.Windows
+{
+	/// <summary>O programa em execução.</summary>
+	public class WinApp
+	{
+		public static WinApp Current { get; protected set; }
+
+		public string Titulo { get; set; }
+		public string Nome { get; set; }
+
+		/// <summary>Recarrega o que o programa mostra.</summary>
+		public virtual void Atualiza() { }
 	}
 }
 
 namespace WK.Radar.Windows
 {
+	using WK.Windows;
+	using WK.Windows.Forms;
+
 	/// <summary>Formulário com um editor de registros.</summary>
-	public class RadarDataForm : Form
+	public class RadarDataForm : DataForm
 	{
 		public RadarRegistroEditor Editor { get; set; }
 
@@ -70,16 +134,40 @@ namespace WK.Radar.Windows
 	public class RadarMainForm : RadarDataForm
 	{
 		public virtual bool PossuiPermissao() { return true; }
+
+		/// <summary>O parâmetro da linha de comando que escolhe o registro a abrir.</summary>
+		public string ParametroSelecionarRegistro { get; set; }
+
+		/// <summary>Exclui os registros selecionados, confirmados pelo editor.</summary>
+		public virtual void Exclui()
+		{
+			if (Editor.Exclui())
+				Editor.ExcluiRegistros();
+		}
+
+		/// <summary>O formulário de filtro da lista; sem ele, null.</summary>
+		public virtual Form GetFiltroForm() { return null; }
 	}
 
-	public class RadarWinApp
+	public class RadarWinApp : WinApp
 	{
-		public string Titulo { get; set; }
-		public string Nome { get; set; }
+		public RadarWinApp() { WinApp.Current = this; }
+
+		public static new RadarWinApp Current { get { return (RadarWinApp)WinApp.Current; } }
+
+		/// <summary>Avisa de novo que a empresa foi aberta: os formulários recarregam o que mostram.</summary>
+		public override void Atualiza() { RadarInstance.InicializaEmpresa(); }
+
+		/// <summary>A chamada do programa de manutenção do módulo, na empresa dada.</summary>
+		public static ChamadaAplicativoRadar GetChamadaAplicativoRadar(AbreEmpresaResult empresa, Modulo modulo, string aplicativo, string parametros = "")
+		{
+			return new ChamadaAplicativoRadar(empresa, modulo, aplicativo, parametros);
+		}
 
 		/// <summary>
 		/// Abre a empresa de WK_EMPRESA (sem ela, a primeira), cria o formulário, avisa que a empresa
-		/// foi aberta e, com a permissão do formulário, o executa.
+		/// foi aberta e, com a permissão do formulário, o executa. O primeiro argumento da linha de
+		/// comando escolhe o registro a abrir.
 		/// </summary>
 		public void Run(Type formType)
 		{
@@ -89,6 +177,7 @@ namespace WK.Radar.Windows
 				RadarInstance.AbreEmpresa(Environment.GetEnvironmentVariable("WK_EMPRESA"));
 				RadarMainForm form = (RadarMainForm)Activator.CreateInstance(formType);
 				form.Text = (Titulo ?? Nome) + " - " + RadarInstance.EmpresaAtual.Nome;
+				form.ParametroSelecionarRegistro = Environment.GetCommandLineArgs().Skip(1).FirstOrDefault();
 				RadarInstance.InicializaEmpresa();
 				if (!form.PossuiPermissao())
 				{
@@ -101,6 +190,37 @@ namespace WK.Radar.Windows
 			{
 				MessageBox.Show(ex.Message, Nome, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
+		}
+	}
+
+	/// <summary>Chama um programa de manutenção do Radar (ao lado deste) na empresa dada.</summary>
+	public class ChamadaAplicativoRadar
+	{
+		public ChamadaAplicativoRadar(AbreEmpresaResult empresa, Modulo modulo, string aplicativo, string parametros)
+		{
+			Empresa = empresa;
+			Modulo = modulo;
+			Aplicativo = aplicativo;
+			Parametros = parametros;
+		}
+
+		public AbreEmpresaResult Empresa { get; private set; }
+		public Modulo Modulo { get; private set; }
+		public string Aplicativo { get; private set; }
+		public string Parametros { get; private set; }
+
+		/// <summary>Executa o programa com WK_EMPRESA na empresa; fora da instalação, avisa.</summary>
+		public void Executa()
+		{
+			string caminho = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Aplicativo);
+			if (!System.IO.File.Exists(caminho))
+			{
+				MessageBox.Show("O programa " + Aplicativo + " (" + EnumHelper.GetDescricao(Modulo) + ") não está instalado.", Aplicativo, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+			System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo(caminho, Parametros) { UseShellExecute = false };
+			info.EnvironmentVariables["WK_EMPRESA"] = Empresa.Empresa;
+			System.Diagnostics.Process.Start(info);
 		}
 	}
 }
