@@ -25,13 +25,50 @@ namespace WK.Radar.Folha.Biz
 
 		public PeriodoMovimentacaoBloqueio LePeriodoMovimentacaoBloqueio() { return CarregaDados().PeriodoMovimentacaoBloqueio; }
 
-		public TransferenciaSemOnus Le(int id) { return CarregaDados().Transferencias.Find(t => t.Id == id); }
+		public TransferenciaSemOnus Le(int id)
+		{
+			DadosEmpresa dados = CarregaDados();
+			TransferenciaSemOnus t = dados.Transferencias.Find(x => x.Id == id);
+			return t == null ? null : PreencheNomes(dados, t);
+		}
 
 		/// <summary>As transferências com data no período do filtro; as excluídas só com ConsiderarExcluidos.</summary>
 		public TransferenciaSemOnus[] Busca(TransferenciaSemOnusFiltro filtro)
 		{
-			return CarregaDados().Transferencias.Where(t => t.DataTransferencia >= filtro.DataTransferenciaInicial && t.DataTransferencia <= filtro.DataTransferenciaFinal
-				&& (filtro.ConsiderarExcluidos || !t.Excluido)).ToArray();
+			DadosEmpresa dados = CarregaDados();
+			return dados.Transferencias.Where(t => t.DataTransferencia >= filtro.DataTransferenciaInicial && t.DataTransferencia <= filtro.DataTransferenciaFinal
+				&& (filtro.ConsiderarExcluidos || !t.Excluido)).Select(t => PreencheNomes(dados, t)).ToArray();
+		}
+
+		/// <summary>Os códigos e nomes da origem e do destino, para a lista: filiais, centros de custo ou o terceiro, pelo tipo.</summary>
+		private static TransferenciaSemOnus PreencheNomes(DadosEmpresa dados, TransferenciaSemOnus t)
+		{
+			bool centroCusto = t.TipoTransferencia == TipoTransferencia.CentroCusto;
+			CentroCusto ccOrigem = dados.CentrosCusto.Find(c => centroCusto && c.Id == t.IdOrigem);
+			Filial filialOrigem = dados.Filiais.Find(f => !centroCusto && f.Id == t.IdOrigem);
+			t.CodigoOrigem = ccOrigem != null ? ccOrigem.Codigo : filialOrigem != null ? filialOrigem.Codigo.ToString() : string.Empty;
+			t.NomeOrigem = ccOrigem != null ? ccOrigem.Nome : filialOrigem != null ? filialOrigem.Identificacao : string.Empty;
+			switch (t.TipoTransferencia)
+			{
+				case TipoTransferencia.CentroCusto:
+					CentroCusto ccDestino = dados.CentrosCusto.Find(c => c.Id == t.IdDestino);
+					t.CodigoDestino = ccDestino == null ? string.Empty : ccDestino.Codigo;
+					t.NomeDestino = ccDestino == null ? string.Empty : ccDestino.Nome;
+					break;
+				case TipoTransferencia.ClientePrestador:
+					TerceiroBase terceiro = dados.Terceiros.Find(x => x.Id == t.IdDestino);
+					t.CodigoDestinoTerceiro = terceiro == null ? (ushort)0 : terceiro.Codigo;
+					t.NomeDestino = terceiro == null ? string.Empty : terceiro.Nome;
+					break;
+				default:
+					List<Filial> filiais = t.TipoTransferencia == TipoTransferencia.Empresa && !string.IsNullOrEmpty(t.EmpresaDestino) && DadosEmpresa.Empresas().Contains(t.EmpresaDestino)
+						? DadosEmpresa.Carrega(new AbreEmpresaResult(t.EmpresaDestino)).Filiais : dados.Filiais;
+					Filial filialDestino = filiais.Find(f => f.Id == t.IdDestino);
+					t.CodigoDestino = filialDestino == null ? string.Empty : filialDestino.Codigo.ToString();
+					t.NomeDestino = filialDestino == null ? string.Empty : filialDestino.Identificacao;
+					break;
+			}
+			return t;
 		}
 
 		/// <summary>

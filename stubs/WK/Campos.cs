@@ -442,7 +442,7 @@ namespace WK.Radar.Windows
 
 		public FilialTextBox FilialTextBox { get; set; }
 		public FuncionarioFiltro Filtro { get; set; }
-		public bool ExibirDemitidos { get; set; }
+		public bool ExibirDemitidos { get; set; } = true;
 		/// <summary>O código 0 escolhe todos os empregados.</summary>
 		public bool ZeroComoTodos { get; set; }
 

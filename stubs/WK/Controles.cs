@@ -344,7 +344,7 @@ namespace WK.Radar.Windows
 	/// Os comandos do formulário, ligados a menus, controles e botões da barra por SetCommand; o
 	/// estado (CommandUpdate) dos ligados é revisto quando o programa fica ocioso.
 	/// </summary>
-	public class RadarCommandList : Component
+	public class RadarCommandList : Component, ISupportInitialize
 	{
 		private readonly List<Command> commands = new List<Command>();
 		private readonly Dictionary<object, Command> ligados = new Dictionary<object, Command>();
@@ -377,6 +377,9 @@ namespace WK.Radar.Windows
 		public List<Command> Commands { get { return commands; } }
 		public WKGrid Grid { get; set; }
 		public RadarStatusBar StatusBar { get; set; }
+
+		public void BeginInit() { }
+		public void EndInit() { }
 		public Command IncluirCommand { get; private set; }
 		public Command LimparCommand { get; private set; }
 		public Command ExcluirCommand { get; private set; }

@@ -1,0 +1,215 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using WK.Radar;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows.Forms;
+using Xunit;
+using Form003 = FPTransf.MainForm;
+
+namespace Enterprise.Tests
+{
+	/// <summary>
+	/// 003 sobre uma cópia de stubs/dados: a empresa 1 tem as transferências 1 (centro de custo,
+	/// 15/12/2025, no período bloqueado), 2 (filial 1 → 3, empregado 8 → 9), 3 (terceiro), 4 (CPF) e 5
+	/// (excluída); a 2 é a outra empresa; a 3 não tem a permissão do programa.
+	/// </summary>
+	public class TransferenciaTests : IDisposable
+	{
+		private readonly Form003 form;
+
+		public TransferenciaTests()
+		{
+			string pasta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			Directory.CreateDirectory(pasta);
+			foreach (string arquivo in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dados")))
+				File.Copy(arquivo, Path.Combine(pasta, Path.GetFileName(arquivo)));
+			Environment.SetEnvironmentVariable("WK_DADOS", pasta);
+			new RadarWinApp { Nome = "Transferência de Empregado" };
+			RadarInstance.AbreEmpresa(null);
+			form = new Form003();
+			RadarInstance.InicializaEmpresa();
+			form.Show();
+		}
+
+		public void Dispose()
+		{
+			form.Dispose();
+			// O formulário assina o evento estático e não o solta; outro teste não deve recebê-lo.
+			typeof(RadarInstance).GetField("InicializouEmpresa", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		}
+
+		private T Campo<T>(string nome)
+		{
+			return (T)typeof(Form003).GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		private void Chama(string metodo, params object[] argumentos)
+		{
+			typeof(Form003).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, argumentos);
+		}
+
+		private TransferenciaSemOnus[] Lista { get { return ((IEnumerable)form.Editor.DataSource).Cast<TransferenciaSemOnus>().ToArray(); } }
+
+		private static DadosEmpresa Dados(string empresa = "1") { return DadosEmpresa.Carrega(new AbreEmpresaResult(empresa)); }
+
+		/// <summary>O texto de cada célula da linha (a partir de 1) da grade, como ela o desenha.</summary>
+		private static string[] Linha(WKGrid grid, int linha)
+		{
+			return grid.GridControl.Rows[linha - 1].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)).ToArray();
+		}
+
+		/// <summary>
+		/// Executa a ação respondendo aos diálogos que ela abre: a resposta dá o resultado de cada um
+		/// (null o deixa aberto). Devolve o texto das mensagens mostradas.
+		/// </summary>
+		private static List<string> Responde(Action acao, Func<Form, DialogResult?> resposta = null)
+		{
+			List<string> mensagens = new List<string>();
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += delegate
+			{
+				foreach (Form aberto in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+				{
+					FieldInfo texto = aberto.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+					DialogResult? r = resposta == null ? null : resposta(aberto);
+					if (texto != null)
+					{
+						mensagens.Add((string)texto.GetValue(aberto));
+						aberto.DialogResult = r ?? DialogResult.OK;
+					}
+					else if (r != null)
+						aberto.DialogResult = r.Value;
+				}
+			};
+			timer.Start();
+			try
+			{
+				acao();
+			}
+			finally
+			{
+				timer.Stop();
+				timer.Dispose();
+			}
+			return mensagens;
+		}
+
+		private void SelecionaTransferencia(int id)
+		{
+			WKGrid grid = Campo<WKGrid>("transferenciasGrid");
+			int linha = Enumerable.Range(1, grid.RowCount).Single(i => ((TransferenciaSemOnus)grid.GridControl.GetDataSourceFromRow(i)).Id == id);
+			grid.SetSelectedRows(new[] { linha });
+		}
+
+		// T1: aberta a empresa, a lista traz as transferências do período, a excluída em vermelho escuro; a árvore vai de 2025 a 2026.
+		// Outra empresa aberta recarrega a lista; a empresa sem a permissão não abre o programa.
+		[Fact]
+		public void IniciaComTransferenciasDoPeriodoERecarregaNaOutraEmpresa()
+		{
+			Assert.True(form.PossuiPermissao());
+			Assert.Equal(new[] { 1, 5, 2, 3, 4 }, Lista.Select(t => t.Id));
+			WKGrid grid = Campo<WKGrid>("transferenciasGrid");
+			Assert.Equal(new[] { "2026-000002", "Matriz", "Filial Sul", "10/02/2026", "Filial", "Normal", "Não" }, Linha(grid, 3));
+			System.Drawing.Color cor = System.Drawing.Color.Empty;
+			grid.LoadCellStyle += (s, e) => cor = e.Style.TextColor;
+			Linha(grid, 2);
+			Assert.Equal(System.Drawing.Color.DarkRed, cor);
+			TreeView arvore = Campo<TreeView>("treeView");
+			Assert.Equal(new[] { "2025", "2026" }, arvore.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+			RadarInstance.AbreEmpresa("2");
+			RadarInstance.InicializaEmpresa();
+			Assert.Empty(Lista);
+			Assert.Equal(new[] { "2026" }, arvore.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+			RadarInstance.AbreEmpresa("3");
+			Assert.False(form.PossuiPermissao());
+		}
+
+		// T2: a árvore estreita a lista ao ano (cortado pelo período), ao mês e ao dia; o filtro (F9) combina um campo
+		// comum e um predicado próprio (empregado), e a barra de status mostra o filtro ativo.
+		[Fact]
+		public void ArvoreEFiltroEstreitamALista()
+		{
+			TreeView arvore = Campo<TreeView>("treeView");
+			TreeNode ano2026 = arvore.Nodes[0].Nodes[1];
+			arvore.SelectedNode = ano2026;
+			Assert.Equal(new[] { 5, 2, 3, 4 }, Lista.Select(t => t.Id));
+			TreeNode fevereiro = ano2026.Nodes.Cast<TreeNode>().Single(n => n.Text == "02/2026");
+			arvore.SelectedNode = fevereiro;
+			Assert.Equal(new[] { 2 }, Lista.Select(t => t.Id));
+			arvore.SelectedNode = ano2026.Nodes[0];
+			arvore.SelectedNode = fevereiro.Nodes.Cast<TreeNode>().Single(n => n.Text == "10/02/2026");
+			Assert.Equal(new[] { 2 }, Lista.Select(t => t.Id));
+			arvore.SelectedNode = arvore.Nodes[0];
+			Assert.Equal(5, Lista.Length);
+
+			Responde(() => Campo<MenuItem>("exibirFiltroMenuItem").PerformClick(), filtro =>
+			{
+				((ComboBox)filtro.Controls.Find("trans_tipo", true).Single()).SelectedItem = TipoTransferencia.Filial;
+				filtro.Controls.Find("trans_func", true).Single().Text = "8";
+				((Button)filtro.AcceptButton).PerformClick();
+				return null;
+			});
+			Assert.Equal(new[] { 2 }, Lista.Select(t => t.Id));
+			Assert.Equal("Filtro ativo", Campo<StatusBar>("radarStatusBar").Panels[1].Text);
+			Assert.Equal(1, Campo<WKGrid>("transferenciasGrid").RowCount);
+		}
+
+		// T3: a transferência escolhida mostra os seus campos, os empregados com o destino e a aba de campos extras.
+		[Fact]
+		public void MostraTransferenciaComEmpregados()
+		{
+			SelecionaTransferencia(2);
+			Assert.False(form.Editor.EmInclusao);
+			Assert.Equal("2026-000002", Campo<Control>("codigoTextBox").Text);
+			Assert.Equal("Filial", Campo<ComboBox>("tipoTransferenciaComboBox").Text);
+			Assert.Equal("Matriz", Campo<Label>("filialOrigemLabel").Text);
+			Assert.Equal("Filial Sul", Campo<Label>("filialDestinoLabel").Text);
+			Assert.Equal("10/02/2026", Campo<Control>("dataTransferenciaDataTextBox").Text);
+			Assert.False(Campo<Control>("tipoTransferenciaComboBox").Enabled);
+			Assert.Equal(new[] { "8", "Hugo Prado", "201", "Gerente", "Operações", "Comercial", "Turno 12x36", "", "", "Não" }, Linha(Campo<WKGrid>("alocacaoGrid"), 1));
+			TabPage extras = Campo<TabControl>("tabControl").TabPages.Cast<TabPage>().Single(p => p.Text == "Campos Extras");
+			Assert.Equal("", extras.Controls["Protocolo"].Text);
+		}
+
+		// T4 (campos): Incluir limpa os campos; cada tipo mostra os seus (centro de custo, terceiro, mudança de CPF); Limpar volta à inclusão.
+		[Fact]
+		public void IncluirLimpaECadaTipoMostraSeusCampos()
+		{
+			SelecionaTransferencia(2);
+			Campo<MenuItem>("editarIncluirMenuItem").PerformClick();
+			Assert.True(form.Editor.EmInclusao);
+			Assert.Equal("", Campo<Control>("codigoTextBox").Text);
+			Assert.Equal(0, Campo<WKGrid>("alocacaoGrid").RowCount);
+			ComboBox tipo = Campo<ComboBox>("tipoTransferenciaComboBox");
+			Assert.True(tipo.Enabled);
+
+			tipo.SelectedItem = "Centro de Custo";
+			Assert.True(Campo<Control>("idCentroCustoOrigemTextBox").Visible);
+			Assert.False(Campo<Control>("idFilialOrigemTextBox").Visible);
+			Assert.Equal("C.Custo Origem:", Campo<Control>("idFilialOrigemLabel").Text);
+			tipo.SelectedItem = "Outra Empresa";
+			Assert.True(Campo<Control>("terceiroTextBox").Visible);
+			Assert.False(Campo<Control>("idFilialDestinoTextBox").Visible);
+			tipo.SelectedItem = "Mudança de CPF";
+			Assert.True(Campo<Control>("mudancaCPFPanel").Visible);
+			Assert.False(Campo<Control>("funcionarioTextBox").Visible);
+			Assert.Equal("Mudança de CPF", Campo<ComboBox>("tipoTransferenciaeSocialComboBox").Text);
+			tipo.SelectedItem = "Empresa";
+			Assert.True(Campo<Control>("empresasComboBox").Enabled);
+
+			Campo<Control>("dataTransferenciaDataTextBox").Text = "01/03/2026";
+			Campo<MenuItem>("editarLimparMenuItem").PerformClick();
+			Assert.Equal("", Campo<Control>("dataTransferenciaDataTextBox").Text);
+			Assert.Equal("(Nenhum)", tipo.Text);
+		}
+	}
+}
