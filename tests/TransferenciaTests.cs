@@ -31,6 +31,7 @@ namespace Enterprise.Tests
 			foreach (string arquivo in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dados")))
 				File.Copy(arquivo, Path.Combine(pasta, Path.GetFileName(arquivo)));
 			Environment.SetEnvironmentVariable("WK_DADOS", pasta);
+			System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("pt-BR");
 			new RadarWinApp { Nome = "Transferência de Empregado" };
 			RadarInstance.AbreEmpresa(null);
 			form = new Form003();
@@ -41,6 +42,7 @@ namespace Enterprise.Tests
 		public void Dispose()
 		{
 			form.Dispose();
+			System.Globalization.CultureInfo.DefaultThreadCurrentCulture = null;
 			// O formulário assina o evento estático e não o solta; outro teste não deve recebê-lo.
 			typeof(RadarInstance).GetField("InicializouEmpresa", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		}
@@ -211,5 +213,159 @@ namespace Enterprise.Tests
 			Assert.Equal("", Campo<Control>("dataTransferenciaDataTextBox").Text);
 			Assert.Equal("(Nenhum)", tipo.Text);
 		}
+
+		/// <summary>Começa a inclusão de uma transferência do tipo, com a data e a origem dadas (filial ou centro de custo).</summary>
+		private void Inclui(string tipo, string data, ushort origem)
+		{
+			Campo<MenuItem>("editarIncluirMenuItem").PerformClick();
+			Campo<ComboBox>("tipoTransferenciaComboBox").SelectedItem = tipo;
+			Campo<Control>("dataTransferenciaDataTextBox").Text = data;
+			if (tipo == "Centro de Custo")
+				Campo<CentroCustoTextBox>("idCentroCustoOrigemTextBox").IdCentro = origem;
+			else
+				Campo<FilialTextBox>("idFilialOrigemTextBox").IdFilial = origem;
+		}
+
+		/// <summary>Adiciona os empregados à grade de empregados, com os campos de destino já informados.</summary>
+		private void Adiciona(params uint[] funcionarios)
+		{
+			Campo<FuncionarioTextBoxSelecaoMultipla>("funcionarioTextBox").SetIdsSelecionados(funcionarios);
+			Campo<Button>("adicionarButton").PerformClick();
+		}
+
+		/// <summary>OK do formulário; devolve as mensagens mostradas (validação, ocorrências respondidas com OK).</summary>
+		private List<string> Ok()
+		{
+			return Responde(() => Campo<Button>("okButton").PerformClick(), f => f is WK.Radar.Forms.OcorrenciaForm ? DialogResult.OK : (DialogResult?)null);
+		}
+
+		// T4: inclusão de filial: o empregado 4 é demitido na data e admitido na filial 3 com o novo cargo; a inclusão fica no log.
+		[Fact]
+		public void IncluiTransferenciaDeFilial()
+		{
+			Inclui("Filial", "15/03/2026", 1);
+			Campo<FilialTextBox>("idFilialDestinoTextBox").IdFilial = 3;
+			Campo<CargoTextBox>("cargoTextBox").IdCargo = 3;
+			Adiciona(4);
+			Assert.Empty(Ok());
+
+			TransferenciaSemOnus gravada = Dados().Transferencias.Last();
+			Assert.Equal("2026-000006", gravada.Codigo);
+			Funcionario origem = Dados().Funcionarios.Single(f => f.Id == 4);
+			Assert.Equal(new DateTime(2026, 3, 15), origem.DataDemissao);
+			Funcionario destino = Dados().Funcionarios.Single(f => f.Id == gravada.FuncionariosTransferidos[0].IdFuncionarioDestino);
+			Assert.Equal(3, destino.IdFilial);
+			Assert.Equal(3, destino.IdCargo);
+			Assert.Equal(TipoTransferenciaeSocialOutros, destino.Historicos[0].InformacaoAdicional.TipoTransferencia);
+			Assert.True(Dados().Log.Any(l => l.Contains("Inclusão") && l.Contains("Código: 2026-000006, Filial origem: '1 - Matriz', Filial destino: '3 - Filial Sul'. Data: 15/03/2026. Empregados: 4,  Cargo: 3;")), string.Join("\n", Dados().Log));
+			Assert.Contains(Lista, t => t.Id == gravada.Id);
+		}
+
+		// T4, T5: centro de custo (depois com a data mudada), terceiro e mudança de CPF mudam o histórico do empregado na data.
+		[Fact]
+		public void IncluiCentroDeCustoTerceiroEMudancaDeCPF()
+		{
+			Inclui("Centro de Custo", "16/03/2026", 10);
+			Campo<CentroCustoTextBox>("idCentroCustoDestinoTextBox").IdCentro = 20;
+			Adiciona(1);
+			Assert.Empty(Ok());
+			Funcionario ana = Dados().Funcionarios.Single(f => f.Id == 1);
+			Assert.Equal(20, ana.IdCentroCusto);
+			Assert.Equal(10, ana.GetHistorico(new DateTime(2026, 3, 15)).IdCentroCusto);
+
+			SelecionaTransferencia(Dados().Transferencias.Last().Id);
+			Campo<Control>("dataTransferenciaDataTextBox").Text = "20/03/2026";
+			Assert.Empty(Ok());
+			Assert.Equal(10, Dados().Funcionarios.Single(f => f.Id == 1).GetHistorico(new DateTime(2026, 3, 19)).IdCentroCusto);
+			Assert.Equal(new DateTime(2026, 3, 20), Dados().Transferencias.Last().DataTransferencia);
+
+			Inclui("Outra Empresa", "17/03/2026", 1);
+			Campo<TerceiroTextBox>("terceiroTextBox").IdTerceiro = 1;
+			Adiciona(5);
+			Assert.Empty(Ok());
+			Assert.Equal(1, Dados().Funcionarios.Single(f => f.Id == 5).IdTerceiro);
+
+			Inclui("Mudança de CPF", "18/03/2026", 1);
+			Campo<FuncionarioTextBox>("funcionarioCPFTextBox").IdFuncionario = 12;
+			Campo<Control>("novoCPFTextBox").Text = "987.654.321-00";
+			Campo<Button>("adicionarButton").PerformClick();
+			Assert.Empty(Ok());
+			Assert.Equal(98765432100UL, Dados().Funcionarios.Single(f => f.Id == 12).CPF);
+			Assert.Equal(3, Dados().Log.Count);
+		}
+
+		// T4: campo obrigatório vazio e empregado fora da origem na data: a mensagem do validador, depois a ocorrência do servidor.
+		[Fact]
+		public void RecusaDataVaziaEEmpregadoForaDaOrigem()
+		{
+			Inclui("Filial", "", 3);
+			Campo<FilialTextBox>("idFilialDestinoTextBox").IdFilial = 1;
+			Adiciona(9);
+			Assert.Equal(new[] { "Campo \"Transferência\" deve ser informado." }, Ok());
+
+			Campo<Control>("dataTransferenciaDataTextBox").Text = "01/02/2026";
+			List<string> ocorrencias = new List<string>();
+			Responde(() => Campo<Button>("okButton").PerformClick(), f =>
+			{
+				if (!(f is WK.Radar.Forms.OcorrenciaForm))
+					return null;
+				WKGrid grid = f.Controls.OfType<WKGrid>().Single();
+				ocorrencias.AddRange(Enumerable.Range(1, grid.RowCount).Select(i => Linha(grid, i)[2]));
+				return DialogResult.OK;
+			});
+			Assert.Equal(new[] { "O empregado Hugo Prado não pertencia à origem da transferência em 01/02/2026." }, ocorrencias);
+			Assert.Equal(5, Dados().Transferencias.Count);
+			Assert.Equal(3, Dados().Funcionarios.Single(f => f.Id == 9).IdFilial);
+		}
+
+		// T5: mudar só o tipo do eSocial de uma transferência gravada chega ao primeiro histórico do empregado de destino;
+		// no período bloqueado, a alteração é recusada.
+		[Fact]
+		public void AlteraTipoESocialDaTransferenciaGravada()
+		{
+			SelecionaTransferencia(2);
+			Campo<ComboBox>("tipoTransferenciaeSocialComboBox").SelectedItem = "Mudança de CPF";
+			Assert.Empty(Ok());
+			Assert.Equal(WK.TipoTransferenciaeSocial.MudancaCPF, Dados().Transferencias.Single(t => t.Id == 2).TipoTransferenciaeSocial);
+			Assert.Equal(WK.TipoTransferenciaeSocial.MudancaCPF, Dados().Funcionarios.Single(f => f.Id == 9).Historicos[0].InformacaoAdicional.TipoTransferencia);
+			Assert.Equal(1, Dados().Transferencias.Single(t => t.Id == 2).FuncionariosTransferidos.Count);
+
+			SelecionaTransferencia(1);
+			Assert.Equal(new[] { "Não é permitido alterar transferências com data de transferência menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (12/2025)." }, Ok());
+		}
+
+		// T6: tirar um de dois empregados desfaz só a transferência dele e registra "(Parcial)"; excluir no período
+		// bloqueado é recusado; fora dele a transferência sai da lista e o empregado volta a ser como era.
+		[Fact]
+		public void RemoveEmpregadoEExcluiTransferencia()
+		{
+			Inclui("Filial", "15/03/2026", 1);
+			Campo<FilialTextBox>("idFilialDestinoTextBox").IdFilial = 3;
+			Adiciona(4, 5);
+			Assert.Empty(Ok());
+			int id = Dados().Transferencias.Last().Id;
+			uint destino4 = Dados().Transferencias.Last().FuncionariosTransferidos[0].IdFuncionarioDestino;
+
+			SelecionaTransferencia(id);
+			Campo<WKGrid>("alocacaoGrid").SetSelectedRows(new[] { 1 });
+			Campo<Button>("removerButton").PerformClick();
+			Assert.Empty(Ok());
+			Assert.Equal(new uint[] { 5 }, Lista.Single(t => t.Id == id).FuncionariosTransferidos.Select(f => f.IdFuncionarioOrigem));
+			Assert.Equal(DateTime.MinValue, Dados().Funcionarios.Single(f => f.Id == 4).DataDemissao);
+			Assert.DoesNotContain(Dados().Funcionarios, f => f.Id == destino4);
+			Assert.Contains(Dados().Log, l => l.Contains("Exclusão") && l.Contains("(Parcial), Tipo: Filial, Empregados: 4."));
+
+			SelecionaTransferencia(1);
+			Assert.Equal(new[] { "Não é permitido excluir transferências com data de transferência menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (12/2025)." },
+				Responde(() => Campo<MenuItem>("editarExcluirMenuItem").PerformClick()));
+			SelecionaTransferencia(3);
+			Assert.Equal(new[] { "Tem certeza que deseja excluir esta transferência de empregado?" },
+				Responde(() => Campo<MenuItem>("editarExcluirMenuItem").PerformClick(), f => DialogResult.Yes));
+			Assert.DoesNotContain(Lista, t => t.Id == 3);
+			Assert.True(Dados().Transferencias.Single(t => t.Id == 3).Excluido);
+			Assert.Equal(0, Dados().Funcionarios.Single(f => f.Id == 10).IdTerceiro);
+		}
+
+		private const WK.TipoTransferenciaeSocial TipoTransferenciaeSocialOutros = WK.TipoTransferenciaeSocial.Outros;
 	}
 }

@@ -305,6 +305,9 @@ namespace WK.Windows.Forms
 			Controls.Add(progressBar);
 		}
 
+		/// <summary>Recebeu o último evento do processo.</summary>
+		public bool Terminou { get { return terminou; } }
+
 		public RemoteEventHandler GetRemoteEventHandler()
 		{
 			return new RemoteEventHandler(OnRemoteEvent);

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using WK.Remoting;
 using WK.Windows.Forms;
 
 namespace WK.Windows.Forms
@@ -156,17 +157,32 @@ namespace WK.Radar.Windows
 			}
 			catch (Exception ex)
 			{
+				FechaProgresso(tag);
 				if (ErroNaGravacao == null)
 					throw;
 				NaThreadDoForm(delegate { ErroNaGravacao(this, new RegistroExceptionEventArgs(registros, tag, ex)); });
 				return;
 			}
+			FechaProgresso(tag);
 			NaThreadDoForm(delegate
 			{
 				Dispara(RegistrosGravados, e);
 				if (Grid != null)
 					Grid.Reload();
 			});
+		}
+
+		/// <summary>
+		/// O diálogo de progresso da tag (a sua propriedade RemoteEventHandler) que não recebeu o último
+		/// evento, porque nada na gravação informou progresso, recebe-o ao fim dela.
+		/// </summary>
+		private void FechaProgresso(object tag)
+		{
+			System.Reflection.PropertyInfo propriedade = tag == null ? null : tag.GetType().GetProperty("RemoteEventHandler");
+			RemoteEventHandler handler = propriedade == null ? null : propriedade.GetValue(tag, null) as RemoteEventHandler;
+			ProgressBarForm progresso = handler == null ? null : handler.Target as ProgressBarForm;
+			if (progresso != null && !progresso.Terminou)
+				handler(this, new RemoteEventArgs("Gravação concluída", 0, 0, true));
 		}
 
 		private void Dispara(RegistroEventHandler handler, RegistroEventArgs e)
