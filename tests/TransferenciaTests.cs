@@ -75,10 +75,17 @@ namespace Enterprise.Tests
 		{
 			List<string> mensagens = new List<string>();
 			Timer timer = new Timer { Interval = 50 };
+			DateTime limite = DateTime.Now.AddSeconds(30);
 			timer.Tick += delegate
 			{
 				foreach (Form aberto in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
 				{
+					if (DateTime.Now > limite)
+					{
+						mensagens.Add("tempo esgotado: " + aberto.GetType().Name + " " + aberto.Text);
+						aberto.DialogResult = DialogResult.Cancel;
+						continue;
+					}
 					FieldInfo texto = aberto.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 					DialogResult? r = resposta == null ? null : resposta(aberto);
 					if (texto != null)
@@ -364,6 +371,111 @@ namespace Enterprise.Tests
 			Assert.DoesNotContain(Lista, t => t.Id == 3);
 			Assert.True(Dados().Transferencias.Single(t => t.Id == 3).Excluido);
 			Assert.Equal(0, Dados().Funcionarios.Single(f => f.Id == 10).IdTerceiro);
+		}
+
+		/// <summary>Começa a inclusão de uma transferência para a empresa 2, filial 1, com o empregado dado.</summary>
+		private void IncluiParaEmpresa2(uint funcionario)
+		{
+			Inclui("Empresa", "15/03/2026", 1);
+			Campo<ComboBox>("empresasComboBox").SelectedItem = "2";
+			Chama("empresasComboBox_Leave", null, EventArgs.Empty);
+			Campo<FilialTextBox>("idFilialDestinoTextBox").IdFilial = 1;
+			Adiciona(funcionario);
+		}
+
+		/// <summary>Gera na grade o evento da grade Syncfusion (duplo clique, F4 ou o botão da célula) da linha (a partir de 1).</summary>
+		private static void Aciona(WKGrid grid, int linha, string como)
+		{
+			WKGridControl controle = grid.GridControl;
+			controle.Rows[linha - 1].Selected = true;
+			if (como == "F4")
+				typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controle, new object[] { new KeyEventArgs(Keys.F4) });
+			else
+				typeof(DataGridView).GetMethod(como, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(DataGridViewCellEventArgs) }, null)
+					.Invoke(controle, new object[] { new DataGridViewCellEventArgs(controle.Columns.Count - 1, linha - 1) });
+		}
+
+		// T7: a transferência para outra empresa abre o De/Para com uma aba por cadastro que o empregado usa; o OK recusa a
+		// primeira linha sem destino e a seleciona; mapeadas (F4, botão, duplo clique), a empresa 2 recebe o empregado com os
+		// ids mapeados; a troca do tipo do eSocial chega a ele lá.
+		[Fact]
+		public void TransfereParaOutraEmpresaComDePara()
+		{
+			IncluiParaEmpresa2(4);
+			List<string> abas = new List<string>();
+			int[] selecionada = null;
+			List<string> mensagens = Responde(() => Campo<Button>("okButton").PerformClick(), f =>
+			{
+				if (f is F4Form)
+				{
+					f.Controls.OfType<WKGrid>().Single().SetSelectedRows(new[] { 1 });
+					return DialogResult.OK;
+				}
+				if (!(f is FPTransf.DeParaForm) || abas.Count > 0)
+					return null;
+				TabControl tabs = f.Controls.OfType<TabControl>().Single();
+				abas.AddRange(tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+				// Fora do Tick, para que o timer responda aos diálogos que o OK e o F4 abrem.
+				f.BeginInvoke((Action)delegate
+				{
+					Button ok = (Button)f.Controls.Find("okButton", true).Single();
+					ok.PerformClick();
+					selecionada = ((WKGrid)tabs.SelectedTab.Controls[0]).GridControl.GetSelectedRows();
+					string[] modos = { "F4", "OnCellContentClick", "OnCellDoubleClick" };
+					int n = 0;
+					foreach (TabPage aba in tabs.TabPages)
+					{
+						tabs.SelectedTab = aba;
+						WKGrid grid = (WKGrid)aba.Controls[0];
+						for (int linha = 1; linha <= grid.RowCount; linha++)
+							Aciona(grid, linha, modos[n++ % 3]);
+					}
+					ok.PerformClick();
+				});
+				return null;
+			});
+			Assert.Equal(new[] { 1 }, selecionada);
+			Assert.Equal(new[] { "Cargos", "Departamentos", "Escalas", "Sindicatos", "Rubricas", "Grupo Rubricas", "Municípios", "Formas de Pagamento", "Portadores", "Históricos", "Conselho Profissional", "Faixas Salariais", "Linhas de Transporte" }, abas);
+			Assert.Equal(new[] { "O cargo destino deve ser informado." }, mensagens);
+
+			Funcionario destino = Dados("2").Funcionarios.Last();
+			Assert.Equal("Diego Alves", destino.Nome);
+			Assert.Equal(new ushort[] { 1, 5, 5, 5, 5 }, new[] { destino.IdFilial, destino.IdCargo, destino.IdDepartamento, destino.IdEscala, destino.IdSindicato });
+			HistoricoFuncionario h = destino.Historicos.Single();
+			Assert.Equal(new ushort[] { 7, 7, 2, 3, 2 }, new[] { h.Endereco.IdCidade, h.IdLocalNascimento, h.DadosBancarios.IdFormaPagamento, h.DadosBancarios.CodigoBanco, h.DocumentosColaborador.IdConselho });
+			Assert.Equal(new ushort[] { 4, 3 }, new[] { h.InformacaoAdicional.Salarios[0].IdHistorico, h.InformacaoAdicional.Salarios[0].IdFaixa });
+			Assert.Equal(new DateTime(2026, 3, 15), Dados().Funcionarios.Single(f => f.Id == 4).DataDemissao);
+
+			SelecionaTransferencia(Dados().Transferencias.Last().Id);
+			Campo<ComboBox>("tipoTransferenciaeSocialComboBox").SelectedItem = "Mudança de CPF";
+			Assert.Empty(Ok());
+			Assert.Equal(WK.TipoTransferenciaeSocial.MudancaCPF, Dados("2").Funcionarios.Last().Historicos[0].InformacaoAdicional.TipoTransferencia);
+		}
+
+		// T7: o De/Para deixa de fora o que a empresa de destino compartilha com a de origem; o cancelamento não grava;
+		// um tipo de afastamento que a empresa de destino não tem é recusado pelo seu validador.
+		[Fact]
+		public void DeParaSemCompartilhadosERecusaSituacaoAusente()
+		{
+			DadosEmpresa dados2 = Dados("2");
+			dados2.CompartilhamentoFilial = new RegCompartilhamento { BaseCompartilhada = "1", CompartilhaCargos = true, CompartilhaMunicipios = true, CompartilhaTabelaEventos = true };
+			DadosEmpresa.Grava(new AbreEmpresaResult("2"), dados2);
+			IncluiParaEmpresa2(4);
+			List<string> abas = new List<string>();
+			Responde(() => Campo<Button>("okButton").PerformClick(), f =>
+			{
+				if (!(f is FPTransf.DeParaForm))
+					return null;
+				abas.AddRange(f.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(p => p.Text));
+				return DialogResult.Cancel;
+			});
+			Assert.Equal(new[] { "Departamentos", "Escalas", "Sindicatos", "Grupo Rubricas", "Formas de Pagamento", "Portadores", "Históricos", "Conselho Profissional", "Faixas Salariais", "Linhas de Transporte" }, abas);
+			Assert.Equal(5, Dados().Transferencias.Count);
+
+			IncluiParaEmpresa2(5);
+			string mensagem = Ok().Single();
+			Assert.StartsWith("A base de destino \"2\" deve contemplar todas as situações da base de origem \"1\".", mensagem);
+			Assert.EndsWith(Environment.NewLine + "Licença Maternidade", mensagem);
 		}
 
 		private const WK.TipoTransferenciaeSocial TipoTransferenciaeSocialOutros = WK.TipoTransferenciaeSocial.Outros;
