@@ -227,16 +227,21 @@ namespace Enterprise.Tests
 			Campo<MenuItem>("editarIncluirMenuItem").PerformClick();
 			Campo<ComboBox>("tipoTransferenciaComboBox").SelectedItem = tipo;
 			Campo<Control>("dataTransferenciaDataTextBox").Text = data;
-			if (tipo == "Centro de Custo")
-				Campo<CentroCustoTextBox>("idCentroCustoOrigemTextBox").IdCentro = origem;
-			else
-				Campo<FilialTextBox>("idFilialOrigemTextBox").IdFilial = origem;
+			Digita(tipo == "Centro de Custo" ? "idCentroCustoOrigemTextBox" : "idFilialOrigemTextBox", origem.ToString());
+		}
+
+		/// <summary>O usuário digita o código (ou os códigos) no campo e confirma com Enter.</summary>
+		private void Digita(string campo, string texto)
+		{
+			Control controle = Campo<Control>(campo);
+			controle.Text = texto;
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controle, new object[] { new KeyEventArgs(Keys.Enter) });
 		}
 
 		/// <summary>Adiciona os empregados à grade de empregados, com os campos de destino já informados.</summary>
 		private void Adiciona(params uint[] funcionarios)
 		{
-			Campo<FuncionarioTextBoxSelecaoMultipla>("funcionarioTextBox").SetIdsSelecionados(funcionarios);
+			Digita("funcionarioTextBox", string.Join(";", funcionarios));
 			Campo<Button>("adicionarButton").PerformClick();
 		}
 
@@ -251,7 +256,7 @@ namespace Enterprise.Tests
 		public void IncluiTransferenciaDeFilial()
 		{
 			Inclui("Filial", "15/03/2026", 1);
-			Campo<FilialTextBox>("idFilialDestinoTextBox").IdFilial = 3;
+			Digita("idFilialDestinoTextBox", "3");
 			Campo<CargoTextBox>("cargoTextBox").IdCargo = 3;
 			Adiciona(4);
 			Assert.Empty(Ok());
@@ -273,7 +278,7 @@ namespace Enterprise.Tests
 		public void IncluiCentroDeCustoTerceiroEMudancaDeCPF()
 		{
 			Inclui("Centro de Custo", "16/03/2026", 10);
-			Campo<CentroCustoTextBox>("idCentroCustoDestinoTextBox").IdCentro = 20;
+			Digita("idCentroCustoDestinoTextBox", "20");
 			Adiciona(1);
 			Assert.Empty(Ok());
 			Funcionario ana = Dados().Funcionarios.Single(f => f.Id == 1);
@@ -287,13 +292,13 @@ namespace Enterprise.Tests
 			Assert.Equal(new DateTime(2026, 3, 20), Dados().Transferencias.Last().DataTransferencia);
 
 			Inclui("Outra Empresa", "17/03/2026", 1);
-			Campo<TerceiroTextBox>("terceiroTextBox").IdTerceiro = 1;
+			Digita("terceiroTextBox", "501");
 			Adiciona(5);
 			Assert.Empty(Ok());
 			Assert.Equal(1, Dados().Funcionarios.Single(f => f.Id == 5).IdTerceiro);
 
 			Inclui("Mudança de CPF", "18/03/2026", 1);
-			Campo<FuncionarioTextBox>("funcionarioCPFTextBox").IdFuncionario = 12;
+			Digita("funcionarioCPFTextBox", "12");
 			Campo<Control>("novoCPFTextBox").Text = "987.654.321-00";
 			Campo<Button>("adicionarButton").PerformClick();
 			Assert.Empty(Ok());
@@ -306,7 +311,7 @@ namespace Enterprise.Tests
 		public void RecusaDataVaziaEEmpregadoForaDaOrigem()
 		{
 			Inclui("Filial", "", 3);
-			Campo<FilialTextBox>("idFilialDestinoTextBox").IdFilial = 1;
+			Digita("idFilialDestinoTextBox", "1");
 			Adiciona(9);
 			Assert.Equal(new[] { "Campo \"Transferência\" deve ser informado." }, Ok());
 
@@ -330,12 +335,13 @@ namespace Enterprise.Tests
 		[Fact]
 		public void AlteraTipoESocialDaTransferenciaGravada()
 		{
+			SelecionaTransferencia(1);
 			SelecionaTransferencia(2);
 			Campo<ComboBox>("tipoTransferenciaeSocialComboBox").SelectedItem = "Mudança de CPF";
 			Assert.Empty(Ok());
 			Assert.Equal(WK.TipoTransferenciaeSocial.MudancaCPF, Dados().Transferencias.Single(t => t.Id == 2).TipoTransferenciaeSocial);
 			Assert.Equal(WK.TipoTransferenciaeSocial.MudancaCPF, Dados().Funcionarios.Single(f => f.Id == 9).Historicos[0].InformacaoAdicional.TipoTransferencia);
-			Assert.Equal(1, Dados().Transferencias.Single(t => t.Id == 2).FuncionariosTransferidos.Count);
+			Assert.Single(Dados().Transferencias.Single(t => t.Id == 2).FuncionariosTransferidos);
 
 			SelecionaTransferencia(1);
 			Assert.Equal(new[] { "Não é permitido alterar transferências com data de transferência menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (12/2025)." }, Ok());
@@ -347,7 +353,7 @@ namespace Enterprise.Tests
 		public void RemoveEmpregadoEExcluiTransferencia()
 		{
 			Inclui("Filial", "15/03/2026", 1);
-			Campo<FilialTextBox>("idFilialDestinoTextBox").IdFilial = 3;
+			Digita("idFilialDestinoTextBox", "3");
 			Adiciona(4, 5);
 			Assert.Empty(Ok());
 			int id = Dados().Transferencias.Last().Id;
@@ -379,7 +385,7 @@ namespace Enterprise.Tests
 			Inclui("Empresa", "15/03/2026", 1);
 			Campo<ComboBox>("empresasComboBox").SelectedItem = "2";
 			Chama("empresasComboBox_Leave", null, EventArgs.Empty);
-			Campo<FilialTextBox>("idFilialDestinoTextBox").IdFilial = 1;
+			Digita("idFilialDestinoTextBox", "1");
 			Adiciona(funcionario);
 		}
 
@@ -476,6 +482,120 @@ namespace Enterprise.Tests
 			string mensagem = Ok().Single();
 			Assert.StartsWith("A base de destino \"2\" deve contemplar todas as situações da base de origem \"1\".", mensagem);
 			Assert.EndsWith(Environment.NewLine + "Licença Maternidade", mensagem);
+		}
+
+		/// <summary>O programa fica ocioso: os comandos revêem o seu estado.</summary>
+		private static void Ocioso()
+		{
+			typeof(Application).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("RaiseIdle", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { EventArgs.Empty });
+		}
+
+		/// <summary>Exporta, pelo menu, a lista do mês da árvore para um arquivo.</summary>
+		private string Exporta(string mes)
+		{
+			TreeView arvore = Campo<TreeView>("treeView");
+			arvore.SelectedNode = arvore.Nodes[0].Nodes[1].Nodes.Cast<TreeNode>().Single(n => n.Text == mes);
+			string arquivo = Path.Combine(Environment.GetEnvironmentVariable("WK_DADOS"), mes.Replace('/', '-') + ".txt");
+			bool exportou = false;
+			Responde(() => Campo<MenuItem>("exportacaoMenuItem").PerformClick(), f =>
+			{
+				if (!(f is FPTransf.ExportacaoTransferenciaForm) || exportou)
+					return null;
+				exportou = true;
+				f.Controls.OfType<TextBox>().Single().Text = arquivo;
+				f.BeginInvoke((Action)delegate { f.Controls.OfType<Button>().Single(b => b.Text == "&Exportar").PerformClick(); });
+				return null;
+			});
+			return arquivo;
+		}
+
+		/// <summary>Importa o arquivo pelo menu, na empresa aberta; devolve as ocorrências do diálogo.</summary>
+		private string[] Importa(string arquivo)
+		{
+			string[] ocorrencias = null;
+			Responde(() => Campo<MenuItem>("importacaoMenuItem").PerformClick(), f =>
+			{
+				if (!(f is RadarImportacaoForm) || ocorrencias != null)
+					return null;
+				f.Controls.OfType<TextBox>().Single().Text = arquivo;
+				f.Controls.OfType<Button>().Single(b => b.Text == "&Importar").PerformClick();
+				ocorrencias = ((RadarImportacaoForm)f).Ocorrencias;
+				return DialogResult.Cancel;
+			});
+			return ocorrencias;
+		}
+
+		// T8, T9: a transferência exportada da lista é recriada na empresa 2 pela importação, marcada como importada;
+		// a de um empregado que lá não estava na filial de origem na data é recusada com a sua mensagem.
+		[Fact]
+		public void ExportaEImportaNaOutraEmpresa()
+		{
+			string marco = Exporta("03/2026");
+			Assert.Equal(2, File.ReadAllLines(marco).Length);
+			string fevereiro = Exporta("02/2026");
+
+			RadarInstance.AbreEmpresa("2");
+			RadarInstance.InicializaEmpresa();
+			Assert.Equal(new[] { "1 registro(s) lido(s), 0 recusado(s)." }, Importa(marco));
+			TransferenciaSemOnus importada = Lista.Single();
+			Assert.Equal(TipoGeracaoTransferencia.Importada, importada.TipoGeracaoTransferencia);
+			Assert.Equal(new DateTime(2026, 3, 5), importada.DataTransferencia);
+			Assert.Equal(1, Dados("2").Funcionarios.Single(f => f.Id == 10).IdTerceiro);
+
+			Assert.Equal(new[] { "Registro 1: O empregado Hugo Prado não pertencia à filial 1 na data 10/02/2026", "1 registro(s) lido(s), 1 recusado(s)." }, Importa(fevereiro));
+			Assert.Single(Lista);
+		}
+
+		// T8: a importação recusa o terceiro que não existe ou não é do tipo Outras Empresas, sem gravar.
+		[Fact]
+		public void ImportacaoRecusaTerceiroAusenteOuDeOutroTipo()
+		{
+			string marco = Exporta("03/2026");
+			string[] linhas = File.ReadAllLines(marco);
+			File.WriteAllLines(marco, new[] { linhas[0], linhas[1].Replace(";501;", ";502;"), linhas[1].Replace(";501;", ";999;").Replace("05/03/2026", "06/03/2026") });
+			Assert.Equal(new[] { "Registro 1: Terceiro 'Cooperativa Beta' deve ser do tipo Outras Empresas", "Registro 2: Terceiro com código '999' não foi encontrado.", "2 registro(s) lido(s), 2 recusado(s)." }, Importa(marco));
+			Assert.Equal(5, Dados().Transferencias.Count);
+		}
+
+		// T10: a geração de pendências do eSocial de uma transferência de filial registra o desligamento e a admissão;
+		// numa de centro de custo o comando fica desabilitado.
+		[Fact]
+		public void GeraPendenciasESocial()
+		{
+			RadarToolBar barra = Campo<RadarToolBar>("radarToolBar");
+			SelecionaTransferencia(1);
+			Ocioso();
+			Assert.False(barra.GerarPendenciaeSocialButton.Enabled);
+			SelecionaTransferencia(2);
+			Ocioso();
+			Assert.True(barra.GerarPendenciaeSocialButton.Enabled);
+			Assert.Equal(new[] { "Deseja efetuar a geração de pendências eSocial para a transferência selecionada?" }, Responde(() =>
+				typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(barra, new object[] { new ToolBarButtonClickEventArgs(barra.GerarPendenciaeSocialButton) }),
+				f => DialogResult.Yes));
+			Assert.Equal(new[] { "8 S-2299", "9 S-2200" }, Dados().PendenciaseSocial.Select(p => p.IdFuncionario + " " + p.Evento));
+		}
+
+		// T3, T11: o campo extra digitado fica gravado com a transferência; o parâmetro "x|3" abre a transferência 3.
+		[Fact]
+		public void CampoExtraGravadoEAberturaPorParametro()
+		{
+			SelecionaTransferencia(2);
+			TabPage extras = Campo<TabControl>("tabControl").TabPages.Cast<TabPage>().Single(p => p.Text == "Campos Extras");
+			extras.Controls["Protocolo"].Text = "PROT-2026-17";
+			Assert.Empty(Ok());
+			SelecionaTransferencia(3);
+			Assert.Equal("", extras.Controls["Protocolo"].Text);
+			SelecionaTransferencia(2);
+			Assert.Equal("PROT-2026-17", extras.Controls["Protocolo"].Text);
+
+			using (Form003 outro = new Form003 { ParametroSelecionarRegistro = "x|3" })
+			{
+				RadarInstance.InicializaEmpresa();
+				outro.Show();
+				Application.DoEvents();
+				Assert.Equal(3, ((TransferenciaSemOnus)outro.Editor.Registros[0].Editado).Id);
+				Assert.Equal("2026-000003", outro.Controls.Find("codigoTextBox", true).Single().Text);
+			}
 		}
 
 		private const WK.TipoTransferenciaeSocial TipoTransferenciaeSocialOutros = WK.TipoTransferenciaeSocial.Outros;

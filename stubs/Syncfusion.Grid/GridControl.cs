@@ -50,9 +50,11 @@ namespace Syncfusion.Windows.Forms.Grid
 		public void Clear() { grid.ClearSelection(); }
 	}
 
+	/// <summary>Ao contrário do DataGridView, não seleciona a primeira linha quando é criada.</summary>
 	public class GridControl : DataGridView
 	{
 		private int atualizacoes;
+		private bool criando;
 
 		public GridControl()
 		{
@@ -87,6 +89,38 @@ namespace Syncfusion.Windows.Forms.Grid
 		}
 
 		public int[] GetSelectedRows() { return SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index + 1).OrderBy(i => i).ToArray(); }
+
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			SemSelecionar(delegate { base.OnHandleCreated(e); });
+		}
+
+		protected override void OnBindingContextChanged(EventArgs e)
+		{
+			SemSelecionar(delegate { base.OnBindingContextChanged(e); });
+		}
+
+		/// <summary>O DataGridView escolhe a primeira linha ao ser criado; aqui ela fica sem seleção e sem aviso.</summary>
+		private void SemSelecionar(Action acao)
+		{
+			bool antes = criando;
+			criando = true;
+			try
+			{
+				acao();
+				ClearSelection();
+			}
+			finally
+			{
+				criando = antes;
+			}
+		}
+
+		protected override void OnSelectionChanged(EventArgs e)
+		{
+			if (!criando)
+				base.OnSelectionChanged(e);
+		}
 
 		protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
 		{

@@ -136,7 +136,8 @@ namespace WK.Radar.Windows
 	/// <summary>
 	/// Campo do código de um registro de cadastro: o código digitado (ou escolhido com F4) acha o
 	/// registro entre os da empresa (Empresa, sem ela a atual) e mostra a sua descrição em
-	/// DescricaoLabel; RegistroChanged avisa quando o registro muda.
+	/// DescricaoLabel; RegistroChanged avisa quando o usuário muda o registro (o Id posto pelo
+	/// programa não avisa).
 	/// </summary>
 	public abstract class CadastroTextBox<T> : TextBox where T : class
 	{
@@ -175,11 +176,11 @@ namespace WK.Radar.Windows
 		protected string Codigo(T registro) { return Convert.ToString(typeof(T).GetProperty(campoCodigo).GetValue(registro, null)); }
 		protected string Descricao(T registro) { return Convert.ToString(typeof(T).GetProperty(campoDescricao).GetValue(registro, null)); }
 
-		/// <summary>Mostra o registro (null limpa o campo) e avisa se ele mudou.</summary>
+		/// <summary>Mostra o registro (null limpa o campo), sem avisar.</summary>
 		protected void Seleciona(T registro)
 		{
 			Text = registro == null ? string.Empty : Codigo(registro);
-			Confirma();
+			Confirma(false);
 		}
 
 		protected override void OnKeyPress(KeyPressEventArgs e)
@@ -193,7 +194,7 @@ namespace WK.Radar.Windows
 		{
 			base.OnKeyDown(e);
 			if (e.KeyCode == Keys.Enter)
-				Confirma();
+				Confirma(true);
 			else if (e.KeyCode == Keys.F4 && Empresa != null)
 			{
 				F4Form f4Form = new F4Form { Text = "Relação de " + nomeCadastro };
@@ -203,17 +204,20 @@ namespace WK.Radar.Windows
 				f4Form.AuxInicializa(f4);
 				object[] resultado = f4Form.FazConsulta(FindForm());
 				if (resultado != null && resultado.Length > 0)
-					Seleciona((T)resultado[0]);
+				{
+					Text = Codigo((T)resultado[0]);
+					Confirma(true);
+				}
 			}
 		}
 
 		protected override void OnValidated(EventArgs e)
 		{
 			base.OnValidated(e);
-			Confirma();
+			Confirma(true);
 		}
 
-		private void Confirma()
+		private void Confirma(bool avisa)
 		{
 			string codigo = Text.Trim();
 			T registro = codigo.Length == 0 || Empresa == null ? null : Registros().FirstOrDefault(r => Codigo(r) == codigo);
@@ -223,7 +227,7 @@ namespace WK.Radar.Windows
 			if (registro == selecionado)
 				return;
 			selecionado = registro;
-			if (RegistroChanged != null)
+			if (avisa && RegistroChanged != null)
 				RegistroChanged(this, EventArgs.Empty);
 		}
 	}
@@ -332,7 +336,7 @@ namespace WK.Radar.Windows
 
 	/// <summary>
 	/// Campo de vários códigos separados por ";", digitados ou escolhidos com F4; ItensSelecionados
-	/// são os registros achados.
+	/// são os registros achados. RegistroChanged avisa quando o usuário muda a escolha.
 	/// </summary>
 	public abstract class SelecaoMultiplaTextBox<T> : TextBox, ISelecaoMultipla where T : class
 	{
@@ -382,14 +386,14 @@ namespace WK.Radar.Windows
 		{
 			T[] registros = Registros();
 			Text = string.Join(";", ids.Select(id => registros.FirstOrDefault(r => typeof(T).GetProperty("Id").GetValue(r, null).Equals(Convert.ChangeType(id, typeof(T).GetProperty("Id").PropertyType)))).Where(r => r != null).Select(Codigo));
-			Confirma();
+			Confirma(false);
 		}
 
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);
 			if (e.KeyCode == Keys.Enter)
-				Confirma();
+				Confirma(true);
 			else if (e.KeyCode == Keys.F4 && TemBotaoF4 && RadarInstance.EmpresaAtual != null)
 			{
 				F4Form f4Form = new F4Form { Text = "Relação de " + nomeCadastro, SelecaoMultipla = true };
@@ -401,7 +405,7 @@ namespace WK.Radar.Windows
 				if (resultado != null && resultado.Length > 0)
 				{
 					Text = string.Join(";", resultado.Cast<T>().Select(Codigo));
-					Confirma();
+					Confirma(true);
 				}
 			}
 		}
@@ -409,10 +413,10 @@ namespace WK.Radar.Windows
 		protected override void OnValidated(EventArgs e)
 		{
 			base.OnValidated(e);
-			Confirma();
+			Confirma(true);
 		}
 
-		private void Confirma()
+		private void Confirma(bool avisa)
 		{
 			T[] itens = ItensSelecionados;
 			if (DescricaoLabel != null)
@@ -421,7 +425,7 @@ namespace WK.Radar.Windows
 			if (Text == textoAnterior)
 				return;
 			textoAnterior = Text;
-			if (RegistroChanged != null)
+			if (avisa && RegistroChanged != null)
 				RegistroChanged(this, EventArgs.Empty);
 		}
 	}

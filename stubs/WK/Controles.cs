@@ -566,7 +566,7 @@ namespace WK.Radar.Windows
 
 	/// <summary>
 	/// Árvore de datas: a raiz, os anos e os meses do período de visualização e, com
-	/// PeriodosEmpresarial, os dias de cada mês que ele traz.
+	/// PeriodosEmpresarial, os dias de cada mês que ele traz. SetPeriodo já seleciona a raiz.
 	/// </summary>
 	public class RadarDataTreeView : TreeView
 	{
@@ -608,6 +608,7 @@ namespace WK.Radar.Windows
 				raiz.LastNode.Nodes.Add(new TreeNode(m.ToString()) { Tag = m });
 			}
 			raiz.Expand();
+			SelectedNode = raiz;
 		}
 
 		protected override void OnAfterSelect(TreeViewEventArgs e)

@@ -119,10 +119,10 @@ namespace WK.Radar.Importacao
 			using (IDisposable biz = (IDisposable)Activator.CreateInstance(TipoBiz, importacao.Empresa))
 			{
 				MethodInfo grava = TipoBiz.GetMethods().First(m => m.Name == "Grava" && m.GetParameters().Any(p => p.ParameterType.IsByRef && p.ParameterType.GetElementType() == TipoObjeto));
-				object[] argumentos = grava.GetParameters().Select(p => p.ParameterType.IsByRef && p.ParameterType.GetElementType() == TipoObjeto ? obj
-					: p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType)
-					: p.ParameterType.GetConstructors().Any(c => c.GetParameters().Length == 0) ? Activator.CreateInstance(p.ParameterType.IsByRef ? p.ParameterType.GetElementType() : p.ParameterType)
-					: Activator.CreateInstance(p.ParameterType, new object[] { null })).ToArray();
+				object[] argumentos = grava.GetParameters().Select(p => p.ParameterType.IsByRef ? p.ParameterType.GetElementType() : p.ParameterType)
+					.Select(tipo => tipo == TipoObjeto ? obj
+						: tipo.IsValueType || tipo.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(tipo)
+						: Activator.CreateInstance(tipo, new object[] { null })).ToArray();
 				grava.Invoke(biz, argumentos);
 				IList ocorrencias = argumentos.OfType<OcorrenciaCollection>().FirstOrDefault();
 				if (ocorrencias != null && ocorrencias.Count > 0)
@@ -155,6 +155,12 @@ namespace WK.Radar.Windows
 	/// </summary>
 	public class RadarImportacaoForm : BaseForm, ISupportImportacao
 	{
+		/// <summary>Os layouts, por função: o objeto importado, o Biz que o grava e os valores fixos (propriedade=valor).</summary>
+		private static readonly Dictionary<string, string[]> Layouts = new Dictionary<string, string[]>
+		{
+			{ "TransferenciaImp", new[] { "WK.Radar.Folha.Objetos.TransferenciaSemOnus", "WK.Radar.Folha.Biz.TransferenciaSemOnusBiz", "TipoGeracaoTransferencia=Importada" } }
+		};
+
 		private readonly TextBox arquivoTextBox = new TextBox { Location = new Point(8, 10), Width = 380 };
 		private readonly ListBox ocorrenciasListBox = new ListBox { Location = new Point(8, 40), Size = new Size(464, 180) };
 
@@ -194,20 +200,23 @@ namespace WK.Radar.Windows
 			ocorrenciasListBox.Items.Clear();
 			string[] linhas = File.ReadAllLines(arquivo).Where(l => l.Trim().Length > 0).ToArray();
 			string[] nomes = linhas[0].Split(';');
+			string[] layout = Layouts[Funcao];
 			RadarImportacaoReflection importacao = (RadarImportacaoReflection)Activator.CreateInstance(ImportacaoType,
-				nomes.Select((n, i) => new CampoDisponivelReflection(n.Trim(), i)).ToArray(), "WK.Radar.Folha.Objetos.TransferenciaSemOnus", "WK.Radar.Folha.Biz.TransferenciaSemOnusBiz");
+				nomes.Select((n, i) => new CampoDisponivelReflection(n.Trim(), i)).ToArray(), layout[0], layout[1]);
 			List<object> registros = importacao.MontaObjetos(linhas.Skip(1).Select(l => l.Split(';')).ToArray());
 			for (int i = 0; i < registros.Count; i++)
 			{
 				try
 				{
-					PropertyInfo geracao = registros[i].GetType().GetProperty("TipoGeracaoTransferencia");
-					if (geracao != null)
-						geracao.SetValue(registros[i], Enum.Parse(geracao.PropertyType, "Importada"), null);
+					foreach (string[] fixo in layout.Skip(2).Select(f => f.Split('=')))
+					{
+						PropertyInfo propriedade = registros[i].GetType().GetProperty(fixo[0]);
+						propriedade.SetValue(registros[i], propriedade.PropertyType.IsEnum ? Enum.Parse(propriedade.PropertyType, fixo[1]) : fixo[1], null);
+					}
 					importacao.Importa(this, registros[i]);
 					ImportouRegistros = true;
 				}
-				catch (ImportacaoException ex)
+				catch (Exception ex)
 				{
 					ocorrenciasListBox.Items.Add(string.Format("Registro {0}: {1}", i + 1, ex.Message));
 				}
