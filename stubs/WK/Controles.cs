@@ -108,14 +108,31 @@ namespace WK.Windows.Forms
 		public GridSelections Selections { get { return grid.Selections; } }
 		public int RowCount { get { return grid.Rows.Count; } }
 
+		/// <summary>O editor cujos registros a grade mostra; aberta uma empresa, ela mostra de novo os que houver.</summary>
 		public RadarRegistroEditor Editor
 		{
 			get { return editor; }
 			set
 			{
+				if (editor == null)
+					RadarInstance.InicializouEmpresa += new EmpresaEventHandler(OnInicializouEmpresa);
 				editor = value;
 				editor.Grid = this;
 			}
+		}
+
+		private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
+		{
+			IEnumerable fonte = editor.DataSource as IEnumerable;
+			if (grid.Rows.Count > 0 || (fonte != null && fonte.Cast<object>().Any()))
+				Reload();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && editor != null)
+				RadarInstance.InicializouEmpresa -= new EmpresaEventHandler(OnInicializouEmpresa);
+			base.Dispose(disposing);
 		}
 
 		public void BeginInit() { }
@@ -566,11 +583,12 @@ namespace WK.Radar.Windows
 
 	/// <summary>
 	/// Árvore de datas: a raiz, os anos e os meses do período de visualização e, com
-	/// PeriodosEmpresarial, os dias de cada mês que ele traz. SetPeriodo já seleciona a raiz.
+	/// PeriodosEmpresarial, os dias de cada mês que ele traz.
 	/// </summary>
 	public class RadarDataTreeView : TreeView
 	{
 		private PeriodosEmpresarial periodosEmpresarial;
+		private bool recebendoFoco;
 
 		public string RootName { get; set; }
 
@@ -608,7 +626,27 @@ namespace WK.Radar.Windows
 				raiz.LastNode.Nodes.Add(new TreeNode(m.ToString()) { Tag = m });
 			}
 			raiz.Expand();
-			SelectedNode = raiz;
+		}
+
+		/// <summary>Receber o foco não escolhe um nó (o TreeView do Mono escolheria o primeiro).</summary>
+		protected override void OnGotFocus(EventArgs e)
+		{
+			recebendoFoco = true;
+			try
+			{
+				base.OnGotFocus(e);
+			}
+			finally
+			{
+				recebendoFoco = false;
+			}
+		}
+
+		protected override void OnBeforeSelect(TreeViewCancelEventArgs e)
+		{
+			base.OnBeforeSelect(e);
+			if (recebendoFoco)
+				e.Cancel = true;
 		}
 
 		protected override void OnAfterSelect(TreeViewEventArgs e)
