@@ -8,7 +8,7 @@ namespace Syncfusion.Windows.Forms.Grid
 {
 	public enum GridHorizontalAlignment { Left, Center, Right }
 
-	public enum GridCellAppearance { Flat, Raised }
+	public enum GridCellAppearance { Flat }
 
 	/// <summary>O estilo de uma célula: texto, cor e tipo ("PushButton" é um botão).</summary>
 	public class GridStyleInfo

@@ -32,12 +32,12 @@ namespace WK.Radar.Objetos
 		ushort Id { get; set; }
 	}
 
-	public enum TipoCargo { Funcao, Cargo }
-	public enum TipoSindicato { Pessoa, Empresa }
+	public enum TipoCargo { Funcao }
+	public enum TipoSindicato { Pessoa }
 	public enum TipoTerceiro { [Description("Outras Empresas")] OutrasEmpresas, [Description("Cooperativa")] Cooperativa }
-	public enum TipoGrupoEventos { Rubricas, Bases }
+	public enum TipoGrupoEventos { Rubricas }
 	public enum TipoTestemunha { Funcionario, Outro }
-	public enum TipoAdmissao { [Description("Admissão")] Admissao, [Description("Transferência")] Transferencia }
+	public enum TipoAdmissao { [Description("Transferência")] Transferencia }
 	public enum TipoSituacao
 	{
 		[Description("Trabalhando")] Trabalhando,

@@ -37,7 +37,6 @@ namespace WK.Windows.Forms
 
 	public enum TipoDataTextBox
 	{
-		DataSimples,
 		DataSimplesComBotoesMesAnosituacao
 	}
 

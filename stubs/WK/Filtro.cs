@@ -15,7 +15,7 @@ using WK.Windows.Forms;
 
 namespace WK.Windows.Filtro.Enums
 {
-	public enum TamanhoTelaFiltro { Minima, Media, Maxima }
+	public enum TamanhoTelaFiltro { Minima }
 }
 
 namespace WK.Windows.Filtro.Objetos
@@ -235,7 +235,7 @@ namespace WK.Windows.Filtro
 			TableLayoutPanel tabela = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoSize = true, Padding = new Padding(6) };
 			foreach (CampoFiltro<T> campo in campos)
 			{
-				campo.Control.Width = tamanho == TamanhoTelaFiltro.Minima ? 200 : 320;
+				campo.Control.Width = 200;
 				tabela.Controls.Add(new Label { Text = campo.Descricao, AutoSize = true, Anchor = AnchorStyles.Left });
 				tabela.Controls.Add(campo.Control);
 			}
@@ -250,7 +250,7 @@ namespace WK.Windows.Filtro
 			form.Controls.Add(botoes);
 			form.AcceptButton = filtrar;
 			form.CancelButton = fechar;
-			form.ClientSize = new Size((tamanho == TamanhoTelaFiltro.Minima ? 200 : 320) + 140, campos.Count * 28 + 60);
+			form.ClientSize = new Size(340, campos.Count * 28 + 60);
 			return form;
 		}
 	}

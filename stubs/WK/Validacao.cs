@@ -110,9 +110,7 @@ namespace WK.Windows.Forms.Data
 
 	public enum DataBindFormat
 	{
-		None,
-		/// <summary>Números com separador de milhar.</summary>
-		Numero
+		None
 	}
 }
 
@@ -179,12 +177,7 @@ namespace WK.Windows.Forms
 			else if (controle is ComboBox && valor is Enum)
 				((ComboBox)controle).SelectedItem = EnumHelper.GetDescricao((Enum)valor);
 			else
-			{
-				DataBindFormat formato;
-				formatos.TryGetValue(controle, out formato);
-				bool zero = valor is IConvertible && !(valor is string) && Convert.ToDecimal(valor) == 0;
-				controle.Text = zero ? string.Empty : formato == DataBindFormat.Numero ? string.Format("{0:N0}", valor) : Convert.ToString(valor);
-			}
+				controle.Text = valor is IConvertible && !(valor is string) && Convert.ToDecimal(valor) == 0 ? string.Empty : Convert.ToString(valor);
 		}
 
 		private object GetValor(Control controle, Type tipo)
