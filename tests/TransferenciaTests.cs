@@ -348,7 +348,7 @@ namespace Enterprise.Tests
 		}
 
 		// T6: tirar um de dois empregados desfaz só a transferência dele e registra "(Parcial)"; excluir no período
-		// bloqueado é recusado; fora dele a transferência sai da lista e o empregado volta a ser como era.
+		// bloqueado é recusado; fora dele a transferência sai da lista, o empregado volta a ser como era e os campos extras dela somem.
 		[Fact]
 		public void RemoveEmpregadoEExcluiTransferencia()
 		{
@@ -371,12 +371,16 @@ namespace Enterprise.Tests
 			SelecionaTransferencia(1);
 			Assert.Equal(new[] { "Não é permitido excluir transferências com data de transferência menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (12/2025)." },
 				Responde(() => Campo<MenuItem>("editarExcluirMenuItem").PerformClick()));
+			DadosEmpresa dados = Dados();
+			dados.DadosExtra.Add(new DadoExtra { Processo = ProcessoIEx.TransferenciaSemOnus, IdOrigem = 3, Campo = "Protocolo", Valor = "P-3" });
+			DadosEmpresa.Grava(RadarInstance.EmpresaAtual, dados);
 			SelecionaTransferencia(3);
 			Assert.Equal(new[] { "Tem certeza que deseja excluir esta transferência de empregado?" },
 				Responde(() => Campo<MenuItem>("editarExcluirMenuItem").PerformClick(), f => DialogResult.Yes));
 			Assert.DoesNotContain(Lista, t => t.Id == 3);
 			Assert.True(Dados().Transferencias.Single(t => t.Id == 3).Excluido);
 			Assert.Equal(0, Dados().Funcionarios.Single(f => f.Id == 10).IdTerceiro);
+			Assert.Empty(Dados().DadosExtra);
 		}
 
 		/// <summary>Começa a inclusão de uma transferência para a empresa 2, filial 1, com o empregado dado.</summary>

@@ -374,7 +374,13 @@ namespace WK.Radar.Windows
 			container.Add(this);
 			IncluirCommand = Novo(delegate { Grid.Editor.OnInclusao(); });
 			LimparCommand = Novo(delegate { Grid.Editor.OnInclusao(); });
-			ExcluirCommand = Novo(delegate { ((RadarMainForm)Grid.FindForm()).Exclui(); });
+			ExcluirCommand = Novo(delegate
+			{
+				// Os registros da exclusão são os selecionados antes dela; quem assina RegistrosExcluidos vê como ficaram.
+				RegistroCollection excluidos = Grid.Editor.Selecionados;
+				((RadarMainForm)Grid.FindForm()).Exclui();
+				Grid.Editor.ExcluiRegistros(excluidos);
+			});
 			AlteracaoConsultaCommand = Novo(delegate { Grid.Editor.EditaRegistros(Grid.Editor.Registros.GetIniciais()); });
 			AbreEmpresaCommand = Novo(delegate { AbreEmpresa(); });
 			FechaEmpresaCommand = Novo(delegate { RadarInstance.FechaEmpresa(); });

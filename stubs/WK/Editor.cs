@@ -117,10 +117,10 @@ namespace WK.Radar.Windows
 			return System.Windows.Forms.MessageBox.Show("Confirma a exclusão do registro selecionado?", "Exclusão", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes;
 		}
 
-		/// <summary>Avisa que os registros selecionados foram excluídos.</summary>
-		public void ExcluiRegistros()
+		/// <summary>Avisa RegistrosExcluidos com os registros de uma exclusão.</summary>
+		public void ExcluiRegistros(RegistroCollection excluidos)
 		{
-			NaThreadDoForm(delegate { Dispara(RegistrosExcluidos, new RegistroEventArgs(registros, null)); });
+			NaThreadDoForm(delegate { Dispara(RegistrosExcluidos, new RegistroEventArgs(excluidos, null)); });
 		}
 
 		private void Edita(object[] objetos)

@@ -138,11 +138,13 @@ namespace WK.Radar.Windows
 		/// <summary>O parâmetro da linha de comando que escolhe o registro a abrir.</summary>
 		public string ParametroSelecionarRegistro { get; set; }
 
-		/// <summary>Exclui os registros selecionados, confirmados pelo editor.</summary>
+		/// <summary>
+		/// Exclui os registros selecionados; o formulário que exclui os sobrescreve, e este só pede a
+		/// confirmação do editor.
+		/// </summary>
 		public virtual void Exclui()
 		{
-			if (Editor.Exclui())
-				Editor.ExcluiRegistros();
+			Editor.Exclui();
 		}
 
 		/// <summary>O formulário de filtro da lista; sem ele, null.</summary>
