@@ -362,7 +362,8 @@ namespace WK.Radar.Windows
 
 	/// <summary>
 	/// Os comandos do formulário, ligados a menus, controles e botões da barra por SetCommand; o
-	/// estado (CommandUpdate) dos ligados é revisto quando o programa fica ocioso.
+	/// estado (CommandUpdate) dos ligados é revisto quando o programa fica ocioso, e o controle de
+	/// AlteracaoConsultaCommand mostra se o editor está em inclusão ou em alteração.
 	/// </summary>
 	public class RadarCommandList : Component, ISupportInitialize
 	{
@@ -463,6 +464,8 @@ namespace WK.Radar.Windows
 					((MenuItem)ligado.Key).Enabled = habilitado;
 				else if (ligado.Key is ToolBarButton)
 					((ToolBarButton)ligado.Key).Enabled = habilitado;
+				else if (ligado.Value == AlteracaoConsultaCommand && Grid != null && Grid.Editor != null)
+					((Control)ligado.Key).Text = Grid.Editor.EmInclusao ? "Inclusão" : "Alteração";
 			}
 		}
 
