@@ -83,7 +83,7 @@ namespace WK.Radar.Folha.Biz
 			try
 			{
 				DadosEmpresa dados = CarregaDados();
-				AbreEmpresaResult empresaDestino = t.TipoTransferencia == TipoTransferencia.Empresa ? new AbreEmpresaResult(t.EmpresaDestino) : Empresa;
+				AbreEmpresaResult empresaDestino = EmpresaDestino(t);
 				DadosEmpresa dadosDestino = empresaDestino == Empresa ? dados : DadosEmpresa.Carrega(empresaDestino);
 				if (t.Id == 0)
 				{
@@ -105,7 +105,7 @@ namespace WK.Radar.Folha.Biz
 							recusados.Add(ft);
 							continue;
 						}
-						Aplica(t, ft, f, dados, dadosDestino);
+						Aplica(t, ft, f, dadosDestino);
 					}
 					t.FuncionariosTransferidos.RemoveAll(recusados.Contains);
 					if (t.FuncionariosTransferidos.Count == 0)
@@ -164,7 +164,7 @@ namespace WK.Radar.Folha.Biz
 				TransferenciaSemOnus t = dados.Transferencias.Find(x => x.Id == id);
 				if (t == null)
 					throw new WKConsistenciaException(string.Format("Transferência {0} não encontrada.", id));
-				AbreEmpresaResult empresaDestino = t.TipoTransferencia == TipoTransferencia.Empresa ? new AbreEmpresaResult(t.EmpresaDestino) : Empresa;
+				AbreEmpresaResult empresaDestino = EmpresaDestino(t);
 				DadosEmpresa dadosDestino = empresaDestino == Empresa ? dados : DadosEmpresa.Carrega(empresaDestino);
 				int i = 0;
 				foreach (FuncionarioTransferido ft in t.FuncionariosTransferidos.Where(x => !x.Excluido && removidos.Contains(x)))
@@ -174,7 +174,7 @@ namespace WK.Radar.Folha.Biz
 					if (ft.IdFuncionarioDestino != ft.IdFuncionarioOrigem || dadosDestino != dados)
 						dadosDestino.Funcionarios.RemoveAll(f => f.Id == ft.IdFuncionarioDestino);
 					if (ft.FuncionarioRollback != null)
-						FuncionarioBizGrava(dados, ft.FuncionarioRollback);
+						WK.Radar.Biz.FuncionarioBiz.GravaFuncionario(dados, ft.FuncionarioRollback);
 					ft.Excluido = true;
 				}
 				t.Excluido = t.FuncionariosTransferidos.All(x => x.Excluido);
@@ -228,7 +228,11 @@ namespace WK.Radar.Folha.Biz
 			GravaDados(dados);
 		}
 
-		private static void FuncionarioBizGrava(DadosEmpresa dados, Funcionario f) { WK.Radar.Biz.FuncionarioBiz.GravaFuncionario(dados, f); }
+		/// <summary>A empresa dos empregados de destino: a de destino numa transferência do tipo Empresa, senão esta.</summary>
+		private AbreEmpresaResult EmpresaDestino(TransferenciaSemOnus t)
+		{
+			return t.TipoTransferencia == TipoTransferencia.Empresa ? new AbreEmpresaResult(t.EmpresaDestino) : Empresa;
+		}
 
 		private static void Substitui(DadosEmpresa dados, TransferenciaSemOnus t)
 		{
@@ -249,7 +253,7 @@ namespace WK.Radar.Folha.Biz
 			return h.IdFilial == t.IdOrigem;
 		}
 
-		private static void Aplica(TransferenciaSemOnus t, FuncionarioTransferido ft, Funcionario f, DadosEmpresa dados, DadosEmpresa dadosDestino)
+		private static void Aplica(TransferenciaSemOnus t, FuncionarioTransferido ft, Funcionario f, DadosEmpresa dadosDestino)
 		{
 			ft.FuncionarioRollback = XmlCopia.Copia(f);
 			HistoricoFuncionario h = XmlCopia.Copia(f.GetHistorico(t.DataTransferencia));

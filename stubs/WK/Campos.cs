@@ -172,8 +172,8 @@ namespace WK.Radar.Windows
 		/// <summary>Os registros entre os quais o código é procurado.</summary>
 		protected abstract T[] Registros();
 
-		protected string Codigo(T registro) { return Convert.ToString(typeof(T).GetProperty(campoCodigo).GetValue(registro, null)); }
-		protected string Descricao(T registro) { return Convert.ToString(typeof(T).GetProperty(campoDescricao).GetValue(registro, null)); }
+		protected string Codigo(T registro) { return WKGrid.Valor(registro, campoCodigo); }
+		protected string Descricao(T registro) { return WKGrid.Valor(registro, campoDescricao); }
 
 		/// <summary>Mostra o registro (null limpa o campo), sem avisar.</summary>
 		protected void Seleciona(T registro)
@@ -196,13 +196,8 @@ namespace WK.Radar.Windows
 				Confirma(true);
 			else if (e.KeyCode == Keys.F4 && Empresa != null)
 			{
-				F4Form f4Form = new F4Form { Text = "Relação de " + nomeCadastro };
-				F4EventArgs f4 = new F4EventArgs { DataSource = Registros() };
-				f4.Columns.Add(new WKGridColumn("Código", 80, campoCodigo));
-				f4.Columns.Add(new WKGridColumn("Descrição", 240, campoDescricao));
-				f4Form.AuxInicializa(f4);
-				object[] resultado = f4Form.FazConsulta(FindForm());
-				if (resultado != null && resultado.Length > 0)
+				object[] resultado = F4Form.Consulta(this, nomeCadastro, Registros(), campoCodigo, campoDescricao, false);
+				if (resultado.Length > 0)
 				{
 					Text = Codigo((T)resultado[0]);
 					Confirma(true);
@@ -360,7 +355,7 @@ namespace WK.Radar.Windows
 
 		protected abstract T[] Registros();
 
-		private string Codigo(T registro) { return Convert.ToString(typeof(T).GetProperty(campoCodigo).GetValue(registro, null)); }
+		private string Codigo(T registro) { return WKGrid.Valor(registro, campoCodigo); }
 
 		public T[] ItensSelecionados
 		{
@@ -395,13 +390,8 @@ namespace WK.Radar.Windows
 				Confirma(true);
 			else if (e.KeyCode == Keys.F4 && TemBotaoF4 && RadarInstance.EmpresaAtual != null)
 			{
-				F4Form f4Form = new F4Form { Text = "Relação de " + nomeCadastro, SelecaoMultipla = true };
-				F4EventArgs f4 = new F4EventArgs { DataSource = Registros() };
-				f4.Columns.Add(new WKGridColumn("Código", 80, campoCodigo));
-				f4.Columns.Add(new WKGridColumn("Descrição", 240, campoDescricao));
-				f4Form.AuxInicializa(f4);
-				object[] resultado = f4Form.FazConsulta(FindForm());
-				if (resultado != null && resultado.Length > 0)
+				object[] resultado = F4Form.Consulta(this, nomeCadastro, Registros(), campoCodigo, campoDescricao, true);
+				if (resultado.Length > 0)
 				{
 					Text = string.Join(";", resultado.Cast<T>().Select(Codigo));
 					Confirma(true);
@@ -419,7 +409,7 @@ namespace WK.Radar.Windows
 		{
 			T[] itens = ItensSelecionados;
 			if (DescricaoLabel != null)
-				DescricaoLabel.Text = itens.Length == 1 ? Convert.ToString(typeof(T).GetProperty(campoDescricao).GetValue(itens[0], null))
+				DescricaoLabel.Text = itens.Length == 1 ? WKGrid.Valor(itens[0], campoDescricao)
 					: itens.Length == 0 ? string.Empty : itens.Length + " selecionados";
 			if (Text == textoAnterior)
 				return;

@@ -195,7 +195,8 @@ namespace WK.Windows.Forms
 			return style;
 		}
 
-		private static string Valor(object item, string mappingName)
+		/// <summary>O texto da propriedade do item, como a grade o mostra.</summary>
+		internal static string Valor(object item, string mappingName)
 		{
 			if (string.IsNullOrEmpty(mappingName))
 				return string.Empty;

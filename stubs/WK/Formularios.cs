@@ -115,6 +115,17 @@ namespace WK.Windows.Forms
 			grid.Reload();
 		}
 
+		/// <summary>A consulta dos registros de um cadastro pelo código e pela descrição; devolve os escolhidos (nenhum: vazio).</summary>
+		internal static object[] Consulta(Control origem, string nomeCadastro, object registros, string campoCodigo, string campoDescricao, bool selecaoMultipla)
+		{
+			F4Form f4Form = new F4Form { Text = "Relação de " + nomeCadastro, SelecaoMultipla = selecaoMultipla };
+			F4EventArgs f4 = new F4EventArgs { DataSource = registros };
+			f4.Columns.Add(new WKGridColumn("Código", 80, campoCodigo));
+			f4.Columns.Add(new WKGridColumn("Descrição", 240, campoDescricao));
+			f4Form.AuxInicializa(f4);
+			return f4Form.FazConsulta(origem.FindForm()) ?? new object[0];
+		}
+
 		/// <summary>Mostra a consulta; devolve os registros escolhidos, ou null se cancelada.</summary>
 		public object[] FazConsulta(IWin32Window owner)
 		{
