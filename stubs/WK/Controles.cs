@@ -489,7 +489,7 @@ namespace WK.Radar.Windows
 				form.AcceptButton = ok;
 				if (form.ShowDialog(Grid == null ? null : Grid.FindForm()) == DialogResult.OK && empresas.SelectedItem != null)
 				{
-					RadarInstance.AbreEmpresa(((AbreEmpresaResult)empresas.SelectedItem).Codigo);
+					RadarInstance.AbreEmpresa(((AbreEmpresaResult)empresas.SelectedItem).Empresa);
 					RadarInstance.InicializaEmpresa();
 					Form principal = Grid == null ? null : Grid.FindForm();
 					if (principal is RadarMainForm && !((RadarMainForm)principal).PossuiPermissao())

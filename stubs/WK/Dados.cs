@@ -93,7 +93,7 @@ namespace WK.Radar
 	{
 		public AbreEmpresaResult(string codigo)
 		{
-			Codigo = codigo;
+			Empresa = codigo;
 			Arquivo = Path.Combine(DadosEmpresa.Pasta, codigo + ".xml");
 			DadosEmpresa dados = DadosEmpresa.Carrega(this);
 			Nome = dados.Nome;
@@ -107,17 +107,16 @@ namespace WK.Radar
 			BuscarFiliaisAtivas = buscarFiliaisAtivas;
 		}
 
-		/// <summary>O código da empresa (o nome do seu arquivo).</summary>
-		public string Empresa { get { return Codigo; } }
 		public RegCompartilhamento CompartilhamentoFilial { get; private set; }
 		/// <summary>Com ela, FilialBiz.Existe só acha filiais ativas.</summary>
 		public bool BuscarFiliaisAtivas { get; private set; }
 
 		public void SetBuscarFiliaisAtivas() { BuscarFiliaisAtivas = true; }
 
-		public override string ToString() { return Codigo + " - " + Nome; }
+		public override string ToString() { return Empresa + " - " + Nome; }
 
-		public string Codigo { get; private set; }
+		/// <summary>O código da empresa (o nome do seu arquivo).</summary>
+		public string Empresa { get; private set; }
 		public string Nome { get; private set; }
 		public string Arquivo { get; private set; }
 		public ushort[] FiliaisAtivas { get; private set; }
