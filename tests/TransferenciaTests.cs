@@ -172,6 +172,20 @@ namespace Enterprise.Tests
 			Assert.Equal(1, Campo<WKGrid>("transferenciasGrid").RowCount);
 		}
 
+		// T1, T2: logo ao iniciar, sem clique na árvore, o filtro por tipo acha as transferências de filial.
+		[Fact]
+		public void FiltraLogoAoIniciar()
+		{
+			Responde(() => Campo<MenuItem>("exibirFiltroMenuItem").PerformClick(), filtro =>
+			{
+				((ComboBox)filtro.Controls.Find("trans_tipo", true).Single()).SelectedItem = TipoTransferencia.Filial;
+				((Button)filtro.AcceptButton).PerformClick();
+				return null;
+			});
+			Assert.Equal(new[] { 5, 2 }, Lista.Select(t => t.Id));
+			Assert.Equal(2, Campo<WKGrid>("transferenciasGrid").RowCount);
+		}
+
 		// T3: a transferência escolhida mostra os seus campos, os empregados com o destino e a aba de campos extras.
 		[Fact]
 		public void MostraTransferenciaComEmpregados()

@@ -108,14 +108,17 @@ namespace WK.Windows.Forms
 		public GridSelections Selections { get { return grid.Selections; } }
 		public int RowCount { get { return grid.Rows.Count; } }
 
-		/// <summary>O editor cujos registros a grade mostra; aberta uma empresa, ela mostra de novo os que houver.</summary>
+		/// <summary>O editor cujos registros a grade mostra; aberta uma empresa, ela mostra de novo os que houver, e fechada, nenhum.</summary>
 		public RadarRegistroEditor Editor
 		{
 			get { return editor; }
 			set
 			{
 				if (editor == null)
+				{
 					RadarInstance.InicializouEmpresa += new EmpresaEventHandler(OnInicializouEmpresa);
+					RadarInstance.FinalizouEmpresa += new EmpresaEventHandler(OnFinalizouEmpresa);
+				}
 				editor = value;
 				editor.Grid = this;
 			}
@@ -128,10 +131,18 @@ namespace WK.Windows.Forms
 				Reload();
 		}
 
+		private void OnFinalizouEmpresa(object sender, EmpresaEventArgs e)
+		{
+			grid.Rows.Clear();
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && editor != null)
+			{
 				RadarInstance.InicializouEmpresa -= new EmpresaEventHandler(OnInicializouEmpresa);
+				RadarInstance.FinalizouEmpresa -= new EmpresaEventHandler(OnFinalizouEmpresa);
+			}
 			base.Dispose(disposing);
 		}
 
@@ -364,7 +375,8 @@ namespace WK.Radar.Windows
 	/// <summary>
 	/// Os comandos do formulário, ligados a menus, controles e botões da barra por SetCommand; o
 	/// estado (CommandUpdate) dos ligados é revisto quando o programa fica ocioso, e o controle de
-	/// AlteracaoConsultaCommand mostra se o editor está em inclusão ou em alteração.
+	/// AlteracaoConsultaCommand mostra se o editor está em inclusão ou em alteração. Sem empresa
+	/// aberta, só Abrir Empresa e a ajuda podem ser usados.
 	/// </summary>
 	public class RadarCommandList : Component, ISupportInitialize
 	{
@@ -436,9 +448,9 @@ namespace WK.Radar.Windows
 				return;
 			ligados[componente] = command;
 			if (componente is MenuItem)
-				((MenuItem)componente).Click += delegate { command.Executa(); };
+				((MenuItem)componente).Click += delegate { if (Habilitado(command)) command.Executa(); };
 			else if (componente is Control)
-				((Control)componente).Click += delegate { command.Executa(); };
+				((Control)componente).Click += delegate { if (Habilitado(command)) command.Executa(); };
 		}
 
 		/// <summary>Liga os itens de menu que trazem o seu comando na Tag (os da configuração da lista).</summary>
@@ -452,15 +464,21 @@ namespace WK.Radar.Windows
 		public void Executa(ToolBarButton button)
 		{
 			Command command;
-			if (ligados.TryGetValue(button, out command))
+			if (ligados.TryGetValue(button, out command) && Habilitado(command))
 				command.Executa();
+		}
+
+		private bool Habilitado(Command command)
+		{
+			return (RadarInstance.TemEmpresaAberta || command == AbreEmpresaCommand || command == SobreCommand || command == AjudaDoRadarCommand || command == ConteudoEIndiceCommand)
+				&& command.EstaHabilitado();
 		}
 
 		private void AtualizaComandos(object sender, EventArgs e)
 		{
 			foreach (KeyValuePair<object, Command> ligado in ligados.ToArray())
 			{
-				bool habilitado = ligado.Value.EstaHabilitado();
+				bool habilitado = Habilitado(ligado.Value);
 				if (ligado.Key is MenuItem)
 					((MenuItem)ligado.Key).Enabled = habilitado;
 				else if (ligado.Key is ToolBarButton)
@@ -555,7 +573,7 @@ namespace WK.Radar.Windows
 		}
 	}
 
-	/// <summary>A barra de status: mostra a empresa aberta e, com ExibirFiltro, que a lista está filtrada.</summary>
+	/// <summary>A barra de status: mostra a empresa aberta (fechada, nenhuma) e, com ExibirFiltro, que a lista está filtrada.</summary>
 	public class RadarStatusBar : StatusBar
 	{
 		private readonly StatusBarPanel empresaPanel = new StatusBarPanel { AutoSize = StatusBarPanelAutoSize.Spring };
@@ -566,6 +584,7 @@ namespace WK.Radar.Windows
 		{
 			Panels.AddRange(new[] { empresaPanel, filtroPanel });
 			RadarInstance.InicializouEmpresa += new EmpresaEventHandler(OnInicializouEmpresa);
+			RadarInstance.FinalizouEmpresa += new EmpresaEventHandler(OnFinalizouEmpresa);
 		}
 
 		public bool ExibirFiltro
@@ -583,22 +602,47 @@ namespace WK.Radar.Windows
 			empresaPanel.Text = e.Empresa == null ? string.Empty : e.Empresa.ToString();
 		}
 
+		private void OnFinalizouEmpresa(object sender, EmpresaEventArgs e)
+		{
+			empresaPanel.Text = string.Empty;
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
+			{
 				RadarInstance.InicializouEmpresa -= new EmpresaEventHandler(OnInicializouEmpresa);
+				RadarInstance.FinalizouEmpresa -= new EmpresaEventHandler(OnFinalizouEmpresa);
+			}
 			base.Dispose(disposing);
 		}
 	}
 
 	/// <summary>
 	/// Árvore de datas: a raiz, os anos e os meses do período de visualização e, com
-	/// PeriodosEmpresarial, os dias de cada mês que ele traz.
+	/// PeriodosEmpresarial, os dias de cada mês que ele traz; fechada a empresa, fica vazia.
 	/// </summary>
 	public class RadarDataTreeView : TreeView
 	{
 		private PeriodosEmpresarial periodosEmpresarial;
 		private bool recebendoFoco;
+
+		public RadarDataTreeView()
+		{
+			RadarInstance.FinalizouEmpresa += new EmpresaEventHandler(OnFinalizouEmpresa);
+		}
+
+		private void OnFinalizouEmpresa(object sender, EmpresaEventArgs e)
+		{
+			Nodes.Clear();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				RadarInstance.FinalizouEmpresa -= new EmpresaEventHandler(OnFinalizouEmpresa);
+			base.Dispose(disposing);
+		}
 
 		public string RootName { get; set; }
 
@@ -638,7 +682,7 @@ namespace WK.Radar.Windows
 			raiz.Expand();
 		}
 
-		/// <summary>Receber o foco não escolhe um nó (o TreeView do Mono escolheria o primeiro).</summary>
+		/// <summary>Receber o foco do usuário não escolhe um nó (o TreeView do Mono escolheria o primeiro); DataForm.SetFocusIn escolhe a raiz.</summary>
 		protected override void OnGotFocus(EventArgs e)
 		{
 			recebendoFoco = true;

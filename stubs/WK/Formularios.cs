@@ -35,10 +35,14 @@ namespace WK.Windows.Forms
 		/// <summary>O painel dos campos de edição; sem ele, o próprio formulário.</summary>
 		public Control DataControlsParent { get; set; }
 
+		/// <summary>Põe o foco no controle; uma árvore sem nó escolhido escolhe o primeiro, a raiz.</summary>
 		public void SetFocusIn(Control controle)
 		{
 			ActiveControl = controle;
 			controle.Focus();
+			TreeView arvore = controle as TreeView;
+			if (arvore != null && arvore.SelectedNode == null && arvore.Nodes.Count > 0)
+				arvore.SelectedNode = arvore.Nodes[0];
 		}
 
 		/// <summary>Foco no primeiro campo habilitado e visível de DataControlsParent, na ordem de tabulação.</summary>

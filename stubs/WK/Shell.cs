@@ -131,8 +131,31 @@ namespace WK.Radar.Windows
 		}
 	}
 
+	/// <summary>O formulário principal: os campos de edição (DataControlsParent) só se usam com uma empresa aberta.</summary>
 	public class RadarMainForm : RadarDataForm
 	{
+		public RadarMainForm()
+		{
+			RadarInstance.InicializouEmpresa += new EmpresaEventHandler(OnEmpresa);
+			RadarInstance.FinalizouEmpresa += new EmpresaEventHandler(OnEmpresa);
+		}
+
+		private void OnEmpresa(object sender, EmpresaEventArgs e)
+		{
+			if (DataControlsParent != null)
+				DataControlsParent.Enabled = RadarInstance.TemEmpresaAberta;
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				RadarInstance.InicializouEmpresa -= new EmpresaEventHandler(OnEmpresa);
+				RadarInstance.FinalizouEmpresa -= new EmpresaEventHandler(OnEmpresa);
+			}
+			base.Dispose(disposing);
+		}
+
 		public virtual bool PossuiPermissao() { return true; }
 
 		/// <summary>O parâmetro da linha de comando que escolhe o registro a abrir.</summary>
@@ -169,7 +192,7 @@ namespace WK.Radar.Windows
 		/// <summary>
 		/// Abre a empresa de WK_EMPRESA (sem ela, a primeira), cria o formulário, avisa que a empresa
 		/// foi aberta e, com a permissão do formulário, o executa. O primeiro argumento da linha de
-		/// comando escolhe o registro a abrir.
+		/// comando escolhe o registro a abrir. O título do formulário nomeia a empresa aberta.
 		/// </summary>
 		public void Run(Type formType)
 		{
@@ -178,7 +201,9 @@ namespace WK.Radar.Windows
 			{
 				RadarInstance.AbreEmpresa(Environment.GetEnvironmentVariable("WK_EMPRESA"));
 				RadarMainForm form = (RadarMainForm)Activator.CreateInstance(formType);
-				form.Text = (Titulo ?? Nome) + " - " + RadarInstance.EmpresaAtual.Nome;
+				EmpresaEventHandler titulo = delegate { form.Text = (Titulo ?? Nome) + (RadarInstance.TemEmpresaAberta ? " - " + RadarInstance.EmpresaAtual.Nome : string.Empty); };
+				RadarInstance.InicializouEmpresa += titulo;
+				RadarInstance.FinalizouEmpresa += titulo;
 				form.ParametroSelecionarRegistro = Environment.GetCommandLineArgs().Skip(1).FirstOrDefault();
 				RadarInstance.InicializaEmpresa();
 				if (!form.PossuiPermissao())
