@@ -575,6 +575,47 @@ namespace Enterprise.Tests
 			Assert.Equal(5, Dados().Transferencias.Count);
 		}
 
+		private const string Cabecalho = "TipoTransferencia;DataTransferencia;IdOrigem;IdDestino;TipoTransferenciaeSocial;IdFuncionarioOrigem;IdFuncionarioDestino";
+
+		/// <summary>Escreve um arquivo de importação com o cabeçalho e as linhas dadas e o importa.</summary>
+		private string[] ImportaLinhas(params string[] linhas)
+		{
+			string arquivo = Path.Combine(Environment.GetEnvironmentVariable("WK_DADOS"), "importa.txt");
+			File.WriteAllLines(arquivo, new[] { Cabecalho }.Concat(linhas));
+			return Importa(arquivo);
+		}
+
+		// T8: uma transferência para o terceiro 501 com dois empregados é importada; os dois ganham o terceiro e o seu nome.
+		[Fact]
+		public void ImportaTerceiroComDoisEmpregados()
+		{
+			Assert.Equal(new[] { "1 registro(s) lido(s), 0 recusado(s)." },
+				ImportaLinhas("ClientePrestador;16/03/2026;1;501;Outros;4;4", "ClientePrestador;16/03/2026;1;501;Outros;5;5"));
+			TransferenciaSemOnus importada = Dados().Transferencias.Last();
+			Assert.Equal(1, importada.IdDestino);
+			Assert.Equal(new[] { "Diego Alves", "Elisa Rocha" }, importada.FuncionariosTransferidos.Select(f => f.NomeFuncionario));
+			Assert.All(Dados().Funcionarios.Where(f => f.Id == 4 || f.Id == 5), f => Assert.Equal(1, f.IdTerceiro));
+		}
+
+		// T8, T6: a de filial importada vincula o registro de destino que nomeia (o 6, da filial 3), sem admitir outro; a sua
+		// exclusão devolve a origem e deixa o registro vinculado.
+		[Fact]
+		public void ImportaFilialVinculandoRegistroDeDestino()
+		{
+			int empregados = Dados().Funcionarios.Count;
+			Assert.Equal(new[] { "1 registro(s) lido(s), 0 recusado(s)." }, ImportaLinhas("Filial;16/03/2026;1;3;Outros;4;6"));
+			TransferenciaSemOnus importada = Dados().Transferencias.Last();
+			Assert.Equal(6u, importada.FuncionariosTransferidos.Single().IdFuncionarioDestino);
+			Assert.Equal(empregados, Dados().Funcionarios.Count);
+			Assert.Equal(new DateTime(2026, 3, 16), Dados().Funcionarios.Single(f => f.Id == 4).DataDemissao);
+			Assert.Equal(TipoTransferenciaeSocialOutros, Dados().Funcionarios.Single(f => f.Id == 6).GetHistorico(new DateTime(2026, 3, 16)).InformacaoAdicional.TipoTransferencia);
+
+			SelecionaTransferencia(importada.Id);
+			Responde(() => Campo<MenuItem>("editarExcluirMenuItem").PerformClick(), f => DialogResult.Yes);
+			Assert.Equal(DateTime.MinValue, Dados().Funcionarios.Single(f => f.Id == 4).DataDemissao);
+			Assert.Contains(Dados().Funcionarios, f => f.Id == 6);
+		}
+
 		// T10: a geração de pendências do eSocial de uma transferência de filial registra o desligamento e a admissão;
 		// numa de centro de custo o comando fica desabilitado.
 		[Fact]

@@ -82,6 +82,7 @@ namespace FPTransf
             TransferenciaSemOnus transferencia = (TransferenciaSemOnus)obj;
 
             Funcionario funcionario = null;
+            WK.Radar.Folha.Objetos.TerceiroBase terceiro = null;
             foreach(FuncionarioTransferido funcTransferido in transferencia.FuncionariosTransferidos)
             {
                 funcionario = FuncBiz.Le(funcTransferido.IdFuncionarioOrigem);
@@ -94,11 +95,12 @@ namespace FPTransf
                     funcionario = FuncBiz.Le(funcTransferido.IdFuncionarioDestino);
                     TestaFilialNaData(funcionario, transferencia.DataTransferencia, transferencia.IdDestino);
                 }
-                else if(transferencia.TipoTransferencia == TipoTransferencia.ClientePrestador)
+                else if(transferencia.TipoTransferencia == TipoTransferencia.ClientePrestador && terceiro == null)
                 {
                     // Third-party transfers check only the source branch for each employee. The
-                    // destination must exist and be of type OutrasEmpresas.
-                    WK.Radar.Folha.Objetos.TerceiroBase terceiro = TerceiroBiz.Existe(transferencia.IdDestino);
+                    // destination must exist and be of type OutrasEmpresas; it is looked up once,
+                    // with the first employee.
+                    terceiro = TerceiroBiz.Existe(transferencia.IdDestino);
                     if(terceiro == null)
                     {
                         throw new ImportacaoException(String.Format("Terceiro com código '{0}' não foi encontrado.", transferencia.IdDestino));
@@ -110,9 +112,7 @@ namespace FPTransf
                     else
                     {
                         // Replaces the imported destination code with the third party's own Id
-                        // before saving, so the record is stored with that Id. This runs inside
-                        // the employee loop, so with several employees it is assigned again each
-                        // time.
+                        // before saving, so the record is stored with that Id.
                         transferencia.IdDestino = terceiro.Id;
                     }
                 }

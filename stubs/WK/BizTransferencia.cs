@@ -3,13 +3,16 @@
 // Como uma transferência se aplica, na sua data, a cada empregado (Grava):
 //   Filial: o registro de origem é demitido na data e um novo registro (IdFuncionarioDestino) é
 //     admitido na filial de destino, com a nova ficha, cargo, departamento, centro de custo, escala
-//     e sindicato informados (os não informados seguem os da origem).
+//     e sindicato informados (os não informados seguem os da origem). Numa transferência importada, o
+//     registro de destino que o arquivo nomeia, já conferido pela importação, é vinculado em vez de
+//     admitido: ganha na data um histórico com o tipo de transferência do eSocial.
 //   Empresa: o mesmo, com o novo registro gravado na empresa de destino e os ids mapeados pelo De/Para.
 //   Centro de custo: um histórico na data com o centro de custo de destino (e o departamento informado).
 //   Terceiro: um histórico na data com o terceiro de destino.  Mudança de CPF: um histórico com o novo CPF.
 //   Um empregado que não está na origem na data vira uma ocorrência e fica fora da transferência.
+//   O nome de cada empregado vem do seu cadastro.
 // Exclui desfaz a transferência dos empregados dados: a origem volta a ser como era (FuncionarioRollback)
-// e o registro de destino é apagado; eles ficam na transferência marcados como Excluido.
+// e o registro de destino é apagado (o vinculado fica); eles ficam na transferência marcados como Excluido.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -92,6 +95,8 @@ namespace WK.Radar.Folha.Biz
 					{
 						FuncionarioTransferido ft = t.FuncionariosTransferidos[i];
 						Funcionario f = dados.Funcionarios.Find(x => x.Id == ft.IdFuncionarioOrigem);
+						if (f != null)
+							ft.NomeFuncionario = f.Nome;
 						if (progresso != null)
 							progresso(this, new RemoteEventArgs("Transferindo " + ft.NomeFuncionario, i + 1, total, false));
 						if (f == null || !EstaNaOrigem(t, f))
@@ -171,7 +176,7 @@ namespace WK.Radar.Folha.Biz
 				{
 					if (progresso != null)
 						progresso(this, new RemoteEventArgs("Desfazendo " + ft.NomeFuncionario, ++i, removidos.Count, false));
-					if (ft.IdFuncionarioDestino != ft.IdFuncionarioOrigem || dadosDestino != dados)
+					if ((ft.IdFuncionarioDestino != ft.IdFuncionarioOrigem || dadosDestino != dados) && !Vincula(t))
 						dadosDestino.Funcionarios.RemoveAll(f => f.Id == ft.IdFuncionarioDestino);
 					if (ft.FuncionarioRollback != null)
 						WK.Radar.Biz.FuncionarioBiz.GravaFuncionario(dados, ft.FuncionarioRollback);
@@ -242,6 +247,12 @@ namespace WK.Radar.Folha.Biz
 			dados.Transferencias[i] = t;
 		}
 
+		/// <summary>Uma transferência de filial importada vincula o registro de destino que nomeia.</summary>
+		private static bool Vincula(TransferenciaSemOnus t)
+		{
+			return t.TipoGeracaoTransferencia == TipoGeracaoTransferencia.Importada && t.TipoTransferencia == TipoTransferencia.Filial;
+		}
+
 		/// <summary>O empregado está na origem na data: a filial (ou, no centro de custo, o centro informado).</summary>
 		private static bool EstaNaOrigem(TransferenciaSemOnus t, Funcionario f)
 		{
@@ -266,6 +277,16 @@ namespace WK.Radar.Folha.Biz
 					demissao.DataDemissao = t.DataTransferencia;
 					demissao.DescricaoMotivoDemissao = t.TipoTransferencia == TipoTransferencia.Empresa ? "Transferência para Outra Empresa" : "Transferência";
 					f.AplicaHistorico(f.GetHistorico(DateTime.MaxValue));
+					if (Vincula(t))
+					{
+						Funcionario vinculado = dadosDestino.Funcionarios.Find(x => x.Id == ft.IdFuncionarioDestino);
+						HistoricoFuncionario hv = XmlCopia.Copia(vinculado.GetHistorico(t.DataTransferencia));
+						hv.Data = t.DataTransferencia;
+						hv.InformacaoAdicional.TipoTransferencia = t.TipoTransferenciaeSocial;
+						vinculado.AdicionaHistorico(hv);
+						vinculado.AplicaHistorico(vinculado.GetHistorico(DateTime.MaxValue));
+						return;
+					}
 
 					bool mapeia = t.TipoTransferencia == TipoTransferencia.Empresa;
 					h.IdFilial = t.IdDestino;
