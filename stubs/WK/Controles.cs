@@ -448,9 +448,9 @@ namespace WK.Radar.Windows
 				return;
 			ligados[componente] = command;
 			if (componente is MenuItem)
-				((MenuItem)componente).Click += delegate { if (Habilitado(command)) command.Executa(); };
+				((MenuItem)componente).Click += delegate { if (Permitido(command)) command.Executa(); };
 			else if (componente is Control)
-				((Control)componente).Click += delegate { if (Habilitado(command)) command.Executa(); };
+				((Control)componente).Click += delegate { if (Permitido(command)) command.Executa(); };
 		}
 
 		/// <summary>Liga os itens de menu que trazem o seu comando na Tag (os da configuração da lista).</summary>
@@ -464,21 +464,21 @@ namespace WK.Radar.Windows
 		public void Executa(ToolBarButton button)
 		{
 			Command command;
-			if (ligados.TryGetValue(button, out command) && Habilitado(command))
+			if (ligados.TryGetValue(button, out command) && Permitido(command))
 				command.Executa();
 		}
 
-		private bool Habilitado(Command command)
+		/// <summary>O comando pode ser usado sem empresa aberta, ou há uma aberta.</summary>
+		private bool Permitido(Command command)
 		{
-			return (RadarInstance.TemEmpresaAberta || command == AbreEmpresaCommand || command == SobreCommand || command == AjudaDoRadarCommand || command == ConteudoEIndiceCommand)
-				&& command.EstaHabilitado();
+			return RadarInstance.TemEmpresaAberta || command == AbreEmpresaCommand || command == SobreCommand || command == AjudaDoRadarCommand || command == ConteudoEIndiceCommand;
 		}
 
 		private void AtualizaComandos(object sender, EventArgs e)
 		{
 			foreach (KeyValuePair<object, Command> ligado in ligados.ToArray())
 			{
-				bool habilitado = Habilitado(ligado.Value);
+				bool habilitado = Permitido(ligado.Value) && ligado.Value.EstaHabilitado();
 				if (ligado.Key is MenuItem)
 					((MenuItem)ligado.Key).Enabled = habilitado;
 				else if (ligado.Key is ToolBarButton)
