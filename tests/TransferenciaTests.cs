@@ -311,12 +311,19 @@ namespace Enterprise.Tests
 			Assert.Empty(Ok());
 			Assert.Equal(1, Dados().Funcionarios.Single(f => f.Id == 5).IdTerceiro);
 
-			Inclui("Mudança de CPF", "18/03/2026", 1);
+			// Cargo e departamento escolhidos para a filial não passam para a mudança de CPF; sem empregado, o Adicionar é recusado.
+			Inclui("Filial", "18/03/2026", 1);
+			Campo<CargoTextBox>("cargoTextBox").IdCargo = 3;
+			Campo<DepartamentoTextBox>("departamentoTextBox").IdDepartamento = 2;
+			Campo<ComboBox>("tipoTransferenciaComboBox").SelectedItem = "Mudança de CPF";
+			Assert.Equal(new[] { "Campo 'Empregado' deve ser informado." }, Responde(() => Campo<Button>("adicionarButton").PerformClick()));
 			Digita("funcionarioCPFTextBox", "12");
 			Campo<Control>("novoCPFTextBox").Text = "987.654.321-00";
 			Campo<Button>("adicionarButton").PerformClick();
 			Assert.Empty(Ok());
 			Assert.Equal(98765432100UL, Dados().Funcionarios.Single(f => f.Id == 12).CPF);
+			FuncionarioTransferido cpf = Dados().Transferencias.Last().FuncionariosTransferidos.Single();
+			Assert.Equal(new ushort[] { 0, 0 }, new[] { cpf.IdCargoDestino, cpf.IdDeptoDestino });
 			Assert.Equal(3, Dados().Log.Count);
 		}
 
@@ -481,19 +488,26 @@ namespace Enterprise.Tests
 		[Fact]
 		public void DeParaSemCompartilhadosERecusaSituacaoAusente()
 		{
-			DadosEmpresa dados2 = Dados("2");
-			dados2.CompartilhamentoFilial = new RegCompartilhamento { BaseCompartilhada = "1", CompartilhaCargos = true, CompartilhaMunicipios = true, CompartilhaTabelaEventos = true };
-			DadosEmpresa.Grava(new AbreEmpresaResult("2"), dados2);
-			IncluiParaEmpresa2(4);
-			List<string> abas = new List<string>();
-			Responde(() => Campo<Button>("okButton").PerformClick(), f =>
+			// Sem base compartilhada, as marcas de compartilhamento não tiram nada do De/Para.
+			foreach (string baseCompartilhada in new[] { "", "1" })
 			{
-				if (!(f is FPTransf.DeParaForm))
-					return null;
-				abas.AddRange(f.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(p => p.Text));
-				return DialogResult.Cancel;
-			});
-			Assert.Equal(new[] { "Departamentos", "Escalas", "Sindicatos", "Grupo Rubricas", "Formas de Pagamento", "Portadores", "Históricos", "Conselho Profissional", "Faixas Salariais", "Linhas de Transporte" }, abas);
+				DadosEmpresa dados2 = Dados("2");
+				dados2.CompartilhamentoFilial = new RegCompartilhamento { BaseCompartilhada = baseCompartilhada, CompartilhaCargos = true, CompartilhaMunicipios = true, CompartilhaTabelaEventos = true };
+				DadosEmpresa.Grava(new AbreEmpresaResult("2"), dados2);
+				IncluiParaEmpresa2(4);
+				List<string> abas = new List<string>();
+				Responde(() => Campo<Button>("okButton").PerformClick(), f =>
+				{
+					if (!(f is FPTransf.DeParaForm))
+						return null;
+					abas.AddRange(f.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(p => p.Text));
+					return DialogResult.Cancel;
+				});
+				if (baseCompartilhada == "")
+					Assert.Equal(13, abas.Count);
+				else
+					Assert.Equal(new[] { "Departamentos", "Escalas", "Sindicatos", "Grupo Rubricas", "Formas de Pagamento", "Portadores", "Históricos", "Conselho Profissional", "Faixas Salariais", "Linhas de Transporte" }, abas);
+			}
 			Assert.Equal(5, Dados().Transferencias.Count);
 
 			IncluiParaEmpresa2(5);

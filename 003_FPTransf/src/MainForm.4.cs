@@ -55,7 +55,7 @@ namespace FPTransf
                     if (funcionarioCPFTextBox.Visible)
                     {
                         transferencia.IdFuncionarioOrigem = this.funcionarioCPFTextBox.IdFuncionario;
-                        transferencia.NomeFuncionario = funcionarioCPFTextBox.FuncionarioSelecionado.Nome;
+                        transferencia.NomeFuncionario = funcionarioCPFTextBox.FuncionarioSelecionado?.Nome;
                     }
                     else if (this.funcionarioTextBox.ItensSelecionados.Any())
                     {
@@ -135,7 +135,7 @@ namespace FPTransf
                     {
                         // Unexpected errors show the full exception text; consistency errors show
                         // only their message.
-                        this.MessageBox(string.Format("Erro na inclusão da alocação.\n\n" + ex.ToString()));
+                        this.MessageBox("Erro na inclusão da alocação.\n\n" + ex.ToString());
                     }
                     break;
                 case TipoAcaoItensEditor.Excluir:

@@ -60,9 +60,11 @@ namespace FPTransf
 
                     this.departamentoTextBox.Enabled = false;
                     this.departamentoTextBox.Visible = true;
+                    this.departamentoTextBox.IdDepartamento = 0;
                     this.departamentoLabel.Visible = true;
 
                     this.cargoTextBox.Enabled = false;
+                    this.cargoTextBox.IdCargo = 0;
 
                     this.CCLabel.Visible = true;
                     this.centroCustoTextBox.Enabled = false;

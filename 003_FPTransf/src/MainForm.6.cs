@@ -179,32 +179,32 @@ namespace FPTransf
                                 foreach (PensaoJudicial pensao in depPensao.GetPensoesJudiciais())
                                 {
                                     // The outer check lets GetIdsEventos run when either table is
-                                    // not shared; GetIdsEventos then checks each flag again, so a
-                                    // shared table still gets no ids.
+                                    // not shared; GetIdsEventos then checks the base and each flag
+                                    // again, so a shared table still gets no ids.
                                     if (!compartilhaBase || !empDestino.CompartilhamentoFilial.CompartilhaTabelaEventos ||
                                         !empDestino.CompartilhamentoFilial.CompartilhaGrupoEventos)
                                     {
-                                        GetIdsEventos(pensao.GetItensComposicaoValorMensal(),
+                                        GetIdsEventos(pensao.GetItensComposicaoValorMensal(), compartilhaBase,
                                                       empDestino.CompartilhamentoFilial,
                                                       idsEventos,
                                                       idsGruposEventos);
 
-                                        GetIdsEventos(pensao.GetItensComposicaoValorFerias(),
+                                        GetIdsEventos(pensao.GetItensComposicaoValorFerias(), compartilhaBase,
                                                       empDestino.CompartilhamentoFilial,
                                                       idsEventos,
                                                       idsGruposEventos);
 
-                                        GetIdsEventos(pensao.GetItensComposicaoValorDiferencaFerias(),
+                                        GetIdsEventos(pensao.GetItensComposicaoValorDiferencaFerias(), compartilhaBase,
                                                       empDestino.CompartilhamentoFilial,
                                                       idsEventos,
                                                       idsGruposEventos);
 
-                                        GetIdsEventos(pensao.GetItensComposicaoValor13(),
+                                        GetIdsEventos(pensao.GetItensComposicaoValor13(), compartilhaBase,
                                                       empDestino.CompartilhamentoFilial,
                                                       idsEventos,
                                                       idsGruposEventos);
 
-                                        GetIdsEventos(pensao.GetItensComposicaoValor13Adto(),
+                                        GetIdsEventos(pensao.GetItensComposicaoValor13Adto(), compartilhaBase,
                                                       empDestino.CompartilhamentoFilial,
                                                       idsEventos,
                                                       idsGruposEventos);
@@ -499,17 +499,17 @@ namespace FPTransf
 		/// <summary>
 		/// Adds each event or event group used by the composition items to its list, skipping
 		/// duplicates. An item of type EVENTO goes to eventos only when the destination does not
-		/// share the event table; an item of type GRUPO_EVENTO goes to gruposEventos only when it
-		/// does not share event groups. Any other item type is ignored.
+		/// share the base or the event table; an item of type GRUPO_EVENTO goes to gruposEventos
+		/// only when it does not share the base or event groups. Any other item type is ignored.
 		/// </summary>
-		private static void GetIdsEventos(ComposicaoValorCalculo[] composicoes, RegCompartilhamento compartilhamento, List<ushort> eventos, List<ushort> gruposEventos)
+		private static void GetIdsEventos(ComposicaoValorCalculo[] composicoes, bool compartilhaBase, RegCompartilhamento compartilhamento, List<ushort> eventos, List<ushort> gruposEventos)
 		{
 			foreach (ComposicaoValorCalculo composicao in composicoes)
 			{
 				switch ( composicao.TipoComposicaoValor )
 				{
 					case TipoComposicaoValorCalculo.EVENTO:
-						if (!compartilhamento.CompartilhaTabelaEventos && !eventos.Contains(composicao.IdEvento))
+						if ((!compartilhaBase || !compartilhamento.CompartilhaTabelaEventos) && !eventos.Contains(composicao.IdEvento))
 						{
 							eventos.Add(composicao.IdEvento);
 						}
@@ -517,7 +517,7 @@ namespace FPTransf
 					case TipoComposicaoValorCalculo.GRUPO_EVENTO:
 						// For a group item the group id is read from IdEvento, the same field used
 						// for plain events.
-						if (!compartilhamento.CompartilhaGrupoEventos && !gruposEventos.Contains(composicao.IdEvento))
+						if ((!compartilhaBase || !compartilhamento.CompartilhaGrupoEventos) && !gruposEventos.Contains(composicao.IdEvento))
 						{
 							gruposEventos.Add(composicao.IdEvento);
 						}

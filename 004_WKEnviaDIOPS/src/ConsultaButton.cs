@@ -249,6 +249,7 @@ namespace WKEnviaDIOPS
                 // button face show through.
                 icon.MakeTransparent(Color.White);
                 g.DrawImage(icon, rc.Left, rc.Top);
+                icon.Dispose();
             }
         }
 
