@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Reflection;
 using System.Resources;
 using System.Drawing;
 
@@ -81,11 +80,11 @@ namespace WKEnviaDIOPS
         private void AddToParent()
         {
             // Add button to the parent textbox's parent if it hasn't already been added
-            Control c = this.consultaTextBox.Parent;
+            Control parent = this.consultaTextBox.Parent;
 
             // AddToParent can run from the constructor and again from HandleCreated; this guard
             // keeps the button from being added twice.
-            if (!c.Controls.Contains(this))
+            if (!parent.Controls.Contains(this))
             {
                 // Subtract button width but keep the overlap with the textbox
                 this.consultaTextBox.Width -= (this.Size.Width - ConsultaButton.BtnOverlap);
@@ -95,7 +94,7 @@ namespace WKEnviaDIOPS
 
                 AtualizaPosicao();
 
-                c.Controls.Add(this);
+                parent.Controls.Add(this);
             }
 
             // Brought to front even when already added, so the overlapping edge of the button
@@ -236,11 +235,10 @@ namespace WKEnviaDIOPS
         protected void OnDrawButton(Graphics g, Rectangle rc)
         {
             // Icon
-            Assembly assembly = typeof(WKEnviaDiopsDlg).Assembly;
             // The icon is read from the dialog's resources on every paint, and a new
             // ResourceManager is built each time; if "Image1" is missing or is not a Bitmap, only
             // the border is drawn.
-            ResourceManager resources = new ResourceManager("WKEnviaDIOPS.WKEnviaDiopsDlg", assembly);
+            ResourceManager resources = new ResourceManager("WKEnviaDIOPS.WKEnviaDiopsDlg", typeof(WKEnviaDiopsDlg).Assembly);
             Bitmap icon = resources.GetObject("Image1") as Bitmap;
 
             if (icon != null)

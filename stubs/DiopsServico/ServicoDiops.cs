@@ -77,14 +77,13 @@ namespace DiopsServico
         {
             List<string> erros = new List<string>();
             XmlNode identificador = documento == null ? null : documento["identificador", Schemas];
-            DateTime periodo;
             if (!Regex.IsMatch(Campo(identificador, "registroANS"), @"^\d{6}$"))
                 erros.Add("registroANS ausente ou inválido: deve ter 6 dígitos.");
             if (Campo(identificador, "razaoSocial").Trim().Length == 0)
                 erros.Add("razaoSocial ausente.");
             if (!Regex.IsMatch(Campo(identificador, "CNPJ"), @"^\d{14}$"))
                 erros.Add("CNPJ ausente ou inválido: deve ter 14 dígitos.");
-            if (!DateTime.TryParseExact(Campo(identificador, "periodo"), "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out periodo))
+            if (!DateTime.TryParseExact(Campo(identificador, "periodo"), "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out _))
                 erros.Add("periodo ausente ou inválido.");
             if (Campo(identificador, "transacao") != "ENVIO_DIOPS_CADASTRAL")
                 erros.Add("transacao deve ser ENVIO_DIOPS_CADASTRAL.");
