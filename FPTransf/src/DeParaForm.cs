@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Collections;
-using System.Collections.Generic;
 using Syncfusion.Windows.Forms.Grid;
 using WK.Windows.Forms;
 using WK.Radar;
@@ -416,53 +415,53 @@ namespace FPTransf
         /// (no row behind the click) does nothing. A kind not listed in the switch also does
         /// nothing.
         /// </summary>
-        private void MostraF4ItemDePara(ItemDePara ItemDePara)
+        private void MostraF4ItemDePara(ItemDePara itemDePara)
         {
-            if (ItemDePara != null)
+            if (itemDePara != null)
             {
 
                 #region ItemPorObjDePara
-                switch (ItemDePara.TipoObjDePara)
+                switch (itemDePara.TipoObjDePara)
                 {
 
                     case TipoItemDePara.Cargo:
-                        this.MostraCargo(ItemDePara);
+                        this.MostraCargo(itemDePara);
                         break;
                     case TipoItemDePara.Depto:
-                        this.MostraDepartamento(ItemDePara);
+                        this.MostraDepartamento(itemDePara);
                         break;
                     case TipoItemDePara.Escala:
-                        this.MostraEscala(ItemDePara);
+                        this.MostraEscala(itemDePara);
                         break;
                     case TipoItemDePara.Evento:
-                        this.MostraEvento(ItemDePara);
+                        this.MostraEvento(itemDePara);
                         break;
                     case TipoItemDePara.GrupoRubrica:
-                        this.MostraGrupoRubrica(ItemDePara);
+                        this.MostraGrupoRubrica(itemDePara);
                         break;
                     case TipoItemDePara.FormaPagamento:
-                        this.MostraFormaPagamento(ItemDePara);
+                        this.MostraFormaPagamento(itemDePara);
                         break;
                     case TipoItemDePara.Municipio:
-                        this.MostraMunicipio(ItemDePara);
+                        this.MostraMunicipio(itemDePara);
                         break;
                     case TipoItemDePara.Portador:
-                        this.MostraPortador(ItemDePara);
+                        this.MostraPortador(itemDePara);
                         break;
                     case TipoItemDePara.Sindicato:
-                        this.MostraSindicato(ItemDePara);
+                        this.MostraSindicato(itemDePara);
                         break;
                     case TipoItemDePara.Historico:
-                        this.MostraHistorico(ItemDePara);
+                        this.MostraHistorico(itemDePara);
                         break;
                     case TipoItemDePara.ConselhoProfissional:
-                        this.MostraConselhoProfissional(ItemDePara);
+                        this.MostraConselhoProfissional(itemDePara);
                         break;
                     case TipoItemDePara.FaixaSalarial:
-                        this.MostraFaixaSalarial(ItemDePara);
+                        this.MostraFaixaSalarial(itemDePara);
                         break;
                     case TipoItemDePara.LinhaTransporte:
-                        this.MostraLinhasTransporte(ItemDePara);
+                        this.MostraLinhasTransporte(itemDePara);
                         break;
                 }
                 #endregion
@@ -488,10 +487,10 @@ namespace FPTransf
                 });
 
 
-            F4Form f4Forma = new F4Form();
-            f4Forma.Text = "Relação de Linhas de Transporte";
-            f4Forma.AuxInicializa(f4);
-            object[] resultado = f4Forma.FazConsulta(this.FindForm());
+            F4Form f4Form = new F4Form();
+            f4Form.Text = "Relação de Linhas de Transporte";
+            f4Form.AuxInicializa(f4);
+            object[] resultado = f4Form.FazConsulta(this.FindForm());
             if (resultado != null && resultado.Length > 0)
             {
                 // Only the first selected record is used, even if the search returns several.
@@ -501,7 +500,7 @@ namespace FPTransf
         }
 
 
-        private void MostraCargo(ItemDePara ItemDePara)
+        private void MostraCargo(ItemDePara itemDePara)
         {
             F4EventArgs f4 = new F4EventArgs();
             // Only job titles of type Funcao are offered as targets.
@@ -515,18 +514,18 @@ namespace FPTransf
                 new WKGridColumn("Descrição",   160, "Descricao")});
 
 
-            F4Form f4Forma = new F4Form();
-            f4Forma.Text = "Relação de Cargos";
-            f4Forma.AuxInicializa(f4);
-            object[] resultado = f4Forma.FazConsulta(this.FindForm());
+            F4Form f4Form = new F4Form();
+            f4Form.Text = "Relação de Cargos";
+            f4Form.AuxInicializa(f4);
+            object[] resultado = f4Form.FazConsulta(this.FindForm());
             if (resultado != null && resultado.Length > 0)
             {
-                ItemDePara.IdDestino = ((Cargo)resultado[0]).Id;
+                itemDePara.IdDestino = ((Cargo)resultado[0]).Id;
             }
             this.cargosGrid.Refresh();
         }
 
-        private void MostraDepartamento(ItemDePara ItemDePara)
+        private void MostraDepartamento(ItemDePara itemDePara)
         {
             F4EventArgs f4 = new F4EventArgs();
             f4.DataSource = this.DeptoDestinoBiz.Busca();
@@ -537,16 +536,16 @@ namespace FPTransf
                 new WKGridColumn("Descrição",   160, "Descricao")});
 
 
-            F4Form f4Forma = new F4Form();
-            f4Forma.Text = "Relação de Departamentos";
-            f4Forma.AuxInicializa(f4);
-            object[] resultado = f4Forma.FazConsulta(this.FindForm());
+            F4Form f4Form = new F4Form();
+            f4Form.Text = "Relação de Departamentos";
+            f4Form.AuxInicializa(f4);
+            object[] resultado = f4Form.FazConsulta(this.FindForm());
             if (resultado != null && resultado.Length > 0)
-                ItemDePara.IdDestino = ((Departamento)resultado[0]).Id;
+                itemDePara.IdDestino = ((Departamento)resultado[0]).Id;
             this.departamentosGrid.Refresh();
         }
 
-        private void MostraEscala(ItemDePara ItemDePara)
+        private void MostraEscala(ItemDePara itemDePara)
         {
             F4EventArgs f4 = new F4EventArgs();
             f4.DataSource = this.EscalaDestinoBiz.Busca();
@@ -556,18 +555,18 @@ namespace FPTransf
                 new WKGridColumn("Descrição",   160, "Descricao")});
 
 
-            F4Form f4Forma = new F4Form();
-            f4Forma.Text = "Relação de Escalas";
-            f4Forma.AuxInicializa(f4);
-            object[] resultado = f4Forma.FazConsulta(this.FindForm());
+            F4Form f4Form = new F4Form();
+            f4Form.Text = "Relação de Escalas";
+            f4Form.AuxInicializa(f4);
+            object[] resultado = f4Form.FazConsulta(this.FindForm());
             if (resultado != null && resultado.Length > 0)
             {
-                ItemDePara.IdDestino = ((Escala)resultado[0]).Id;
+                itemDePara.IdDestino = ((Escala)resultado[0]).Id;
             }
             this.escalasGrid.Refresh();
         }
 
-        private void MostraSindicato(ItemDePara ItemDePara)
+        private void MostraSindicato(ItemDePara itemDePara)
         {
             F4EventArgs f4 = new F4EventArgs();
             // Only unions of type Pessoa are listed. The result is turned into an array before
@@ -579,18 +578,18 @@ namespace FPTransf
                 new WKGridColumn("Nome", 160, "Nome")});
 
 
-            F4Form f4Forma = new F4Form();
-            f4Forma.Text = "Relação de Sindicatos";
-            f4Forma.AuxInicializa(f4);
-            object[] resultado = f4Forma.FazConsulta(this.FindForm());
+            F4Form f4Form = new F4Form();
+            f4Form.Text = "Relação de Sindicatos";
+            f4Form.AuxInicializa(f4);
+            object[] resultado = f4Form.FazConsulta(this.FindForm());
             if (resultado != null && resultado.Length > 0)
             {
-                ItemDePara.IdDestino = ((SindicatoBase)resultado[0]).Id;
+                itemDePara.IdDestino = ((SindicatoBase)resultado[0]).Id;
             }
             this.sindicatosGrid.Refresh();
         }
 
-        private void MostraMunicipio(ItemDePara ItemDePara)
+        private void MostraMunicipio(ItemDePara itemDePara)
         {
             F4EventArgs f4 = new F4EventArgs();
             // Municipalities use BuscaF4 rather than Busca as the source for the list.
@@ -602,17 +601,17 @@ namespace FPTransf
                 new WKGridColumn("Estado",   80, "UF")});
 
 
-            F4Form f4Forma = new F4Form();
-            f4Forma.Text = "Relação de Municípios";
-            f4Forma.AuxInicializa(f4);
-            object[] resultado = f4Forma.FazConsulta(this.FindForm());
+            F4Form f4Form = new F4Form();
+            f4Form.Text = "Relação de Municípios";
+            f4Form.AuxInicializa(f4);
+            object[] resultado = f4Form.FazConsulta(this.FindForm());
             if (resultado != null && resultado.Length > 0)
             {
-                ItemDePara.IdDestino = ((Municipio)resultado[0]).Id;
+                itemDePara.IdDestino = ((Municipio)resultado[0]).Id;
             }
             this.municipiosGrid.Refresh();
         }
-        private void MostraEvento(ItemDePara ItemDePara)
+        private void MostraEvento(ItemDePara itemDePara)
         {
             F4EventArgs f4 = new F4EventArgs();
             f4.DataSource = this.EventoDestinoBiz.Busca();
@@ -624,18 +623,18 @@ namespace FPTransf
                 new WKGridColumn("Tipo",   80, GridHorizontalAlignment.Center, "Tipo")});
 
 
-            F4Form f4Forma = new F4Form();
-            f4Forma.Text = "Relação de Rubricas";
-            f4Forma.AuxInicializa(f4);
-            object[] resultado = f4Forma.FazConsulta(this.FindForm());
+            F4Form f4Form = new F4Form();
+            f4Form.Text = "Relação de Rubricas";
+            f4Form.AuxInicializa(f4);
+            object[] resultado = f4Form.FazConsulta(this.FindForm());
             if (resultado != null && resultado.Length > 0)
             {
-                ItemDePara.IdDestino = ((EventoSistema)((Evento)resultado[0])).Id;
+                itemDePara.IdDestino = ((Evento)resultado[0]).Id;
             }
             this.eventosGrid.Refresh();
         }
 
-        private void MostraGrupoRubrica(ItemDePara ItemDePara)
+        private void MostraGrupoRubrica(ItemDePara itemDePara)
         {
             F4EventArgs f4 = new F4EventArgs();
             // Only groups of type Rubricas are listed. The second argument is passed to Busca as
@@ -648,18 +647,18 @@ namespace FPTransf
                 new WKGridColumn("Nome",   260, "Nome")});
 
 
-            F4Form f4Forma = new F4Form();
-            f4Forma.Text = "Relação de Grupos de Rubricas";
-            f4Forma.AuxInicializa(f4);
-            object[] resultado = f4Forma.FazConsulta(this.FindForm());
+            F4Form f4Form = new F4Form();
+            f4Form.Text = "Relação de Grupos de Rubricas";
+            f4Form.AuxInicializa(f4);
+            object[] resultado = f4Form.FazConsulta(this.FindForm());
             if (resultado != null && resultado.Length > 0)
             {
-                ItemDePara.IdDestino = ((GrupoEventos)resultado[0]).Id;
+                itemDePara.IdDestino = ((GrupoEventos)resultado[0]).Id;
             }
             this.grupoRubricasGrid.Refresh();
         }
 
-        private void MostraFormaPagamento(ItemDePara ItemDePara)
+        private void MostraFormaPagamento(ItemDePara itemDePara)
         {
             F4EventArgs f4 = new F4EventArgs();
             f4.DataSource = this.FormaPagtoDestinoBiz.Busca();
@@ -667,19 +666,19 @@ namespace FPTransf
             f4.Columns.AddRange(new WKGridColumn[] {
                 new WKGridColumn("Código",    80, GridHorizontalAlignment.Right, "Codigo"),
                 new WKGridColumn("Descrição",   160, "Descricao")});
-            F4Form f4Forma = new F4Form();
-            f4Forma.Text = "Relação de Formas de Pagamento";
-            f4Forma.AuxInicializa(f4);
-            object[] resultado = f4Forma.FazConsulta(this.FindForm());
+            F4Form f4Form = new F4Form();
+            f4Form.Text = "Relação de Formas de Pagamento";
+            f4Form.AuxInicializa(f4);
+            object[] resultado = f4Form.FazConsulta(this.FindForm());
             if (resultado != null && resultado.Length > 0)
             {
-                ItemDePara.IdDestino = ((FormaPagamento)resultado[0]).Id;
+                itemDePara.IdDestino = ((FormaPagamento)resultado[0]).Id;
             }
 
             this.formasPagtoGrid.Refresh();
         }
 
-        private void MostraPortador(ItemDePara ItemDePara)
+        private void MostraPortador(ItemDePara itemDePara)
         {
             F4EventArgs f4 = new F4EventArgs();
             f4.DataSource = this.PortadoresDestinoBiz.Busca();
@@ -691,18 +690,18 @@ namespace FPTransf
                 new WKGridColumn("Razão Social",   160, "RazaoSocial")});
 
 
-            F4Form f4Forma = new F4Form();
-            f4Forma.Text = "Relação de Portadores";
-            f4Forma.AuxInicializa(f4);
-            object[] resultado = f4Forma.FazConsulta(this.FindForm());
+            F4Form f4Form = new F4Form();
+            f4Form.Text = "Relação de Portadores";
+            f4Form.AuxInicializa(f4);
+            object[] resultado = f4Form.FazConsulta(this.FindForm());
             if (resultado != null && resultado.Length > 0)
             {
-                ItemDePara.IdDestino = ((Portador)resultado[0]).Id;
+                itemDePara.IdDestino = ((Portador)resultado[0]).Id;
             }
             this.portadoresGrid.Refresh();
         }
 
-        private void MostraHistorico(ItemDePara ItemDePara)
+        private void MostraHistorico(ItemDePara itemDePara)
         {
             F4EventArgs f4 = new F4EventArgs();
             f4.DataSource = this.HistoricoDestinoBiz.Busca();
@@ -715,18 +714,18 @@ namespace FPTransf
                 new WKGridColumn("Descrição",  160, "Descricao")});
 
 
-            F4Form f4Forma = new F4Form();
-            f4Forma.Text = "Relação de Históricos";
-            f4Forma.AuxInicializa(f4);
-            object[] resultado = f4Forma.FazConsulta(this.FindForm());
+            F4Form f4Form = new F4Form();
+            f4Form.Text = "Relação de Históricos";
+            f4Form.AuxInicializa(f4);
+            object[] resultado = f4Form.FazConsulta(this.FindForm());
             if (resultado != null && resultado.Length > 0)
             {
-                ItemDePara.IdDestino = ((Historico)resultado[0]).Id;
+                itemDePara.IdDestino = ((Historico)resultado[0]).Id;
             }
             this.historicosGrid.Refresh();
         }
 
-        private void MostraConselhoProfissional(ItemDePara ItemDePara)
+        private void MostraConselhoProfissional(ItemDePara itemDePara)
         {
             F4EventArgs f4 = new F4EventArgs();
             f4.DataSource = this.ConselhoDestinoBiz.Busca();
@@ -736,18 +735,18 @@ namespace FPTransf
                 new WKGridColumn("Descrição",  160, "Descricao")});
 
 
-            F4Form f4Forma = new F4Form();
-            f4Forma.Text = "Relação de Conselhos Profissionais";
-            f4Forma.AuxInicializa(f4);
-            object[] resultado = f4Forma.FazConsulta(this.FindForm());
+            F4Form f4Form = new F4Form();
+            f4Form.Text = "Relação de Conselhos Profissionais";
+            f4Form.AuxInicializa(f4);
+            object[] resultado = f4Form.FazConsulta(this.FindForm());
             if (resultado != null && resultado.Length > 0)
             {
-                ItemDePara.IdDestino = ((Conselho)resultado[0]).Id;
+                itemDePara.IdDestino = ((Conselho)resultado[0]).Id;
             }
             this.consProfissionalGrid.Refresh();
         }
 
-        private void MostraFaixaSalarial(ItemDePara ItemDePara)
+        private void MostraFaixaSalarial(ItemDePara itemDePara)
         {
             F4EventArgs f4 = new F4EventArgs();
             f4.DataSource = this.FaixaSalarialDestinoBiz.Busca();
@@ -757,13 +756,13 @@ namespace FPTransf
                 new WKGridColumn("Descrição",   200, "Descricao")});
 
 
-            F4Form f4Forma = new F4Form();
-            f4Forma.Text = "Relação de Faixas Salariais";
-            f4Forma.AuxInicializa(f4);
-            object[] resultado = f4Forma.FazConsulta(this.FindForm());
+            F4Form f4Form = new F4Form();
+            f4Form.Text = "Relação de Faixas Salariais";
+            f4Form.AuxInicializa(f4);
+            object[] resultado = f4Form.FazConsulta(this.FindForm());
             if (resultado != null && resultado.Length > 0)
             {
-                ItemDePara.IdDestino = ((FaixaSalarial)resultado[0]).Id;
+                itemDePara.IdDestino = ((FaixaSalarial)resultado[0]).Id;
             }
             this.faixaSalarialGrid.Refresh();
         }
@@ -780,8 +779,8 @@ namespace FPTransf
         private void grid_LoadCellStyle(object sender, LoadCellStyleEventArgs e)
         {
             // Rows with no ItemDePara behind them are left with the grid's default style.
-            ItemDePara itemOrigem = e.DataSource as ItemDePara;
-            if (itemOrigem == null)
+            ItemDePara itemDePara = e.DataSource as ItemDePara;
+            if (itemDePara == null)
                 return;
 
             // Both stay null when the id is 0. The text columns below then show an empty string,
@@ -793,86 +792,86 @@ namespace FPTransf
             // An id of 0 means "not chosen" throughout this form, so no read is attempted for it.
             // Source ids are read through the source company and target ids through the target
             // company, never the other way round.
-            switch (itemOrigem.TipoObjDePara)
+            switch (itemDePara.TipoObjDePara)
             {
 
                 case TipoItemDePara.Cargo:
-                    if (itemOrigem.IdOrigem != 0)
-                        objOrigem = CargoOrigemBiz.Le(itemOrigem.IdOrigem);
-                    if (itemOrigem.IdDestino != 0)
-                        objDestino = CargoDestinoBiz.Le(itemOrigem.IdDestino);
+                    if (itemDePara.IdOrigem != 0)
+                        objOrigem = CargoOrigemBiz.Le(itemDePara.IdOrigem);
+                    if (itemDePara.IdDestino != 0)
+                        objDestino = CargoDestinoBiz.Le(itemDePara.IdDestino);
                     break;
                 case TipoItemDePara.Depto:
-                    if (itemOrigem.IdOrigem != 0)
-                        objOrigem = DeptoOrigemBiz.Le(itemOrigem.IdOrigem);
-                    if (itemOrigem.IdDestino != 0)
-                        objDestino = DeptoDestinoBiz.Le(itemOrigem.IdDestino);
+                    if (itemDePara.IdOrigem != 0)
+                        objOrigem = DeptoOrigemBiz.Le(itemDePara.IdOrigem);
+                    if (itemDePara.IdDestino != 0)
+                        objDestino = DeptoDestinoBiz.Le(itemDePara.IdDestino);
                     break;
                 case TipoItemDePara.Escala:
-                    if (itemOrigem.IdOrigem != 0)
-                        objOrigem = EscalaOrigemBiz.Le(itemOrigem.IdOrigem);
-                    if (itemOrigem.IdDestino != 0)
-                        objDestino = EscalaDestinoBiz.Le(itemOrigem.IdDestino);
+                    if (itemDePara.IdOrigem != 0)
+                        objOrigem = EscalaOrigemBiz.Le(itemDePara.IdOrigem);
+                    if (itemDePara.IdDestino != 0)
+                        objDestino = EscalaDestinoBiz.Le(itemDePara.IdDestino);
                     break;
                 case TipoItemDePara.Evento:
-                    if (itemOrigem.IdOrigem != 0)
-                        objOrigem = EventoOrigemBiz.Le(itemOrigem.IdOrigem);
-                    if (itemOrigem.IdDestino != 0)
-                        objDestino = EventoDestinoBiz.Le(itemOrigem.IdDestino);
+                    if (itemDePara.IdOrigem != 0)
+                        objOrigem = EventoOrigemBiz.Le(itemDePara.IdOrigem);
+                    if (itemDePara.IdDestino != 0)
+                        objDestino = EventoDestinoBiz.Le(itemDePara.IdDestino);
                     break;
                 case TipoItemDePara.GrupoRubrica:
-                    if (itemOrigem.IdOrigem != 0)
-                        objOrigem = GrupoRubricasOrigemBiz.Le(itemOrigem.IdOrigem);
-                    if (itemOrigem.IdDestino != 0)
-                        objDestino = GrupoRubricasDestinoBiz.Le(itemOrigem.IdDestino);
+                    if (itemDePara.IdOrigem != 0)
+                        objOrigem = GrupoRubricasOrigemBiz.Le(itemDePara.IdOrigem);
+                    if (itemDePara.IdDestino != 0)
+                        objDestino = GrupoRubricasDestinoBiz.Le(itemDePara.IdDestino);
                     break;
                 case TipoItemDePara.FormaPagamento:
-                    if (itemOrigem.IdOrigem != 0)
-                        objOrigem = FormaPagtoOrigemBiz.Le(itemOrigem.IdOrigem);
-                    if (itemOrigem.IdDestino != 0)
-                        objDestino = FormaPagtoDestinoBiz.Le(itemOrigem.IdDestino);
+                    if (itemDePara.IdOrigem != 0)
+                        objOrigem = FormaPagtoOrigemBiz.Le(itemDePara.IdOrigem);
+                    if (itemDePara.IdDestino != 0)
+                        objDestino = FormaPagtoDestinoBiz.Le(itemDePara.IdDestino);
                     break;
                 case TipoItemDePara.Municipio:
-                    if (itemOrigem.IdOrigem != 0)
-                        objOrigem = MunicipioOrigemBiz.Le(itemOrigem.IdOrigem);
-                    if (itemOrigem.IdDestino != 0)
-                        objDestino = MunicipioDestinoBiz.Le(itemOrigem.IdDestino);
+                    if (itemDePara.IdOrigem != 0)
+                        objOrigem = MunicipioOrigemBiz.Le(itemDePara.IdOrigem);
+                    if (itemDePara.IdDestino != 0)
+                        objDestino = MunicipioDestinoBiz.Le(itemDePara.IdDestino);
                     break;
                 case TipoItemDePara.Portador:
-                    if (itemOrigem.IdOrigem != 0)
-                        objOrigem = PortadoresOrigemBiz.Le(itemOrigem.IdOrigem);
-                    if (itemOrigem.IdDestino != 0)
-                        objDestino = PortadoresDestinoBiz.Le(itemOrigem.IdDestino);
+                    if (itemDePara.IdOrigem != 0)
+                        objOrigem = PortadoresOrigemBiz.Le(itemDePara.IdOrigem);
+                    if (itemDePara.IdDestino != 0)
+                        objDestino = PortadoresDestinoBiz.Le(itemDePara.IdDestino);
                     break;
                 case TipoItemDePara.Sindicato:
-                    if (itemOrigem.IdOrigem != 0)
-                        objOrigem = SindicatoOrigemBiz.Le(itemOrigem.IdOrigem);
-                    if (itemOrigem.IdDestino != 0)
-                        objDestino = SindicatoDestinoBiz.Le(itemOrigem.IdDestino);
+                    if (itemDePara.IdOrigem != 0)
+                        objOrigem = SindicatoOrigemBiz.Le(itemDePara.IdOrigem);
+                    if (itemDePara.IdDestino != 0)
+                        objDestino = SindicatoDestinoBiz.Le(itemDePara.IdDestino);
                     break;
                 case TipoItemDePara.Historico:
-                    if (itemOrigem.IdOrigem != 0)
-                        objOrigem = HistoricoOrigemBiz.Le(itemOrigem.IdOrigem);
-                    if (itemOrigem.IdDestino != 0)
-                        objDestino = HistoricoDestinoBiz.Le(itemOrigem.IdDestino);
+                    if (itemDePara.IdOrigem != 0)
+                        objOrigem = HistoricoOrigemBiz.Le(itemDePara.IdOrigem);
+                    if (itemDePara.IdDestino != 0)
+                        objDestino = HistoricoDestinoBiz.Le(itemDePara.IdDestino);
                     break;
                 case TipoItemDePara.ConselhoProfissional:
-                    if (itemOrigem.IdOrigem != 0)
-                        objOrigem = ConselhoOrigemBiz.Le(itemOrigem.IdOrigem);
-                    if (itemOrigem.IdDestino != 0)
-                        objDestino = ConselhoDestinoBiz.Le(itemOrigem.IdDestino);
+                    if (itemDePara.IdOrigem != 0)
+                        objOrigem = ConselhoOrigemBiz.Le(itemDePara.IdOrigem);
+                    if (itemDePara.IdDestino != 0)
+                        objDestino = ConselhoDestinoBiz.Le(itemDePara.IdDestino);
                     break;
                 case TipoItemDePara.FaixaSalarial:
-                    if (itemOrigem.IdOrigem != 0)
-                        objOrigem = FaixaSalarialOrigemBiz.Le(itemOrigem.IdOrigem);
-                    if (itemOrigem.IdDestino != 0)
-                        objDestino = FaixaSalarialDestinoBiz.Le(itemOrigem.IdDestino);
+                    if (itemDePara.IdOrigem != 0)
+                        objOrigem = FaixaSalarialOrigemBiz.Le(itemDePara.IdOrigem);
+                    if (itemDePara.IdDestino != 0)
+                        objDestino = FaixaSalarialDestinoBiz.Le(itemDePara.IdDestino);
                     break;
                 case TipoItemDePara.LinhaTransporte:
-                    if (itemOrigem.IdOrigem != 0)
-                        objOrigem = LinhaTransporteOrigemBiz.Le(itemOrigem.IdOrigem);
-                    if (itemOrigem.IdDestino != 0)
-                        objDestino = LinhaTransporteDestinoBiz.Le(itemOrigem.IdDestino);
+                    if (itemDePara.IdOrigem != 0)
+                        objOrigem = LinhaTransporteOrigemBiz.Le(itemDePara.IdOrigem);
+                    if (itemDePara.IdDestino != 0)
+                        objDestino = LinhaTransporteDestinoBiz.Le(itemDePara.IdDestino);
                     break;
             }
             #endregion
@@ -888,7 +887,7 @@ namespace FPTransf
                     // The "code" shown is not the same field for every kind. A job title shows its
                     // classification, a department its CodigoUtilizado, a bearer its number, and a
                     // schedule its CodEscala. The other kinds show Codigo.
-                    switch (itemOrigem.TipoObjDePara)
+                    switch (itemDePara.TipoObjDePara)
                     {
                        
                         case TipoItemDePara.Cargo:
@@ -902,9 +901,8 @@ namespace FPTransf
                             break;
                         case TipoItemDePara.Evento:
                             // A pay item is read as Evento, and its code and description are taken
-                            // through the EventoSistema view of it. The same double cast is used
-                            // wherever a pay item is shown or picked.
-                            e.Style.Text = ((EventoSistema)((Evento)objOrigem)).Codigo.ToString();
+                            // from it.
+                            e.Style.Text = ((Evento)objOrigem).Codigo.ToString();
                             break;
                         case TipoItemDePara.GrupoRubrica:
                             e.Style.Text = ((GrupoEventos)objOrigem).Codigo.ToString();
@@ -944,7 +942,7 @@ namespace FPTransf
                 if (objOrigem != null)
                 {
                     #region ItemPorObjDePara
-                    switch (itemOrigem.TipoObjDePara)
+                    switch (itemDePara.TipoObjDePara)
                     {
                         
                         case TipoItemDePara.Cargo:
@@ -957,7 +955,7 @@ namespace FPTransf
                             e.Style.Text = ((Escala)objOrigem).Descricao;
                             break;
                         case TipoItemDePara.Evento:
-                            e.Style.Text = ((EventoSistema)((Evento)objOrigem)).Descricao;
+                            e.Style.Text = ((Evento)objOrigem).Descricao;
                             break;
                         case TipoItemDePara.GrupoRubrica:
                             e.Style.Text = ((GrupoEventos)objOrigem).Nome;
@@ -997,7 +995,7 @@ namespace FPTransf
                 if (objDestino != null)
                 {
                     #region ItemPorObjDePara
-                    switch (itemOrigem.TipoObjDePara)
+                    switch (itemDePara.TipoObjDePara)
                     {
                         
                         case TipoItemDePara.Cargo:
@@ -1010,7 +1008,7 @@ namespace FPTransf
                             e.Style.Text = ((Escala)objDestino).CodEscala.ToString();
                             break;
                         case TipoItemDePara.Evento:
-                            e.Style.Text = ((EventoSistema)((Evento)objDestino)).Codigo.ToString();
+                            e.Style.Text = ((Evento)objDestino).Codigo.ToString();
                             break;
                         case TipoItemDePara.GrupoRubrica:
                             e.Style.Text = ((GrupoEventos)objDestino).Codigo.ToString();
@@ -1050,7 +1048,7 @@ namespace FPTransf
                 if (objDestino != null)
                 {
                     #region ItemPorObjDePara
-                    switch (itemOrigem.TipoObjDePara)
+                    switch (itemDePara.TipoObjDePara)
                     {
                         
                         case TipoItemDePara.Cargo:
@@ -1063,7 +1061,7 @@ namespace FPTransf
                             e.Style.Text = ((Escala)objDestino).Descricao;
                             break;
                         case TipoItemDePara.Evento:
-                            e.Style.Text = ((EventoSistema)((Evento)objDestino)).Descricao;
+                            e.Style.Text = ((Evento)objDestino).Descricao;
                             break;
                         case TipoItemDePara.GrupoRubrica:
                             e.Style.Text = ((GrupoEventos)objDestino).Nome;
@@ -1130,10 +1128,10 @@ namespace FPTransf
         {
             if (e.KeyCode == Keys.F4)
             {
-                int[] row = ((WKGridControl)sender).GetSelectedRows();
-                if (row.Length == 1)
+                int[] rows = ((WKGridControl)sender).GetSelectedRows();
+                if (rows.Length == 1)
                 {
-                    ItemDePara itemDePara = ((WKGridControl)sender).GetDataSourceFromRow(row[0]) as ItemDePara;
+                    ItemDePara itemDePara = ((WKGridControl)sender).GetDataSourceFromRow(rows[0]) as ItemDePara;
                     MostraF4ItemDePara(itemDePara);
                 }
 
