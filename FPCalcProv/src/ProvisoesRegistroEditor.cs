@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using WK;
 using WK.Radar.Windows;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
@@ -16,10 +15,10 @@ namespace FPCalcProv
 	internal sealed class ProvisoesRegistroEditor : RadarRegistroEditor
 	{
 		#region Biz's
-		private ProvisaoBiz biz;
+		private ProvisaoBiz bizProvisao;
 		internal ProvisaoBiz BizProvisao
 		{
-			get { return biz == null ? biz = new ProvisaoBiz(RadarInstance.EmpresaAtual) : biz; }
+			get { return bizProvisao == null ? bizProvisao = new ProvisaoBiz(RadarInstance.EmpresaAtual) : bizProvisao; }
 		}
 	    private CalculoBiz bizCalculo;
 	    internal CalculoBiz BizCalculo
@@ -87,8 +86,7 @@ namespace FPCalcProv
                 filtro.MesAnoFinal = new MesAno(12, (ushort)ano);
 
                 // Necessário caso iremos visualizar o registro a partir do relatório do histórico do cálculo
-                MesAno inicio = periodo.InicioVisualizacao;
-                if (inicio.Ano == ano)
+                if (periodo.InicioVisualizacao.Ano == ano)
                 {
                     if(periodo.InicioVisualizacao > filtro.MesAnoInicial)
                     {
@@ -159,8 +157,8 @@ namespace FPCalcProv
 
 				ParametrosCalculoProvisao parametrosCalculo = new ParametrosCalculoProvisao(calculoEditado, remoteEventListener.GetLocalRemoteEventHandler());
 				parametrosCalculo.ManterValoresAlterados = tag.ManterValores;
-				ProvisaoCollection provisions = new ProvisaoCollection();
-				ProvisaoCollection provisionsCostCenter = new ProvisaoCollection();
+				ProvisaoCollection provisions;
+				ProvisaoCollection provisionsCostCenter;
 				
 				BizProvisao.FazCalculo(RadarInstance.EmpresaAtual, parametrosCalculo, out provisions, out provisionsCostCenter);
 
