@@ -2,9 +2,7 @@ namespace FPTransf
 {
 	using System;
 	using WK.Radar;
-	using WK.Radar.Objetos;
 	using WK.Radar.Windows;
-	using WK.Windows;
 
 	public class EntryPoint
 	{

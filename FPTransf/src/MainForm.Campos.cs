@@ -1,14 +1,9 @@
 namespace FPTransf
 {
-    using System;
     using System.Linq;
-    using System.Windows.Forms;
 
-    using WK;
-    using WK.Radar;
     using WK.Radar.Forms;
     using WK.Radar.Windows;
-    using WK.Windows;
     using WK.Windows.Forms;
     using WK.Windows.Forms.Validators;
 
@@ -276,7 +271,7 @@ namespace FPTransf
                     this.idFilialOrigemTextBox.Visible = true;
                     this.idFilialOrigemTextBox.Enabled = true;
 
-                    // Only a move to a new pay scale lets a different company be chosen. The other
+                    // Only a transfer to another company lets a different company be chosen. The other
                     // kinds lock the company box on its first entry.
                     this.empresasComboBox.Enabled = true;
 
@@ -307,7 +302,7 @@ namespace FPTransf
                     LigaComponentes(WK.Radar.Folha.Objetos.TipoTransferencia.Empresa);
                     break;
                 // Any other kind shows the employee box and hides the tax ID panel. The components
-                // are always linked as InternaOriginal, whatever value was passed in.
+                // are always linked as Nenhum, whatever value was passed in.
                 default:
                     this.empresasComboBox.Enabled = false;
                     this.empresasComboBox.SelectedIndex = 0;
@@ -350,8 +345,7 @@ namespace FPTransf
 
                 // Only TransferenciaSemOnus items are passed to the filter helper. Any other item
                 // in the data source is skipped.
-                var ts = (this.Editor.DataSource as System.Collections.IEnumerable).OfType<WK.Radar.Folha.Objetos.TransferenciaSemOnus>();
-                this.filtroHelper.SetDataSource(ts);
+                this.filtroHelper.SetDataSource((this.Editor.DataSource as System.Collections.IEnumerable).OfType<WK.Radar.Folha.Objetos.TransferenciaSemOnus>());
                 this.filtroHelper.FiltrarCampos();
                 this.transferenciasGrid.Reload();
 
@@ -400,8 +394,7 @@ namespace FPTransf
 
                 this.Editor.FiltraLista(filtro);
 
-                var ts = (this.Editor.DataSource as System.Collections.IEnumerable).OfType<WK.Radar.Folha.Objetos.TransferenciaSemOnus>();
-                this.filtroHelper.SetDataSource(ts);
+                this.filtroHelper.SetDataSource((this.Editor.DataSource as System.Collections.IEnumerable).OfType<WK.Radar.Folha.Objetos.TransferenciaSemOnus>());
                 this.filtroHelper.FiltrarCampos();
                 this.transferenciasGrid.Reload();
 
@@ -435,8 +428,7 @@ namespace FPTransf
 
                 this.Editor.FiltraLista(filtro);
 
-                var ts = (this.Editor.DataSource as System.Collections.IEnumerable).OfType<WK.Radar.Folha.Objetos.TransferenciaSemOnus>();
-                this.filtroHelper.SetDataSource(ts);
+                this.filtroHelper.SetDataSource((this.Editor.DataSource as System.Collections.IEnumerable).OfType<WK.Radar.Folha.Objetos.TransferenciaSemOnus>());
                 this.filtroHelper.FiltrarCampos();
                 this.transferenciasGrid.Reload();
 
@@ -467,8 +459,7 @@ namespace FPTransf
 
                 this.Editor.FiltraLista(filtro);
 
-                var ts = (this.Editor.DataSource as System.Collections.IEnumerable).OfType<WK.Radar.Folha.Objetos.TransferenciaSemOnus>();
-                this.filtroHelper.SetDataSource(ts);
+                this.filtroHelper.SetDataSource((this.Editor.DataSource as System.Collections.IEnumerable).OfType<WK.Radar.Folha.Objetos.TransferenciaSemOnus>());
                 this.filtroHelper.FiltrarCampos();
                 this.transferenciasGrid.Reload();
 
@@ -478,7 +469,7 @@ namespace FPTransf
             Cursor = System.Windows.Forms.Cursors.Default;
         }
 
-        private void dataTransferenciaCustomValidator_CustomValidation_1(object sender, CustomValidationEventArgs e)
+        private void dataTransferenciaCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e)
         {
             // The date starts out valid and each failed rule marks it invalid. Only the message of
             // the last failed rule is kept.

@@ -2,13 +2,9 @@ namespace FPTransf
 {
 	using System;
 	using System.Collections.Generic;
-	using WK;
 	using WK.Objetos;
 	using WK.Radar;
-	using WK.Radar.Biz;
-	using WK.Radar.Folha.Biz;
 	using WK.Radar.Folha.Objetos;
-	using WK.Radar.Folha.Windows;
 	using WK.Radar.Objetos;
 	using WK.Radar.Windows;
 	using WK.Configurations;
@@ -151,12 +147,12 @@ namespace FPTransf
                             // This is read again for each active history entry. The dependents'
                             // municipalities go into a list that rejects duplicates, so repeating
                             // the read adds no entries.
-                            FuncionarioFolhaInformacaoAdicional func2 =
+                            FuncionarioFolhaInformacaoAdicional infoAdicional =
                                 func.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
-							if (func2 != null)
+							if (infoAdicional != null)
 							{
 								//Percorre os dependentes para obter o Municipio
-								foreach (Dependente dependente in func2.GetDependentes())
+								foreach (Dependente dependente in infoAdicional.GetDependentes())
 								{
 									if (dependente.IdMunicipio != 0 && (!compartilhaBase || !empDestino.CompartilhamentoFilial.CompartilhaMunicipios) &&
 										!idsMunicipio.Contains(dependente.IdMunicipio))

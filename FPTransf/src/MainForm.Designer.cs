@@ -1736,7 +1736,7 @@ namespace FPTransf
             this.dataTransferenciaCustomValidator.CustomMessage = false;
             this.dataTransferenciaCustomValidator.Enabled = true;
             this.dataTransferenciaCustomValidator.ErrorMessage = null;
-            this.dataTransferenciaCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.dataTransferenciaCustomValidator_CustomValidation_1);
+            this.dataTransferenciaCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.dataTransferenciaCustomValidator_CustomValidation);
             // 
             // situacoesEmpresaDestinoCustomValidator
             // 

@@ -1,13 +1,11 @@
 namespace FPTransf
 {
     using System;
-    using System.ComponentModel;
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
     using WK;
     using WK.Radar;
-    using WK.Radar.Folha.Windows;
     using WK.Radar.Objetos;
     using WK.Radar.Windows;
     using WK.Windows.Forms;
@@ -162,7 +160,7 @@ namespace FPTransf
                 return;
             }
 
-            // Only Centro transfers compare each employee's current cost centre; other types pass
+            // Only CentroCusto transfers compare each employee's current cost centre; other types pass
             // once the list is non-empty.
             if (this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.CentroCusto)
             {
@@ -255,16 +253,14 @@ namespace FPTransf
                 // Switches the company lookup to active branches before Existe, so a branch that
                 // exists but is inactive returns null and fails with the "not active" message.
                 RadarInstance.EmpresaAtual.SetBuscarFiliaisAtivas();
-                Filial f = this.idFilialOrigemTextBox.FilialBiz.Existe(this.idFilialOrigemTextBox.FilialSelecionada.Codigo);
-
-                if (f == null)
+                if (this.idFilialOrigemTextBox.FilialBiz.Existe(this.idFilialOrigemTextBox.FilialSelecionada.Codigo) == null)
                 {
                     e.ErrorMessage = "A Filial de origem não está ativa.";
                     e.IsValid = false;
                 }
             }
 
-            // MudancaCPF and Terceiro also require an origin branch, though only Filial and
+            // MudancaCPF and ClientePrestador also require an origin branch, though only Filial and
             // Empresa require a destination one.
             if ((this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.Filial
                 || this.tipoTransferenciaComboBox.TipoTransferenciaSelecionada == TipoTransferencia.ClientePrestador
@@ -281,9 +277,7 @@ namespace FPTransf
             if (this.idFilialDestinoTextBox.FilialSelecionada != null)
             {
                 RadarInstance.EmpresaAtual.SetBuscarFiliaisAtivas();
-                Filial f = this.idFilialDestinoTextBox.FilialBiz.Existe(this.idFilialDestinoTextBox.FilialSelecionada.Codigo);
-
-                if (f == null)
+                if (this.idFilialDestinoTextBox.FilialBiz.Existe(this.idFilialDestinoTextBox.FilialSelecionada.Codigo) == null)
                 {
                     e.ErrorMessage = "A Filial de destino não está ativa.";
                     e.IsValid = false;

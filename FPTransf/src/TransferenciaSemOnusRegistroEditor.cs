@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -16,7 +15,6 @@ using WK.Windows.Forms;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Biz;
 using WK.Radar.Folha.Objetos.Helpers;
-using WK.Windows.Filtro;
 
 namespace FPTransf
 {
@@ -79,13 +77,13 @@ namespace FPTransf
 			}
 		}
 
-		public void SetDataSource(ArrayList Lista)
+		public void SetDataSource(ArrayList lista)
 		{
 			// The contents are replaced inside the synchronized wrapper; the listaFiltro reference
 			// itself is kept.
-			ArrayList ListaFiltro = CollectionHelper.GetSynchronizedList(this.listaFiltro);
-			ListaFiltro.Clear();
-			ListaFiltro.AddRange(Lista.ToArray());
+			ArrayList listaSync = CollectionHelper.GetSynchronizedList(this.listaFiltro);
+			listaSync.Clear();
+			listaSync.AddRange(lista.ToArray());
 		}
 
 		protected override void Dispose(bool disposing)
@@ -151,11 +149,11 @@ namespace FPTransf
 			// later works from memory without another query.
 			var periodoBloqueio = TransferenciaSemOnusBiz.LePeriodoMovimentacaoBloqueio();
 			var filtro = new TransferenciaSemOnusFiltro() { DataTransferenciaInicial = periodoBloqueio.InicioVisualizacao.DataInicial, DataTransferenciaFinal = periodoBloqueio.TerminoVisualizacao.DataFinal, ConsiderarExcluidos = true };
-			TransferenciaSemOnus[] aux = TransferenciaSemOnusBiz.Busca(filtro);
+			TransferenciaSemOnus[] transferencias = TransferenciaSemOnusBiz.Busca(filtro);
 			// Sorting relies on TransferenciaSemOnus being comparable; the lists keep this order
 			// until records are added at the end.
-			Array.Sort(aux);
-			listaSync.AddRange(aux);
+			Array.Sort(transferencias);
+			listaSync.AddRange(transferencias);
 
 			FiltraLista();
 		}
@@ -204,7 +202,7 @@ namespace FPTransf
 
 		public void OnGravaRegistros(object sender, RegistroEventArgs e)
 		{
-			RegistroCollection al = new RegistroCollection();
+			RegistroCollection registros = new RegistroCollection();
 			object[] objectsEditado = e.Registros.GetEditados();
 			object[] objectsInicial = e.Registros.GetIniciais();
 			// Occurrences are reset for each save. The save calls fill them by ref, and MainForm
@@ -317,11 +315,11 @@ namespace FPTransf
 							var empInfo = new AbreEmpresaResult(editado.EmpresaDestino, ushort.MaxValue, false, false);
 							if (empInfo != null)
 							{
-								using (var func = new FuncionarioBiz(empInfo))
+								using (var funcionarioBizDestino = new FuncionarioBiz(empInfo))
 								{
 									foreach (var trans in editado.FuncionariosTransferidos)
 									{
-										var f = func.Le(trans.IdFuncionarioDestino, true);
+										var f = funcionarioBizDestino.Le(trans.IdFuncionarioDestino, true);
 										if (f == null)
 										{
 											continue;
@@ -334,7 +332,7 @@ namespace FPTransf
 											fInfoAdic.TipoTransferencia = editado.TipoTransferenciaeSocial;
 											f.AdicionaHistorico(fHistorico);
 											f.AplicaHistorico(f.GetHistorico(DateTime.MaxValue));
-											func.Grava(ref f);
+											funcionarioBizDestino.Grava(ref f);
 										}
 									}
 								}
@@ -356,10 +354,10 @@ namespace FPTransf
 				// Each Registro pairs the original initial object with the saved result.
 				// OnRegistrosGravados finds the initial object in the lists by IndexOf and swaps
 				// in the result.
-				al.Add(new Registro(objectsInicial[index], editado));
+				registros.Add(new Registro(objectsInicial[index], editado));
 			}
 			e.Registros.Clear();
-			e.Registros.AddRange(al);
+			e.Registros.AddRange(registros);
 		}
 
 		private void GravaLogRegistro(TransferenciaSemOnus alterado)

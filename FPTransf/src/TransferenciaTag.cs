@@ -1,4 +1,3 @@
-using WK;
 using WK.Radar.Objetos;
 using WK.Remoting;
 
