@@ -1,14 +1,5 @@
-using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
-
-using WK.Windows.Forms;
 using WK.Windows.Forms.Data;
 using WK.Radar.Windows;
-using WK.Radar.Folha.Objetos;
-using WK.Radar.Folha.Windows;
-using WK.Radar.Objetos;
-using WK.Windows.Forms.Validators;
 
 namespace FPTransf
 {
@@ -967,7 +958,7 @@ namespace FPTransf
             this.funcionarioCPFTextBox.Name = "funcionarioCPFTextBox";
             this.funcionarioCPFTextBox.Size = new System.Drawing.Size(80, 20);
             this.funcionarioCPFTextBox.TabIndex = 0;
-            this.funcionarioCPFTextBox.RegistroChanged += new System.EventHandler(this.funcionarioTextBox_RegistroChanged_1);
+            this.funcionarioCPFTextBox.RegistroChanged += new System.EventHandler(this.funcionarioCPFTextBox_RegistroChanged);
             // 
             // idFilialOrigemTextBox
             // 

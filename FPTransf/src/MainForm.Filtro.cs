@@ -4,17 +4,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using WK.Radar;
-using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK;
-using WK.Radar.Folha.Windows;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
-using Syncfusion.Windows.Forms.Grid;
 using WK.Windows.Filtro;
-using WK.Windows.Filtro.Campos;
 using WK.Windows.Filtro.Objetos;
 using WK.Windows.Filtro.Enums;
 
@@ -44,36 +40,36 @@ namespace FPTransf
 			     .ComControl("trans_cod")
 			     .MaskedTextBox("####-######", true);
 			
-			filtroHelper.AdicionaCampo(x => (IComparable)x.TipoTransferencia)
+			filtroHelper.AdicionaCampo(x => x.TipoTransferencia)
 			     .ComDescricao("Tipo: ")
 			     .ComControl("trans_tipo")
 			     .BaseEnumComboBox<TipoTransferencia>(false, tiposTransferenciaParaNaoMostrar, true);
 			     
-			filtroHelper.AdicionaCampo(x => (IComparable)x.TipoGeracaoTransferencia)
+			filtroHelper.AdicionaCampo(x => x.TipoGeracaoTransferencia)
 			     .ComDescricao("Geração: ")
 			     .ComControl("trans_tipoGe")
 			     .BaseEnumComboBox<TipoGeracaoTransferencia>(false, null, true);
 			
-			filtroHelper.AdicionaCampo(x => (IComparable)x.DataTransferencia)
+			filtroHelper.AdicionaCampo(x => x.DataTransferencia)
 			     .ComDescricao("Data: ")
 			     .ComControl("trans_dtTrans")
 			     .DataTextBox(TipoDataTextBox.DataSimplesComBotoesMesAnosituacao);
 			
 			// The field is bound to Id, but whether a transfer matches is decided by
 			// OnFiltrarEmpregados through the employees listed in it.
-			filtroHelper.AdicionaCampo(x => (IComparable)x.Id)
+			filtroHelper.AdicionaCampo(x => x.Id)
 			     .ComDescricao(string.Format("{0}: ", Funcionario.DescricaoTelaUpper))
 			     .FiltroCustom(OnFiltrarEmpregados)
 			     .ComControl("trans_func")
 			     .F4TextBoxSelecaoMultipla<FuncionarioSimplificado, FuncionarioTextBoxSelecaoMultipla>(x => x.Id, null);
 			
-			filtroHelper.AdicionaCampo(x => (IComparable)x.IdOrigem)
+			filtroHelper.AdicionaCampo(x => x.IdOrigem)
 			     .ComDescricao("Filial Origem: ")
 			     .FiltroCustom(OnFiltrarOrigemFilial)
 			     .ComControl("trans_orfil")
 			     .F4TextBoxSelecaoMultipla<Filial, FilialTextBoxSelecaoMultipla>(x => x.Id, null);
 			
-			filtroHelper.AdicionaCampo(x => (IComparable)x.IdDestino)
+			filtroHelper.AdicionaCampo(x => x.IdDestino)
 			     .ComDescricao("Filial Destino: ")
 			     .FiltroCustom(OnFiltrarDestinoFilial)
 			     .ComControl("trans_desfil")
@@ -81,19 +77,19 @@ namespace FPTransf
 			
 			// Origin branch and origin cost centre both bind IdOrigem, so the type check in each
 			// handler keeps a branch id from matching a cost centre with the same number.
-			filtroHelper.AdicionaCampo(x => (IComparable)x.IdOrigem)
+			filtroHelper.AdicionaCampo(x => x.IdOrigem)
 			     .ComDescricao("C. Custo Origem: ")
 			     .FiltroCustom(OnFiltrarOrigemCC)
 			     .ComControl("trans_orccusto")
 			     .F4TextBoxSelecaoMultipla<CentroCusto, CentroCustoTextBoxSelecaoMultipla>(x => x.Id, null);
 			
-			filtroHelper.AdicionaCampo(x => (IComparable)x.IdDestino)
+			filtroHelper.AdicionaCampo(x => x.IdDestino)
 			     .ComDescricao("C. Custo Destino: ")
 			     .FiltroCustom(OnFiltrarDestinoCC)
 			     .ComControl("trans_desccusto")
 			     .F4TextBoxSelecaoMultipla<CentroCusto, CentroCustoTextBoxSelecaoMultipla>(x => x.Id, null);
 			
-			filtroHelper.AdicionaCampo(x => (IComparable)x.IdDestino)
+			filtroHelper.AdicionaCampo(x => x.IdDestino)
 			     .ComDescricao("Outra Empresa: ")
 			     .FiltroCustom(OnFiltrarDestinoOutraEmpresa)
 			     .ComControl("trans_desoutremp")
@@ -115,7 +111,7 @@ namespace FPTransf
 		{
 			var ids = args.CampoFiltro.Valores.OfType<Filial>().Select(x => x.Id);
 			// Origin branch covers three transfer types, while destination branch covers only
-			// branch transfers, because an EntreEmpresas destination is a third party and is
+			// branch transfers, because a ClientePrestador destination is a third party and is
 			// filtered under Outra Empresa.
 			return args.ListaFiltrada.Where(transferencia => ids.Contains(transferencia.IdOrigem) && (transferencia.TipoTransferencia == TipoTransferencia.Filial || transferencia.TipoTransferencia == TipoTransferencia.ClientePrestador || transferencia.TipoTransferencia == TipoTransferencia.EnquadramentoSubstituicaoAdmissaoPorMorte));
 		}
@@ -152,8 +148,7 @@ namespace FPTransf
 			// swapped and the grid reloaded.
 			this.transferenciasGrid.GridControl.BeginUpdate();
 			
-			var dados = new ArrayList(args.ListaFiltrada.ToArray());
-			Editor.SetDataSource(dados);		
+			Editor.SetDataSource(new ArrayList(args.ListaFiltrada.ToArray()));		
 			// The status bar shows the filter as active only when at least one field was filled
 			// in.
 			Editor.StatusBar.ExibirFiltro = args.CamposFiltrados.Any();	
@@ -192,8 +187,7 @@ namespace FPTransf
 		{
 			// Only the first selected row is checked. A row that is not a TransferenciaSemOnus
 			// casts to null, which disables the command.
-			TransferenciaSemOnus transferenciaSelecionado = Editor.Selecionados[0].Editado as TransferenciaSemOnus;
-			e.Enabled = DeveGerarPendencia(transferenciaSelecionado);
+			e.Enabled = DeveGerarPendencia(Editor.Selecionados[0].Editado as TransferenciaSemOnus);
 		}
 
 		private void gerarPendenciaeSocialCommand_CommandExecute(object sender, EventArgs e)
@@ -231,11 +225,11 @@ namespace FPTransf
                 // The parameter holds pipe-separated parts, and the second part is read as the
                 // transfer id, so "a|42" opens transfer 42.
                 ushort id = Conversao.ParaUshort(parametro.Split('|')[1]);
-                var jurt =  Editor.TransferenciaSemOnusBiz.Le(id);
+                var transferencia =  Editor.TransferenciaSemOnusBiz.Le(id);
                 // When no transfer has that id, the form opens with nothing loaded.
-                if (jurt != null)
+                if (transferencia != null)
                 {
-                    Editor.EditaRegistros(new object[] { jurt }, false);
+                    Editor.EditaRegistros(new object[] { transferencia }, false);
                 }
 			}
 		}
@@ -291,7 +285,7 @@ namespace FPTransf
 			}
 		}
 
-		private void funcionarioTextBox_RegistroChanged_1(object sender, EventArgs e)
+		private void funcionarioCPFTextBox_RegistroChanged(object sender, EventArgs e)
 		{
 			if (Editor.EmInclusao)
 			{

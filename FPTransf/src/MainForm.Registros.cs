@@ -4,14 +4,10 @@ using System.Windows.Forms;
 
 using WK;
 using WK.Radar;
-using WK.Radar.Biz;
 using WK.Radar.Objetos;
-using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Folha.Objetos.Helpers;
-using WK.Radar.Folha.Windows;
 using WK.Radar.Windows;
-using WK.Windows;
 using WK.Windows.Forms;
 
 namespace FPTransf
@@ -193,7 +189,6 @@ namespace FPTransf
 			this.centroCustoTextBox.Enabled = habilitaCampos;
             this.novaFichawkTextBox.Enabled = habilitaCampos;
             this.escalaTextBox.Enabled = habilitaCampos;
-			this.escalaTextBox.Enabled = habilitaCampos;
 			this.sindicatoTextBox.Enabled = habilitaCampos;
 			this.terceiroTextBox.Enabled = habilitaCampos;
             this.mudancaCPFPanel.Enabled = habilitaCampos;
@@ -449,8 +444,7 @@ namespace FPTransf
 			CriaFiltro(e);
 			this.treeView.SetPeriodo(periodos.InicioVisualizacao, periodos.TerminoVisualizacao);
 			this.SetFocusIn(this.treeView);
-			PeriodosEmpresarial periodosEmpresarial = Editor.FilialFolhaBiz.GetPeriodosEmpresarial();
-			this.treeView.PeriodosEmpresarial = periodosEmpresarial;
+			this.treeView.PeriodosEmpresarial = Editor.FilialFolhaBiz.GetPeriodosEmpresarial();
 			InicializaRegistros();
 			empresasComboBox.Populate();
 			this.SetFocusInPrimeiroControle();

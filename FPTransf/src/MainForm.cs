@@ -2,16 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-#region Systems.
-using Syncfusion.Windows.Forms.Grid;
-#endregion
 using WK.Windows;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using WK.Radar;
 using WK.Radar.Folha;
 using WK.Radar.Folha.Objetos;
-using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Windows;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
@@ -218,7 +214,7 @@ namespace FPTransf {
       // already be created, and the Editor property must already return a
       // TransferenciaSemOnusRegistroEditor.
       WKInitializeForm();
-      // Restricts the third-party lookup to entries of type OutraEmpresa.
+      // Restricts the third-party lookup to entries of type OutrasEmpresas.
       this.terceiroTextBox.Filtro.TipoTerceiro = TipoTerceiro.OutrasEmpresas;
       // Forces cell style loading on the transfer list so per-row styles are applied as rows are
       // painted.
