@@ -38,7 +38,7 @@ namespace FPTransf
             this.arquivoMenuItem = new System.Windows.Forms.MenuItem();
             this.arquivoAbrirEmpresaMenuItem = new System.Windows.Forms.MenuItem();
             this.arquivoFecharEmpresaMenuItem = new System.Windows.Forms.MenuItem();
-            this.menuItem3 = new System.Windows.Forms.MenuItem();
+            this.separator3MenuItem = new System.Windows.Forms.MenuItem();
             this.importacaoMenuItem = new System.Windows.Forms.MenuItem();
             this.exportacaoMenuItem = new System.Windows.Forms.MenuItem();
             this.separator1MenuItem = new System.Windows.Forms.MenuItem();
@@ -54,7 +54,7 @@ namespace FPTransf
             this.separadorMenuItem4 = new System.Windows.Forms.MenuItem();
             this.exibirLocalizarMenuItem = new System.Windows.Forms.MenuItem();
             this.exibirAtualizarMenuItem = new System.Windows.Forms.MenuItem();
-            this.menuItem2 = new System.Windows.Forms.MenuItem();
+            this.separator6MenuItem = new System.Windows.Forms.MenuItem();
             this.exibirFiltroMenuItem = new System.Windows.Forms.MenuItem();
             this.ajudaMenuItem = new System.Windows.Forms.MenuItem();
             this.ajudaAjudaRadarMenuItem = new System.Windows.Forms.MenuItem();
@@ -397,7 +397,7 @@ namespace FPTransf
             this.arquivoMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.arquivoAbrirEmpresaMenuItem,
             this.arquivoFecharEmpresaMenuItem,
-            this.menuItem3,
+            this.separator3MenuItem,
             this.importacaoMenuItem,
             this.exportacaoMenuItem,
             this.separator1MenuItem,
@@ -418,11 +418,11 @@ namespace FPTransf
             this.arquivoFecharEmpresaMenuItem.Index = 1;
             this.arquivoFecharEmpresaMenuItem.Text = "&Fechar Empresa";
             // 
-            // menuItem3
+            // separator3MenuItem
             // 
-            this.radarCommandList.SetCommand(this.menuItem3, null);
-            this.menuItem3.Index = 2;
-            this.menuItem3.Text = "-";
+            this.radarCommandList.SetCommand(this.separator3MenuItem, null);
+            this.separator3MenuItem.Index = 2;
+            this.separator3MenuItem.Text = "-";
             // 
             // importacaoMenuItem
             // 
@@ -499,7 +499,7 @@ namespace FPTransf
             this.separadorMenuItem4,
             this.exibirLocalizarMenuItem,
             this.exibirAtualizarMenuItem,
-            this.menuItem2,
+            this.separator6MenuItem,
             this.exibirFiltroMenuItem,
             this.exibirConfigurarListaMenuItem});
             this.exibirMenuItem.Text = "E&xibir";
@@ -529,11 +529,11 @@ namespace FPTransf
             this.exibirAtualizarMenuItem.Shortcut = System.Windows.Forms.Shortcut.F5;
             this.exibirAtualizarMenuItem.Text = "&Atualizar";
             // 
-            // menuItem2
+            // separator6MenuItem
             // 
-            this.radarCommandList.SetCommand(this.menuItem2, null);
-            this.menuItem2.Index = 4;
-            this.menuItem2.Text = "-";
+            this.radarCommandList.SetCommand(this.separator6MenuItem, null);
+            this.separator6MenuItem.Index = 4;
+            this.separator6MenuItem.Text = "-";
             // 
             // exibirFiltroMenuItem
             // 

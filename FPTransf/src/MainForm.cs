@@ -50,7 +50,7 @@ namespace FPTransf {
     private MenuItem separator5MenuItem;
     private MenuItem ajudaSobreMenuItem;
     private MenuItem exibirAtualizarMenuItem;
-    private MenuItem menuItem2;
+    private MenuItem separator6MenuItem;
     private MenuItem editarExcluirMenuItem;
     private MenuItem editarLimparMenuItem;
     private MenuItem exibirLocalizarMenuItem;
@@ -87,7 +87,7 @@ namespace FPTransf {
     private CustomValidator outraEmpresaCustomValidator;
     private CustomValidator empresaDestinoCustomValidator;
     private CustomValidator situacoesEmpresaDestinoCustomValidator;
-    private MenuItem menuItem3;
+    private MenuItem separator3MenuItem;
     private MenuItem importacaoMenuItem;
     private Command importacaoCommand;
     private Command exportacaoCommand;
