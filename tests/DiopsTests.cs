@@ -18,7 +18,7 @@ namespace Enterprise.Tests
     {
         private const string CoopMedica = "<coopMedica><cadastro><nomeFantasia>Cooperativa Exemplo</nomeFantasia></cadastro></coopMedica>";
 
-        // D2: the document goes through the proxy to the stand-in, by both calls, and each receipt takes the next number.
+        // The document goes through the proxy to the stand-in, by both calls, and each receipt takes the next number.
         [Fact]
         public void EnviaPeloProxySincronoEAssincrono()
         {
@@ -68,7 +68,7 @@ namespace Enterprise.Tests
             File.Delete(arquivo);
         }
 
-        // D1: ConsultaButton sits at the right edge of its text box, follows it, mirrors Enabled and paints its icon.
+        // ConsultaButton sits at the right edge of its text box, follows it, mirrors Enabled and paints its icon.
         [Fact]
         public void DialogoPoeBotaoNaBordaDaCaixa()
         {

@@ -21,7 +21,7 @@ using ProvEditor = FPProv.ProvisoesRegistroEditor;
 namespace Enterprise.Tests
 {
 	/// <summary>
-	/// 001 e 002 sobre uma cópia dos dados de stubs/dados: 01/2026 é o cálculo 3, com os empregados
+	/// FPCalcProv e FPProv sobre uma cópia dos dados de stubs/dados: 01/2026 é o cálculo 3, com os empregados
 	/// 1 e 2 da filial ativa e 3 da inativa; 02/2026 (cálculo 4) ainda não tem provisões.
 	/// </summary>
 	public class ProvisoesTests
@@ -60,7 +60,7 @@ namespace Enterprise.Tests
 			return Biz.Busca(idFuncionario).SingleOrDefault(p => p.IdCalculo == idCalculo);
 		}
 
-		// C1, P1: aberta a empresa, cada programa mostra a árvore do período de visualização e lista o que se escolhe nela.
+		// Aberta a empresa, cada programa mostra a árvore do período de visualização e lista o que se escolhe nela.
 		[Fact]
 		public void ProgramasIniciamNaEmpresaComArvoreDePeriodos()
 		{
@@ -79,7 +79,7 @@ namespace Enterprise.Tests
 			}
 		}
 
-		// C2: o ano é cortado pelo período de visualização (11/2025 a 06/2026); zero é o período todo.
+		// O ano é cortado pelo período de visualização (11/2025 a 06/2026); zero é o período todo.
 		[Fact]
 		public void ListaCalculosDoAnoDentroDoPeriodoVisivel()
 		{
@@ -97,7 +97,7 @@ namespace Enterprise.Tests
 			Assert.Empty(Lista(editor));
 		}
 
-		// C3: incluído sobre o cálculo 4, grava as provisões da regra e os totais por centro de custo, com progresso até o fim.
+		// Incluído sobre o cálculo 4, grava as provisões da regra e os totais por centro de custo, com progresso até o fim.
 		[Fact]
 		public void IncluiCalculoDeProvisoes()
 		{
@@ -117,7 +117,7 @@ namespace Enterprise.Tests
 			Assert.Equal(SituacaoCalculoProvisao.Atualizado, gravado.Situacao);
 		}
 
-		// C3 com 002: o valor alterado em Provisões fica com "manter valores alterados" e volta à regra sem ela;
+		// O valor alterado em Provisões fica com "manter valores alterados" e volta à regra sem ela;
 		// a linha da grid passa a ser o cálculo gravado.
 		[Fact]
 		public void RecalculoMantemOuRefazValorAlterado()
@@ -140,7 +140,7 @@ namespace Enterprise.Tests
 			Assert.False(Provisao(3, 2).Alterado);
 		}
 
-		// C3: o empregado que saiu do cálculo da folha perde as provisões no recálculo, e os totais ficam sem ele.
+		// O empregado que saiu do cálculo da folha perde as provisões no recálculo, e os totais ficam sem ele.
 		[Fact]
 		public void RecalculoApagaProvisoesDeQuemSaiuDoCalculo()
 		{
@@ -159,7 +159,7 @@ namespace Enterprise.Tests
 			Assert.Equal(333.33m, centro10.ValorFerias);
 		}
 
-		// C3, erro: sem o cálculo da folha a gravação falha, o progresso recebe o último evento e o erro chega ao formulário.
+		// Sem o cálculo da folha a gravação falha, o progresso recebe o último evento e o erro chega ao formulário.
 		[Fact]
 		public void CalculoSemFolhaFalhaEFechaOProgresso()
 		{
@@ -176,7 +176,7 @@ namespace Enterprise.Tests
 			Assert.True(eventos.Single().Terminou);
 		}
 
-		// P2: só os empregados das filiais ativas; competência sem cálculo, lista vazia.
+		// Só os empregados das filiais ativas; competência sem cálculo, lista vazia.
 		[Fact]
 		public void ListaProvisoesDaCompetenciaSoDeFiliaisAtivas()
 		{
@@ -187,7 +187,7 @@ namespace Enterprise.Tests
 			Assert.Empty(Lista(editor));
 		}
 
-		// P3: todas as provisões do empregado, em ordem de competência.
+		// Todas as provisões do empregado, em ordem de competência.
 		[Fact]
 		public void ListaProvisoesDoEmpregadoEmOrdem()
 		{
@@ -196,7 +196,7 @@ namespace Enterprise.Tests
 			Assert.Equal(new[] { "10/2025", "12/2025", "01/2026" }, Lista(editor).Cast<ProvisaoFuncionario>().Select(p => p.Competencia.ToString()));
 		}
 
-		// P4: o valor alterado é gravado marcado como alterado, e a grid mostra a provisão gravada.
+		// O valor alterado é gravado marcado como alterado, e a grid mostra a provisão gravada.
 		[Fact]
 		public void AlteraEGravaProvisao()
 		{

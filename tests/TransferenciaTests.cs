@@ -11,18 +11,17 @@ using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Windows.Forms;
 using Xunit;
-using Form003 = FPTransf.MainForm;
 
 namespace Enterprise.Tests
 {
 	/// <summary>
-	/// 003 sobre uma cópia de stubs/dados: a empresa 1 tem as transferências 1 (centro de custo,
+	/// FPTransf sobre uma cópia de stubs/dados: a empresa 1 tem as transferências 1 (centro de custo,
 	/// 15/12/2025, no período bloqueado), 2 (filial 1 → 3, empregado 8 → 9), 3 (terceiro), 4 (CPF) e 5
 	/// (excluída); a 2 é a outra empresa; a 3 não tem a permissão do programa.
 	/// </summary>
 	public class TransferenciaTests : IDisposable
 	{
-		private readonly Form003 form;
+		private readonly FPTransf.MainForm form;
 
 		public TransferenciaTests()
 		{
@@ -34,7 +33,7 @@ namespace Enterprise.Tests
 			System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("pt-BR");
 			new RadarWinApp { Nome = "Transferência de Empregado" };
 			RadarInstance.AbreEmpresa(null);
-			form = new Form003();
+			form = new FPTransf.MainForm();
 			RadarInstance.InicializaEmpresa();
 			form.Show();
 		}
@@ -49,12 +48,12 @@ namespace Enterprise.Tests
 
 		private T Campo<T>(string nome)
 		{
-			return (T)typeof(Form003).GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			return (T)typeof(FPTransf.MainForm).GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 		}
 
 		private void Chama(string metodo, params object[] argumentos)
 		{
-			typeof(Form003).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, argumentos);
+			typeof(FPTransf.MainForm).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, argumentos);
 		}
 
 		private TransferenciaSemOnus[] Lista { get { return ((IEnumerable)form.Editor.DataSource).Cast<TransferenciaSemOnus>().ToArray(); } }
@@ -87,14 +86,14 @@ namespace Enterprise.Tests
 						continue;
 					}
 					FieldInfo texto = aberto.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-					DialogResult? r = resposta == null ? null : resposta(aberto);
+					DialogResult? resultado = resposta == null ? null : resposta(aberto);
 					if (texto != null)
 					{
 						mensagens.Add((string)texto.GetValue(aberto));
-						aberto.DialogResult = r ?? DialogResult.OK;
+						aberto.DialogResult = resultado ?? DialogResult.OK;
 					}
-					else if (r != null)
-						aberto.DialogResult = r.Value;
+					else if (resultado != null)
+						aberto.DialogResult = resultado.Value;
 				}
 			};
 			timer.Start();
@@ -117,7 +116,7 @@ namespace Enterprise.Tests
 			grid.SetSelectedRows(new[] { linha });
 		}
 
-		// T1: aberta a empresa, a lista traz as transferências do período, a excluída em vermelho escuro; a árvore vai de 2025 a 2026.
+		// Aberta a empresa, a lista traz as transferências do período, a excluída em vermelho escuro; a árvore vai de 2025 a 2026.
 		// Outra empresa aberta recarrega a lista; a empresa sem a permissão não abre o programa.
 		[Fact]
 		public void IniciaComTransferenciasDoPeriodoERecarregaNaOutraEmpresa()
@@ -142,7 +141,7 @@ namespace Enterprise.Tests
 			Assert.False(form.PossuiPermissao());
 		}
 
-		// T2: a árvore estreita a lista ao ano (cortado pelo período), ao mês e ao dia; o filtro (F9) combina um campo
+		// A árvore estreita a lista ao ano (cortado pelo período), ao mês e ao dia; o filtro (F9) combina um campo
 		// comum e um predicado próprio (empregado), e a barra de status mostra o filtro ativo.
 		[Fact]
 		public void ArvoreEFiltroEstreitamALista()
@@ -172,7 +171,7 @@ namespace Enterprise.Tests
 			Assert.Equal(1, Campo<WKGrid>("transferenciasGrid").RowCount);
 		}
 
-		// T1, T2: logo ao iniciar, sem clique na árvore, o filtro por tipo acha as transferências de filial.
+		// Logo ao iniciar, sem clique na árvore, o filtro por tipo acha as transferências de filial.
 		[Fact]
 		public void FiltraLogoAoIniciar()
 		{
@@ -186,7 +185,7 @@ namespace Enterprise.Tests
 			Assert.Equal(2, Campo<WKGrid>("transferenciasGrid").RowCount);
 		}
 
-		// T3: a transferência escolhida mostra os seus campos, os empregados com o destino e a aba de campos extras.
+		// A transferência escolhida mostra os seus campos, os empregados com o destino e a aba de campos extras.
 		[Fact]
 		public void MostraTransferenciaComEmpregados()
 		{
@@ -203,7 +202,7 @@ namespace Enterprise.Tests
 			Assert.Equal("", extras.Controls["Protocolo"].Text);
 		}
 
-		// T4 (campos): Incluir limpa os campos; cada tipo mostra os seus (centro de custo, terceiro, mudança de CPF); Limpar volta à inclusão.
+		// Incluir limpa os campos; cada tipo mostra os seus (centro de custo, terceiro, mudança de CPF); Limpar volta à inclusão.
 		[Fact]
 		public void IncluirLimpaECadaTipoMostraSeusCampos()
 		{
@@ -262,10 +261,10 @@ namespace Enterprise.Tests
 		/// <summary>OK do formulário; devolve as mensagens mostradas (validação, ocorrências respondidas com OK).</summary>
 		private List<string> Ok()
 		{
-			return Responde(() => Campo<Button>("okButton").PerformClick(), f => f is WK.Radar.Forms.OcorrenciaForm ? DialogResult.OK : (DialogResult?)null);
+			return Responde(() => Campo<Button>("okButton").PerformClick(), f => f is WK.Radar.Forms.OcorrenciaForm ? DialogResult.OK : null);
 		}
 
-		// T4: inclusão de filial: o empregado 4 é demitido na data e admitido na filial 3 com o novo cargo; a inclusão fica no log.
+		// Inclusão de filial: o empregado 4 é demitido na data e admitido na filial 3 com o novo cargo; a inclusão fica no log.
 		[Fact]
 		public void IncluiTransferenciaDeFilial()
 		{
@@ -282,12 +281,12 @@ namespace Enterprise.Tests
 			Funcionario destino = Dados().Funcionarios.Single(f => f.Id == gravada.FuncionariosTransferidos[0].IdFuncionarioDestino);
 			Assert.Equal(3, destino.IdFilial);
 			Assert.Equal(3, destino.IdCargo);
-			Assert.Equal(TipoTransferenciaeSocialOutros, destino.Historicos[0].InformacaoAdicional.TipoTransferencia);
+			Assert.Equal(WK.TipoTransferenciaeSocial.Outros, destino.Historicos[0].InformacaoAdicional.TipoTransferencia);
 			Assert.True(Dados().Log.Any(l => l.Contains("Inclusão") && l.Contains("Código: 2026-000006, Filial origem: '1 - Matriz', Filial destino: '3 - Filial Sul'. Data: 15/03/2026. Empregados: 4,  Cargo: 3;")), string.Join("\n", Dados().Log));
 			Assert.Contains(Lista, t => t.Id == gravada.Id);
 		}
 
-		// T4, T5: centro de custo (depois com a data mudada), terceiro e mudança de CPF mudam o histórico do empregado na data.
+		// Centro de custo (depois com a data mudada), terceiro e mudança de CPF mudam o histórico do empregado na data.
 		[Fact]
 		public void IncluiCentroDeCustoTerceiroEMudancaDeCPF()
 		{
@@ -327,7 +326,7 @@ namespace Enterprise.Tests
 			Assert.Equal(3, Dados().Log.Count);
 		}
 
-		// T4: campo obrigatório vazio e empregado fora da origem na data: a mensagem do validador, depois a ocorrência do servidor.
+		// Campo obrigatório vazio e empregado fora da origem na data: a mensagem do validador, depois a ocorrência do servidor.
 		[Fact]
 		public void RecusaDataVaziaEEmpregadoForaDaOrigem()
 		{
@@ -351,7 +350,7 @@ namespace Enterprise.Tests
 			Assert.Equal(3, Dados().Funcionarios.Single(f => f.Id == 9).IdFilial);
 		}
 
-		// T5: mudar só o tipo do eSocial de uma transferência gravada chega ao primeiro histórico do empregado de destino;
+		// Mudar só o tipo do eSocial de uma transferência gravada chega ao primeiro histórico do empregado de destino;
 		// no período bloqueado, a alteração é recusada.
 		[Fact]
 		public void AlteraTipoESocialDaTransferenciaGravada()
@@ -368,7 +367,7 @@ namespace Enterprise.Tests
 			Assert.Equal(new[] { "Não é permitido alterar transferências com data de transferência menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (12/2025)." }, Ok());
 		}
 
-		// T6: tirar um de dois empregados desfaz só a transferência dele e registra "(Parcial)"; excluir no período
+		// Tirar um de dois empregados desfaz só a transferência dele e registra "(Parcial)"; excluir no período
 		// bloqueado é recusado; fora dele a transferência sai da lista, o empregado volta a ser como era e os campos extras dela somem.
 		[Fact]
 		public void RemoveEmpregadoEExcluiTransferencia()
@@ -426,7 +425,7 @@ namespace Enterprise.Tests
 					.Invoke(controle, new object[] { new DataGridViewCellEventArgs(controle.Columns.Count - 1, linha - 1) });
 		}
 
-		// T7: a transferência para outra empresa abre o De/Para com uma aba por cadastro que o empregado usa; o OK recusa a
+		// A transferência para outra empresa abre o De/Para com uma aba por cadastro que o empregado usa; o OK recusa a
 		// primeira linha sem destino e a seleciona; mapeadas (F4, botão, duplo clique), a empresa 2 recebe o empregado com os
 		// ids mapeados; a troca do tipo do eSocial chega a ele lá.
 		[Fact]
@@ -483,7 +482,7 @@ namespace Enterprise.Tests
 			Assert.Equal(WK.TipoTransferenciaeSocial.MudancaCPF, Dados("2").Funcionarios.Last().Historicos[0].InformacaoAdicional.TipoTransferencia);
 		}
 
-		// T7: o De/Para deixa de fora o que a empresa de destino compartilha com a de origem; o cancelamento não grava;
+		// O De/Para deixa de fora o que a empresa de destino compartilha com a de origem; o cancelamento não grava;
 		// um tipo de afastamento que a empresa de destino não tem é recusado pelo seu validador.
 		[Fact]
 		public void DeParaSemCompartilhadosERecusaSituacaoAusente()
@@ -557,7 +556,7 @@ namespace Enterprise.Tests
 			return ocorrencias;
 		}
 
-		// T8, T9: a transferência exportada da lista é recriada na empresa 2 pela importação, marcada como importada;
+		// A transferência exportada da lista é recriada na empresa 2 pela importação, marcada como importada;
 		// a de um empregado que lá não estava na filial de origem na data é recusada com a sua mensagem.
 		[Fact]
 		public void ExportaEImportaNaOutraEmpresa()
@@ -578,7 +577,7 @@ namespace Enterprise.Tests
 			Assert.Single(Lista);
 		}
 
-		// T8: a importação recusa o terceiro que não existe ou não é do tipo Outras Empresas, sem gravar.
+		// A importação recusa o terceiro que não existe ou não é do tipo Outras Empresas, sem gravar.
 		[Fact]
 		public void ImportacaoRecusaTerceiroAusenteOuDeOutroTipo()
 		{
@@ -599,7 +598,7 @@ namespace Enterprise.Tests
 			return Importa(arquivo);
 		}
 
-		// T8: uma transferência para o terceiro 501 com dois empregados é importada; os dois ganham o terceiro e o seu nome.
+		// Uma transferência para o terceiro 501 com dois empregados é importada; os dois ganham o terceiro e o seu nome.
 		[Fact]
 		public void ImportaTerceiroComDoisEmpregados()
 		{
@@ -611,7 +610,7 @@ namespace Enterprise.Tests
 			Assert.All(Dados().Funcionarios.Where(f => f.Id == 4 || f.Id == 5), f => Assert.Equal(1, f.IdTerceiro));
 		}
 
-		// T8, T6: a de filial importada vincula o registro de destino que nomeia (o 6, da filial 3), sem admitir outro; a sua
+		// A de filial importada vincula o registro de destino que nomeia (o 6, da filial 3), sem admitir outro; a sua
 		// exclusão devolve a origem e deixa o registro vinculado.
 		[Fact]
 		public void ImportaFilialVinculandoRegistroDeDestino()
@@ -622,7 +621,7 @@ namespace Enterprise.Tests
 			Assert.Equal(6u, importada.FuncionariosTransferidos.Single().IdFuncionarioDestino);
 			Assert.Equal(empregados, Dados().Funcionarios.Count);
 			Assert.Equal(new DateTime(2026, 3, 16), Dados().Funcionarios.Single(f => f.Id == 4).DataDemissao);
-			Assert.Equal(TipoTransferenciaeSocialOutros, Dados().Funcionarios.Single(f => f.Id == 6).GetHistorico(new DateTime(2026, 3, 16)).InformacaoAdicional.TipoTransferencia);
+			Assert.Equal(WK.TipoTransferenciaeSocial.Outros, Dados().Funcionarios.Single(f => f.Id == 6).GetHistorico(new DateTime(2026, 3, 16)).InformacaoAdicional.TipoTransferencia);
 
 			SelecionaTransferencia(importada.Id);
 			Responde(() => Campo<MenuItem>("editarExcluirMenuItem").PerformClick(), f => DialogResult.Yes);
@@ -630,7 +629,7 @@ namespace Enterprise.Tests
 			Assert.Contains(Dados().Funcionarios, f => f.Id == 6);
 		}
 
-		// T10: a geração de pendências do eSocial de uma transferência de filial registra o desligamento e a admissão;
+		// A geração de pendências do eSocial de uma transferência de filial registra o desligamento e a admissão;
 		// numa de centro de custo o comando fica desabilitado.
 		[Fact]
 		public void GeraPendenciasESocial()
@@ -648,7 +647,7 @@ namespace Enterprise.Tests
 			Assert.Equal(new[] { "8 S-2299", "9 S-2200" }, Dados().PendenciaseSocial.Select(p => p.IdFuncionario + " " + p.Evento));
 		}
 
-		// T3, T11: o campo extra digitado fica gravado com a transferência; o parâmetro "x|3" abre a transferência 3.
+		// O campo extra digitado fica gravado com a transferência; o parâmetro "x|3" abre a transferência 3.
 		[Fact]
 		public void CampoExtraGravadoEAberturaPorParametro()
 		{
@@ -661,7 +660,7 @@ namespace Enterprise.Tests
 			SelecionaTransferencia(2);
 			Assert.Equal("PROT-2026-17", extras.Controls["Protocolo"].Text);
 
-			using (Form003 outro = new Form003 { ParametroSelecionarRegistro = "x|3" })
+			using (FPTransf.MainForm outro = new FPTransf.MainForm { ParametroSelecionarRegistro = "x|3" })
 			{
 				RadarInstance.InicializaEmpresa();
 				outro.Show();
@@ -670,7 +669,5 @@ namespace Enterprise.Tests
 				Assert.Equal("2026-000003", outro.Controls.Find("codigoTextBox", true).Single().Text);
 			}
 		}
-
-		private const WK.TipoTransferenciaeSocial TipoTransferenciaeSocialOutros = WK.TipoTransferenciaeSocial.Outros;
 	}
 }
