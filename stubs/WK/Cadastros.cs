@@ -122,7 +122,7 @@ namespace WK.Radar.Objetos
 	}
 
 	[Serializable]
-	public class EventoSistema : ICadastro
+	public class Evento : ICadastro
 	{
 		public ushort Id { get; set; }
 		public ushort Codigo { get; set; }
@@ -130,9 +130,6 @@ namespace WK.Radar.Objetos
 		public string GrupoRegra { get; set; }
 		public string Tipo { get; set; }
 	}
-
-	[Serializable]
-	public class Evento : EventoSistema { }
 
 	[Serializable]
 	public class GrupoEventos : ICadastro

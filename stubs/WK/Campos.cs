@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;

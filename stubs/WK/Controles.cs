@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using WK.Radar;
-using WK.Radar.Biz;
 using WK.Radar.Objetos;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Windows;
@@ -159,7 +158,7 @@ namespace WK.Windows.Forms
 			foreach (WKGridColumn column in columns.Where(c => c.Visivel))
 			{
 				DataGridViewColumn coluna = itens.Length > 0 && Estilo(itens[0], column).CellType == "PushButton"
-					? (DataGridViewColumn)new DataGridViewButtonColumn() : new DataGridViewTextBoxColumn();
+					? new DataGridViewButtonColumn() : new DataGridViewTextBoxColumn();
 				coluna.HeaderText = column.Text;
 				coluna.Tag = column;
 				if (column.DefaultWidth > 0)
@@ -187,14 +186,13 @@ namespace WK.Windows.Forms
 		{
 			foreach (WKGridColumn column in columns.Where(c => !string.IsNullOrEmpty(c.Text)))
 			{
-				WKGridColumn coluna = column;
 				Command command = new Command();
 				command.CommandExecute += delegate
 				{
-					coluna.Visivel = !coluna.Visivel;
+					column.Visivel = !column.Visivel;
 					Reload();
 				};
-				menu.MenuItems.Add(new MenuItem(coluna.Text) { Checked = coluna.Visivel, Tag = command });
+				menu.MenuItems.Add(new MenuItem(column.Text) { Checked = column.Visivel, Tag = command });
 			}
 		}
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using WK.Radar.Objetos;
 using WK.Radar.Folha.Objetos;
-using WK.Objetos;
 
 namespace WK
 {

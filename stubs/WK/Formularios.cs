@@ -1,7 +1,6 @@
 // Stand-in for the framework's form bases and dialogs (base form, data form, F4 lookup, occurrences).
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;

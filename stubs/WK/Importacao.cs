@@ -75,7 +75,7 @@ namespace WK.Radar.Importacao
 		/// <summary>Os objetos das linhas do arquivo, um por grupo de linhas com o mesmo cabeçalho.</summary>
 		public List<object> MontaObjetos(string[][] linhas)
 		{
-			PropertyInfo colecao = TipoObjeto.GetProperties().FirstOrDefault(p => typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType.IsGenericType == false);
+			PropertyInfo colecao = TipoObjeto.GetProperties().FirstOrDefault(p => typeof(IList).IsAssignableFrom(p.PropertyType) && !p.PropertyType.IsGenericType);
 			Type tipoItem = colecao == null ? null : colecao.PropertyType.BaseType.GetGenericArguments()[0];
 			CampoDisponivelReflection[] doObjeto = CamposDisponiveis.Where(c => TipoObjeto.GetProperty(c.Nome) != null).ToArray();
 			List<object> objetos = new List<object>();

@@ -116,8 +116,6 @@ namespace WK.Windows.Forms.Data
 
 namespace WK.Windows.Forms
 {
-	using WK.Radar.Windows;
-
 	/// <summary>
 	/// Liga campos do formulário a propriedades de um objeto: Mostra põe os valores nos campos,
 	/// Recupera os passa de volta. O valor de cada campo é o seu Id (campos de código), a data, o
